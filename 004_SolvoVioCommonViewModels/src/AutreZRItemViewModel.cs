@@ -1,0 +1,18 @@
+namespace SolvoVio.Common.ViewModels
+{
+    using Mivetia;    
+
+
+
+    
+
+    
+
+    /// <summary>
+    /// Concrete type returned by SetAutreZRItemEncapsulation, so chained calls keep this type.
+    /// </summary>
+    public class AutreZRItemViewModel 
+        : AutreZRItemViewModelBase
+    {
+    }
+}

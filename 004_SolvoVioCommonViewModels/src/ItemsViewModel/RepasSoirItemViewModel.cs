@@ -1,0 +1,6 @@
+namespace SolvoVio.Common.ViewModels.ItemsViewModel
+{
+    public class RepasSoirItemViewModel : RepasSoirItemViewModelBase
+    {
+    }
+}

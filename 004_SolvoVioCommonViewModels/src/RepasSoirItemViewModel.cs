@@ -1,0 +1,6 @@
+namespace SolvoVio.Common.ViewModels
+{
+    public class RepasSoirItemViewModel : RepasSoirItemViewModelBase
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using SolvoVio.Common.DAOServices;
+using Mivetia.MicroFramework;
+using Plugin.Permissions.Abstractions;
+using Plugin.Permissions;
+
+namespace SolvoVio.Common.ViewModels
+{
+    /// <summary>
+    /// Same as the items-namespace class, but at the top-level ViewModels namespace.
+    /// </summary>
+    public class ZrEnfantViewModel : ZrEnfantViewModelBase
+    {
+        public ZrEnfantViewModel()
+        {
+
+        }
+    }
+}
