@@ -1,4 +1,3 @@
-using Framework.Mvvm;
 
 namespace SolvoVio.Common.ViewModels
 {

@@ -25,7 +25,7 @@ namespace SolvoVio.Common.ViewModels
         /// block always calls EndWork, even on the paths that already called it before opening a
         /// view.
         /// </summary>
-        private async void OnPassStepCommand_Execute(object parameter)
+        protected override async void OnPassStepCommand_Execute(object parameter)
         {
             try
             {
@@ -238,13 +238,13 @@ namespace SolvoVio.Common.ViewModels
                     else
                     {
                         // An "ENTREPRISE" site without badge access skips ICreation3View and
-                        // reruns the site step, which routes according to the add or edit flags.
+                        // creates the account without a badge, routed by the add or edit flags.
                         if (!IsBadgeAvailableOfSelectedSite)
                         {
-                            // This re-enters OnPassStepCommand_Execute without awaiting it, so
+                            // This starts OnPassAddAccountCommand_Execute without awaiting it, so
                             // this method's finally runs EndWork while that call is still loading.
                             // That call also brackets its own work with BeginWork and EndWork.
-                            OnPassStepCommand_Execute(null);
+                            OnPassAddAccountCommand_Execute();
                         }
                         else
                         {

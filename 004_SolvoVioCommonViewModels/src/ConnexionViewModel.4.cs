@@ -105,7 +105,7 @@ namespace SolvoVio.Common.ViewModels
             }
             else
             {
-                OnPassStepCommand_Execute(null);
+                OnPassAddAccountCommand_Execute();
             }
             #endregion
         }

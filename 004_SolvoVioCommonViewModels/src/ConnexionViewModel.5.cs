@@ -23,7 +23,7 @@ namespace SolvoVio.Common.ViewModels
         /// async void: exceptions must not escape, so every failure ends in an alert, and EndWork
         /// always balances BeginWork.
         /// </summary>
-        protected async override void Connect()
+        protected async void Connect()
         {
             SetState(StepState.StepConnection);
             // A failed validation returns before BeginWork, so no busy state is left to undo.
@@ -90,7 +90,7 @@ namespace SolvoVio.Common.ViewModels
             }
         }
 
-        protected async override void OpenResetPassword()
+        protected async void OpenResetPassword()
         {
             SetState(StepState.StepResetPassword);
 
@@ -112,7 +112,7 @@ namespace SolvoVio.Common.ViewModels
             { }
         }
 
-        protected async override void ResetPassword()
+        protected async void ResetPassword()
         {
             if (!Validate(true))
                 return;
@@ -144,7 +144,7 @@ namespace SolvoVio.Common.ViewModels
             }
         }
 
-        protected async override void GetCurrentPosition()
+        protected async void GetCurrentPosition()
         {
             try
             {

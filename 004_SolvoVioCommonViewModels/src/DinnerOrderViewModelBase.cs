@@ -1,5 +1,4 @@
 using SolvoVio.Common.DAOServices;
-using Mivetia.Resources;
 using Mivetia.Services;
 using System.Windows;
 using System.Collections;

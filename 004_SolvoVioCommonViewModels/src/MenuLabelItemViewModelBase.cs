@@ -6,7 +6,6 @@ using Mivetia.Configuration;
 using Mivetia.Contracts;
 using Mivetia.DependencyInjection;
 using Mivetia.ExceptionManagement;
-using Mivetia.Extensions;
 using System;
 namespace SolvoVio.Common.ViewModels
 {

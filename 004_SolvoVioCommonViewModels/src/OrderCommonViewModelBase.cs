@@ -8,7 +8,6 @@ using System.Linq.Expressions;
 using SolvoVio.RequestManager;
 using Mivetia.Controls;
 using SolvoVio.ObjectModel;
-using Mivetia.Extensions;
 using Mivetia.Logging;
 using Mivetia.Services;
 using Mivetia;

@@ -6,7 +6,6 @@ using Mivetia.Configuration;
 using Mivetia.Contracts;
 using Mivetia.DependencyInjection;
 using Mivetia.ExceptionManagement;
-using Mivetia.Extensions;
 using System;
 using System.Collections.Generic;
 namespace SolvoVio.Common.ViewModels

@@ -123,6 +123,10 @@ namespace SolvoVio.Common.ViewModels
             }
         }
 
+        // Written for an older panel navigation (Navigate to "HomeViewer" with a PageArg, a
+        // MenuSearchModel, menu and dish maps on the context), which this tree does not hold.
+        // Home tiles are handled by OnZRClickedHome, so this one stays out of the build.
+#if PANEL_NAVIGATION
         public async void OnZoneRestaurantSelected(object p_Parameter)
         {
             int l_MenuId = 0;
@@ -251,6 +255,7 @@ namespace SolvoVio.Common.ViewModels
             #endregion          
           
         }
+#endif
 
         #endregion
 

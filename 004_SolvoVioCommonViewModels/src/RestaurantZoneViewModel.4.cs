@@ -12,11 +12,11 @@ using Mivetia.Mobile;
 
 namespace SolvoVio.Common.ViewModels
 {
-	public class RestaurantZoneViewModel : RestaurantZoneViewModelBase, IRestaurantZoneViewModel
+	public partial class RestaurantZoneViewModel : RestaurantZoneViewModelBase, IRestaurantZoneViewModel
 	{
 				
 		#region Commands
-		public override async void OnZRClickedHome(object p_Parameter)
+		public async void OnZRClickedHome(object p_Parameter)
 		{
 			// A tap that arrives while a previous tap is still being handled is dropped, and only
 			// its selection is cleared.
@@ -30,7 +30,7 @@ namespace SolvoVio.Common.ViewModels
 			{				
 				// The home busy flag, BeginWork and IsWorkingView are all reset in the finally
 				// block, so every return path below releases them.
-				Framework.Services.Container.Resolve<IHomeViewModel>().IsBusy = true;
+				Framework.Services.Container().Resolve<IHomeViewModel>().IsBusy = true;
 				BeginWork();
 				IsWorkingView = true;
 				CurrentZRNullAfterSelect = (HomeZRViewModel)p_Parameter;
@@ -41,7 +41,7 @@ namespace SolvoVio.Common.ViewModels
 				CurrentZrClicked = CurrentZRNullAfterSelect;
 				var itemSelectedIndex = HomeZrCollection.IndexOf(CurrentZrClicked);
 
-				ContextViewModel = (ContextLogicViewModel)Framework.Services.Container.Resolve<IContextLogicViewModel>();
+				ContextViewModel = (ContextLogicViewModel)Framework.Services.Container().Resolve<IContextLogicViewModel>();
 				HomeZrCollection[itemSelectedIndex].ZRItemListViewBackGroundColor = Common.ViewModels.Helper.ToolsBox.SeletedListViewItemColor(ContextViewModel.ContextDataVM.ThemeMobile);
 
 				if (CurrentZrClicked != null)
@@ -49,10 +49,10 @@ namespace SolvoVio.Common.ViewModels
 										
 					if (CurrentZrClicked.ZrId == "AddBadge")
 					{
-						var bvm = Framework.Services.Container.Resolve<IBadgeViewModel>();
+						var bvm = Framework.Services.Container().Resolve<IBadgeViewModel>();
 						await bvm.PrepareAddPage();
 						bvm.IsFromHome = true;
-						await Framework.Services.InteractionService.Open("IUpdateBadgeView", bvm);
+						await Framework.Services.InteractionService().Open("IUpdateBadgeView", bvm);
 
 						return;
 					}
@@ -63,7 +63,7 @@ namespace SolvoVio.Common.ViewModels
 						// int.Parse throws, and the catch block shows the message as an alert.
 						var idBoardHome = int.Parse(CurrentZrClicked.ZrId.Split('_')[0]);
 
-						var pevm = Framework.Services.Container.Resolve<IPageEditorialeViewModel>();
+						var pevm = Framework.Services.Container().Resolve<IPageEditorialeViewModel>();
 
 						// When no pages load, the tap is not consumed here and falls through to
 						// the client-logic checks below.
@@ -77,12 +77,12 @@ namespace SolvoVio.Common.ViewModels
 							// directly and is flagged as opened from the home screen.
 							if (pevm.ListPages != null && pevm.ListPages.Count > 0)
 							{
-								await Framework.Services.InteractionService.Open("IPageEditorialListView", pevm);
+								await Framework.Services.InteractionService().Open("IPageEditorialListView", pevm);
 							}
 							else
 							{
 								pevm.SelectedPageHome.IsFromeHome = true;
-								await Framework.Services.InteractionService.Open("IPageEditorialView", pevm.SelectedPageHome);
+								await Framework.Services.InteractionService().Open("IPageEditorialView", pevm.SelectedPageHome);
 							}
 
 							return;
@@ -99,7 +99,7 @@ namespace SolvoVio.Common.ViewModels
 					{
 						if (CurrentZrClicked.ZrId == "AddMenu")
 						{
-							var cvm = Framework.Services.Container.Resolve<IConnexionViewModel>();
+							var cvm = Framework.Services.Container().Resolve<IConnexionViewModel>();
 							cvm.GestionIsOnUpdateEnfants = true;
 							cvm.GestionIsOnUpdateEnfantsFromHome = true;
 							ContextViewModel.ContextDataVM.Token = GlobalConfigService.Data.TokenFavori.TokenVal;
@@ -113,7 +113,7 @@ namespace SolvoVio.Common.ViewModels
                                 // Work ends before opening, so the busy state is not shown while
                                 // the edit view is on screen.
                                 EndWork();
-								await Framework.Services.InteractionService.Open("IUpdateSiteCaseEduView", cvm);
+								await Framework.Services.InteractionService().Open("IUpdateSiteCaseEduView", cvm);
 								ServiceInteractionViewsList.Clear();
 							}
 						}
@@ -130,7 +130,7 @@ namespace SolvoVio.Common.ViewModels
 			catch (Exception exc)
 			{
 				IsWorkingView = false;
-				Framework.Services.InteractionService.Alert(Properties.Resources.Error, exc.Message, 3);
+				Framework.Services.InteractionService().Alert(Properties.Resources.Error, exc.Message, 3);
 			}
 			finally
 			{
@@ -138,7 +138,7 @@ namespace SolvoVio.Common.ViewModels
 				HomeZrCollection[0].ZRItemListViewBackGroundColor = "";
 				CurrentZrClicked = null;
 				EndWork();
-                Framework.Services.Container.Resolve<IHomeViewModel>().IsBusy = false;
+                Framework.Services.Container().Resolve<IHomeViewModel>().IsBusy = false;
 			}
 		}
 		#endregion
@@ -156,7 +156,7 @@ namespace SolvoVio.Common.ViewModels
 				CurrentZRNullAfterSelect = null;
 				CurrentZrClicked = null;
 				HomeZrCollection[itemSelectedIndex].ZRItemListViewBackGroundColor = "";
-				await Framework.Services.InteractionService.Open("IUMealWebView", this);
+				await Framework.Services.InteractionService().Open("IUMealWebView", this);
 			}
 			else if (zrClicked.ZrId == "Distr'Eat 8")
 			{
@@ -165,7 +165,7 @@ namespace SolvoVio.Common.ViewModels
 			}
 			else if (zrClicked.ZrId == "NEWS")
 			{
-				var vmInfos = Framework.Services.Container.Resolve<IInfosLogicViewModel>();
+				var vmInfos = Framework.Services.Container().Resolve<IInfosLogicViewModel>();
 
 				var isExistNews = await vmInfos.LoadNewsHistorique();
 				if (isExistNews)
@@ -174,7 +174,7 @@ namespace SolvoVio.Common.ViewModels
 					CurrentZrClicked = null;
 					HomeZrCollection[itemSelectedIndex].ZRItemListViewBackGroundColor = "";
 
-					await Framework.Services.InteractionService.Open("IActualitiesListView", vmInfos);
+					await Framework.Services.InteractionService().Open("IActualitiesListView", vmInfos);
 				}
 			}
 			else if (zrClicked.ZrId == "PAYBILLS")
@@ -183,7 +183,7 @@ namespace SolvoVio.Common.ViewModels
 				if (ServiceInteractionViewsList.Contains("IPaymentFreeView"))
 					return;
 				
-				var payVM = Framework.Services.Container.Resolve<IPaymentFreeViewModel>();
+				var payVM = Framework.Services.Container().Resolve<IPaymentFreeViewModel>();
 				var rslt = await payVM.PrepareVM();
 				// When preparation fails, nothing opens and the tile stays highlighted until the
 				// caller's cleanup.
@@ -196,7 +196,7 @@ namespace SolvoVio.Common.ViewModels
 				CurrentZrClicked = null;
 				HomeZrCollection[itemSelectedIndex].ZRItemListViewBackGroundColor = "";
 
-				await Framework.Services.InteractionService.Open("IPaymentFreeView", payVM);
+				await Framework.Services.InteractionService().Open("IPaymentFreeView", payVM);
 
 				ServiceInteractionViewsList.Clear();
 			}
@@ -247,7 +247,7 @@ namespace SolvoVio.Common.ViewModels
 				{
 					// A failed call from either branch shows the service's exception message as an
 					// alert.
-					Framework.Services.InteractionService.Alert(Properties.Resources.Error, zrResultFinal.ExceptionMessage, 3);
+					Framework.Services.InteractionService().Alert(Properties.Resources.Error, zrResultFinal.ExceptionMessage, 3);
 				}
 			}
 		}

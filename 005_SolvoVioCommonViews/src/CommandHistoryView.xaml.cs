@@ -1,6 +1,5 @@
 using Mivetia;
 using Mivetia.Controls;
-using Mivetia.Framework;
 using Xamarin.Forms;
 
 namespace SolvoVio.Common.Views

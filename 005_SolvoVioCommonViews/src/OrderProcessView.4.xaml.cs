@@ -8,7 +8,6 @@ using Xamarin.Forms;
 using Mivetia.Controls;
 using SolvoVio.Common.Models;
 using SolvoVio.Common.Views.Helper;
-using Mivetia.Extensions;
 using Mivetia.Models;
 using SolvoVio.Common.Managers.ChangeNumberAPI;
 

@@ -2,7 +2,6 @@ using System;
 using SolvoVio.Common.ViewModels;
 using Mivetia;
 using Mivetia.Controls;
-using Mivetia.Framework;
 using System.Globalization;
 using System.Linq;
 using Xamarin.Forms;

@@ -8,8 +8,6 @@ using Mivetia.Controls;
 using Mivetia.Core.Context;
 using Mivetia.Datas;
 using Mivetia.Datas.Exceptions;
-using Mivetia.Framework;
-using Mivetia.Framework.Logging;
 using Mivetia.Interactions;
 using Mivetia.Iterators;
 using Mivetia.Log.Configuration;

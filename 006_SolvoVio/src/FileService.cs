@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
-using Android.Views.InputMethods;
 using SolvoVio;
 using Mivetia;
 using Environment = System.Environment;

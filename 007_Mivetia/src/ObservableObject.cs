@@ -100,6 +100,9 @@ namespace Mivetia
                     // GetValue retries initialization.
                     _IsInitialized = true;
                     AfterInitialize();
+                    // The properties marked [DependsOn("IsInitialized")] are refreshed once the
+                    // object is ready.
+                    NotifyPropertyChanged(new AdvancedPropertyChangeEventArgs("IsInitialized", false, true));
                 }
                 finally
                 {
@@ -131,6 +134,10 @@ namespace Mivetia
                 var handler = PropertyChanged;
                 if (handler != null)
                     handler(this, p_EventArgs);
+                // Every property marked [DependsOn] with this name is notified after it.
+                if (handler != null)
+                    foreach (var l_Dependent in DependsOnAttribute.GetDependentProperties(this.GetType(), p_EventArgs.PropertyName))
+                        handler(this, new AdvancedPropertyChangeEventArgs(l_Dependent));
             }
             catch (Exception e)
             { }
@@ -171,31 +178,31 @@ namespace Mivetia
         /// <summary>
         /// Affecte une nouvelle valeur associé à la valeur interne du model et notifaction en cas d'évolution.
         /// </summary>
-        /// <param name="p_GetValueCallback">Fonction retounant la valeur interne du model.</param>
-        /// <param name="p_SetValueCallback">Fonction affectant la valeur interne du model.</param>
-        /// <param name="p_NewValue">Nouvelle valeur.</param>
-        /// <param name="p_PropertyName">Nom de la valeur traité par le model.</param>
-        /// <param name="p_BeforeSetCallback">Fonction callback avant la modification de la valeur (optionel).</param>
-        /// <param name="p_AfterSetCallback">Fonction callback après la modification de la valeur (optionel).</param>
-        protected void SetValue<T>(Func<T> p_GetValueCallback, Action<T> p_SetValueCallback, T p_NewValue, string p_PropertyName, Action<string, T, T> p_BeforeSetCallback = null, Action<string, T, T> p_AfterSetCallback = null)
+        /// <param name="getter">Fonction retounant la valeur interne du model.</param>
+        /// <param name="setter">Fonction affectant la valeur interne du model.</param>
+        /// <param name="newValue">Nouvelle valeur.</param>
+        /// <param name="propertyName">Nom de la valeur traité par le model.</param>
+        /// <param name="doBeforeSet">Fonction callback avant la modification de la valeur (optionel).</param>
+        /// <param name="doAfterSet">Fonction callback après la modification de la valeur (optionel).</param>
+        protected void SetValue<T>(Func<T> getter, Action<T> setter, T newValue, string propertyName, Action<string, T, T> doBeforeSet = null, Action<string, T, T> doAfterSet = null)
         {
             lock (_Locker)
             {
-                T l_OldValue = p_GetValueCallback();
+                T l_OldValue = getter();
                 // Comparison uses object.Equals, so value types compare by value and reference
                 // types by their Equals override. An unchanged value runs no callback, raises no
                 // event and triggers no validation.
-                if (!Equals(l_OldValue, p_NewValue))
+                if (!Equals(l_OldValue, newValue))
                 {
-                    if (p_BeforeSetCallback != null)
-                        p_BeforeSetCallback(p_PropertyName, l_OldValue, p_NewValue);
-                    p_SetValueCallback(p_NewValue);
-                    if (p_AfterSetCallback != null)
-                        p_AfterSetCallback(p_PropertyName, l_OldValue, p_NewValue);
+                    if (doBeforeSet != null)
+                        doBeforeSet(propertyName, l_OldValue, newValue);
+                    setter(newValue);
+                    if (doAfterSet != null)
+                        doAfterSet(propertyName, l_OldValue, newValue);
                     // Values assigned before initialization change without raising
                     // PropertyChanged.
                     if (_IsInitialized)
-                        NotifyPropertyChanged(new AdvancedPropertyChangeEventArgs(p_PropertyName, l_OldValue, p_NewValue));
+                        NotifyPropertyChanged(new AdvancedPropertyChangeEventArgs(propertyName, l_OldValue, newValue));
                     // Automatic revalidation runs only on objects without a Master, and only when
                     // errors already exist. Correcting a value therefore clears its error, while a
                     // valid object is not validated on every change. The false argument is passed

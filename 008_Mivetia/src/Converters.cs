@@ -75,7 +75,7 @@ namespace Mivetia
     /// <summary>
     /// Extensions.
     /// </summary>
-    public static class Extensions
+    public static partial class Extensions
     {
         public static void Invalidate(this View p_View)
         {

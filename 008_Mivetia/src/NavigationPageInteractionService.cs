@@ -192,6 +192,51 @@ namespace Mivetia
             _Set(p_Page as Page, p_Context);
         }
 
+        /// <summary>
+        /// Sets the view registered for the interface name as the new root, with the context as its
+        /// BindingContext. The stackLess flag gives the status bar style of the new root. Without
+        /// overlapCurrentPage, the pages opened over the current root are closed first: their Open
+        /// tasks end as canceled once the new root is shown.
+        /// </summary>
+        public void Set(string p_InteractionName, object p_Context = null, bool p_StackLess = false, bool p_OverlapCurrentPage = false)
+        {
+            var l_Page = _ResolvePage(p_InteractionName);
+            List<PageInfo> l_ClosedPages = new List<PageInfo>();
+            lock (_Locker)
+            {
+                if (!p_OverlapCurrentPage)
+                    l_ClosedPages.AddRange(_PageInfoStack);
+
+                ChangeStatusBarColor = p_StackLess;
+                _Set(l_Page, p_Context);
+            }
+            foreach (var l_PageInfo in l_ClosedPages)
+                l_PageInfo.SetIsCanceled();
+        }
+
+        public void Set<TInteraction>(object p_Context = null, bool p_StackLess = false)
+        {
+            Set(typeof(TInteraction).Name, p_Context, p_StackLess);
+        }
+
+        /// <summary>
+        /// The view registered in the container for the interface name (e.g. "IContactView"), or
+        /// else a page of that class name in the assemblies given to the assembly service.
+        /// </summary>
+        Page _ResolvePage(string p_InteractionName)
+        {
+            var l_View = Framework.Services.Container().Resolve(p_InteractionName);
+            if (l_View == null)
+            {
+                var l_Type = Framework.Services.AssemblyService().FindType(p_InteractionName);
+                if (l_Type != null)
+                    l_View = Activator.CreateInstance(l_Type);
+            }
+            if (l_View is Page == false)
+                throw new Exception($"Interaction {p_InteractionName} introuvable.");
+            return (Page)l_View;
+        }
+
 
         #endregion
 
@@ -202,7 +247,7 @@ namespace Mivetia
         /// Pushes a page unless a page of the same runtime type is already in the navigation stack.
         /// In that case nothing happens, and the caller's task from Open never completes.
         /// </summary>
-        void _PushPage(Page p_Page, object p_Context, Action<PageInfo> p_ReturnAction)
+        Task _PushPage(Page p_Page, object p_Context, Action<PageInfo> p_ReturnAction, bool p_Animation = true)
         {
             int count = 0;
 
@@ -232,12 +277,14 @@ namespace Mivetia
                 NavigationPage.SetHasNavigationBar((Page)p_Page, false);
                 // The push is not awaited, and the method returns before the navigation animation
                 // ends.
-                _RootNavigationPage.Navigation.PushAsync((Page)p_Page);
+                var l_Push = _RootNavigationPage.Navigation.PushAsync((Page)p_Page, p_Animation);
 
                 // The type name is recorded, so the list follows the types of opened pages rather
                 // than the instances.
                 OpenedPagesList.Add(p_Page.GetType().Name);
+                return l_Push;
             }
+            return Task.FromResult(0);
         }
 
         /// <summary>
@@ -278,6 +325,33 @@ namespace Mivetia
         }
 
         /// <summary>
+        /// Opens the view registered for the interface name, with the context as BindingContext.
+        /// The task completes when the view is closed.
+        /// </summary>
+        public Task Open(string p_InteractionName, object p_Context = null)
+        {
+            return Open(_ResolvePage(p_InteractionName), p_Context);
+        }
+
+        public Task Open<TInteraction>(object p_Context = null)
+        {
+            return Open(typeof(TInteraction).Name, p_Context);
+        }
+
+        /// <summary>
+        /// Opens the view like Open, with or without animation, and completes once it is shown
+        /// instead of when it is closed.
+        /// </summary>
+        public Task Navigate(string p_InteractionName, bool p_Animation, object p_Context = null)
+        {
+            var l_Page = _ResolvePage(p_InteractionName);
+            lock (_Locker)
+            {
+                return _PushPage(l_Page, p_Context, null, p_Animation);
+            }
+        }
+
+        /// <summary>
         /// Pops pages without animation while the loop index stays at or above the argument. For
         /// example, a stack of 5 pages and an argument of 3 issues three pops (i = 5, 4, 3). Zero
         /// or a negative value does nothing. These pops do not update OpenedPagesList.
@@ -299,8 +373,26 @@ namespace Mivetia
             }
         }
 
+        /// <summary>
+        /// Closes p_RedirectPageIndex pages from the top, as Close does, without closing the root;
+        /// then opens the named interaction with its context over the page left on top. The task
+        /// completes once that view is opened, not when it is closed.
+        /// </summary>
         public async Task Close(bool p_Animation, int p_RedirectPageIndex = 0, string p_InteractionName = null, object p_Context = null)
         {
+            for (int i = 0; i < p_RedirectPageIndex && _RootNavigationPage.Navigation.NavigationStack.Count > 1; i++)
+            {
+                lock (_Locker)
+                {
+                    if (_PageInfoStack.Count > 0)
+                        _PageInfoStack.Pop().SetResult(null);
+                    OpenedPagesList.Remove(OpenedPagesList.LastOrDefault());
+                }
+                await _RootNavigationPage.Navigation.PopAsync(p_Animation);
+            }
+
+            if (p_InteractionName != null)
+                Open(p_InteractionName, p_Context);
         }
 
         /// <summary>
@@ -561,6 +653,27 @@ namespace Mivetia
             {
                 alreadyLoaded = false;
             }
+        }
+
+        public Task Alert(string p_Title, string p_Text, AlertType p_AlertType)
+        {
+            return Alert(p_Title, p_Text, 3, p_AlertType, "#ffffff", "#000000");
+        }
+
+        /// <summary>
+        /// A dialog message of type Error shows as an error alert.
+        /// </summary>
+        public Task Alert(string p_Title, string p_Text, DialogMessageType type)
+        {
+            return Alert(p_Title, p_Text, 3, AlertType.Error, "#ffffff", "#000000");
+        }
+
+        /// <summary>
+        /// The message box with its OK button: the native alert.
+        /// </summary>
+        public Task Alert(string p_Title, string p_Text, Mivetia.Alerts.MessageBoxButton p_Button)
+        {
+            return OldAlert(p_Title, p_Text);
         }
 
         /// <summary>

@@ -108,7 +108,7 @@ namespace SolvoVio.Common.Services
         /// <param name="p_Token"></param>
         /// <param name="p_CompanyId"></param>
         /// <returns></returns>
-        Task<RemoteCallResult<Token>> AddClientAsync(int p_ClientId, string p_Token, int p_CompanyId);
+        Task<RemoteCallResult<Token>> AddClientAsync(int p_ClientId, string p_Token, int p_CompanyId = 0);
 
         /// <summary>
         ///     RemoveClient

@@ -12,8 +12,9 @@ namespace SolvoVio.Common.Services
         public static void RegisterAll()
         {
             // Every service below resolves its endpoint paths such as "V3_00/badge.cfc" against
-            // this base address, so it must be set before the first remote call is made.
-            Framework.Services.RemoteCallService().ServerUri = "https://ws.cateringportal.example/ws/";
+            // this base address, so it must be set before the first remote call is made. The
+            // SOLVOVIO_SERVER_URI environment variable, when set, points the app at another server.
+            Framework.Services.RemoteCallService().ServerUri = System.Environment.GetEnvironmentVariable("SOLVOVIO_SERVER_URI") ?? "https://ws.cateringportal.example/ws/";
             // These parameters go with every call in addition to each call's own fields, so each
             // response is requested in JSON and read through the models' JsonProperty names.
             Framework.Services.RemoteCallService().GlobalParameters = new

@@ -25,7 +25,7 @@ namespace Mivetia.ContentViews
             this.HorizontalOptions = LayoutOptions.FillAndExpand;
             this.Padding = new Thickness(20, 0);
 
-            Label headerLabel = new Label { Text = Resources.ListSiteContentView_Header_Text };
+            Label headerLabel = new Label { Text = Mivetia.Properties.Resources.ListSiteContentView_Header_Text };
             // Dynamic resource, so the style is resolved from the application resources at runtime
             // and follows later changes.
             headerLabel.SetDynamicResource(VisualElement.StyleProperty, "TitlePopinStyle");
@@ -108,7 +108,7 @@ namespace Mivetia.ContentViews
 
             RoundedButton valideListeSiteButton = new RoundedButton
             {
-                Text = Resources.ListSiteContentView_Detail_Text,
+                Text = Mivetia.Properties.Resources.ListSiteContentView_Detail_Text,
                 TextColor = Color.Red,
                 WidthRequest = 15,
                 FontSize = 19

@@ -54,7 +54,7 @@ namespace Mivetia.ContentViews
                         WidthRequest = Device.OnPlatform(40,40, 50),
                         HeightRequest = Device.OnPlatform(40,40, 50),
                         Source =  ImageSource.FromResource("Mivetia.Images.Gerant.CloseSco.png")
-                    }.StyleClass("popIncancelImageStyle").Row(0).RowSpan(2).Column(3).ColumnSpan(2),
+                    }.DynamicStyle("popIncancelImageStyle").Row(0).RowSpan(2).Column(3).ColumnSpan(2),
 
                     new StackLayout()
                     {
@@ -67,7 +67,7 @@ namespace Mivetia.ContentViews
                         }
                     }.Row(0).RowSpan(2).Column(3).ColumnSpan(2),
                 }
-            }.StyleClass("DefaultGridStyle");
+            }.DynamicStyle("DefaultGridStyle");
 
             // The tap layer is added after the image, so it sits above it and receives the tap;
             // its command comes from the inherited binding context, which must expose

@@ -17,7 +17,7 @@ namespace Mivetia.ContentViews
             HorizontalOptions = LayoutOptions.FillAndExpand;
             Padding = new Thickness(20, 0);
 
-            var lblHeader = new Xamarin.Forms.Label { Text = Resources.YesNo_ContentView_Header_Text }.StyleClass("TitlePopinStyle");
+            var lblHeader = new Xamarin.Forms.Label { Text = Mivetia.Properties.Resources.YesNo_ContentView_Header_Text }.DynamicStyle("TitlePopinStyle");
 
             var lblCorpsTxt = new Label
             {
@@ -73,16 +73,16 @@ namespace Mivetia.ContentViews
             // Despite its name, this is the Yes button, bound to ClickYesCommand in column 0.
             var btnYesNoByCommmand = new RoundedButton
             {
-                Text = Resources.Deconnexion_ContentView_ButtonYes_Text,
+                Text = Mivetia.Properties.Resources.Deconnexion_ContentView_ButtonYes_Text,
                 HorizontalOptions = LayoutOptions.FillAndExpand
-            }.StyleClass("RoundedButtonStyle").Bind(Button.CommandProperty, "ClickYesCommand").Row(1).Column(0);
+            }.DynamicStyle("RoundedButtonStyle").Bind(Button.CommandProperty, "ClickYesCommand").Row(1).Column(0);
 
             // Despite its name, this is the No button, bound to ClickNoCommand in column 1.
             var btnYesByCommmand = new RoundedButton
             {
-                Text = Resources.Deconnexion_ContentView_ButtonNo_Text,
+                Text = Mivetia.Properties.Resources.Deconnexion_ContentView_ButtonNo_Text,
                 HorizontalOptions = LayoutOptions.FillAndExpand
-            }.StyleClass("RoundedButtonStyle").Bind(Button.CommandProperty, "ClickNoCommand").Row(1).Column(1);
+            }.DynamicStyle("RoundedButtonStyle").Bind(Button.CommandProperty, "ClickNoCommand").Row(1).Column(1);
 
             // Rows are 1:2 star; on Windows the message takes a third of the height and the
             // buttons two thirds.

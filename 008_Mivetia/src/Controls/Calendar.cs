@@ -157,13 +157,13 @@ namespace Mivetia.Controls
             // the day numbers will sit under the wrong headers.
             var weekDays = new List<string>
             {
-                Resources.Monday,
-                Resources.Tuesday,
-                Resources.Wednesday,
-                Resources.Thursday,
-                Resources.Friday,
-                Resources.Saturday,
-                Resources.Sunday
+                Mivetia.Properties.Resources.Monday,
+                Mivetia.Properties.Resources.Tuesday,
+                Mivetia.Properties.Resources.Wednesday,
+                Mivetia.Properties.Resources.Thursday,
+                Mivetia.Properties.Resources.Friday,
+                Mivetia.Properties.Resources.Saturday,
+                Mivetia.Properties.Resources.Sunday
             };
 
             foreach (var weekStr in weekDays)

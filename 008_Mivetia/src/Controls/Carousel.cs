@@ -727,6 +727,7 @@ namespace Mivetia.Controls
             Old = 0,
             InfoPage = 1,
             Connexion = 2,
+            simplecarousel = 3,
         }
     }
 }

@@ -25,7 +25,15 @@ namespace Mivetia.Controls
 		public XamCarousel()
 		{
 			ItemSelected += XamCarousel_ItemSelected;
+			// Xamarin.Forms' CarouselView reports moves as PositionChanged; each one is passed on as
+			// the selection of the item now shown.
+			PositionChanged += (s, e) => ItemSelected?.Invoke(this, new SelectedItemChangedEventArgs(CurrentItem, e.CurrentPosition));
 		}
+
+		/// <summary>
+		/// Raised each time the carousel moves to another item.
+		/// </summary>
+		public event System.EventHandler<SelectedItemChangedEventArgs> ItemSelected;
 		void XamCarousel_ItemSelected(object sender, SelectedItemChangedEventArgs e)
 		{
 			// ItemsSource must be an IEnumerable<object> and Position must be below its count, or

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace Mivetia.Controls
+{
+    /// <summary>
+    /// Entry kept as its own type so a platform renderer can target it.
+    /// </summary>
+    public class ImprovedEntry : Entry
+    {
+    }
+}
