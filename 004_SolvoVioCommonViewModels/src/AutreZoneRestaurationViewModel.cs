@@ -179,11 +179,11 @@ namespace SolvoVio.Common.ViewModels
                         // The view name is put in the list before the await. A second trigger that
                         // arrives while Open is still pending then finds the name and skips
                         // opening the view again.
-                        if (!ServiceInteractionViewsList.Contains(ViewNames.ContactView.ToString()))
+                        if (!ServiceInteractionViewsList.Contains(ViewName.ContactView.ToString()))
                         {
-                            ServiceInteractionViewsList.Add(ViewNames.ContactView.ToString());
+                            ServiceInteractionViewsList.Add(ViewName.ContactView.ToString());
                             // Open Interaction View
-                            await Framework.Services.InteractionService().Open(ViewNames.ContactView, vm);
+                            await Framework.Services.InteractionService().Open(ViewName.ContactView, vm);
                             // Emptying the whole list once Open completes lets either view be
                             // opened again later. This also drops any other names in the list, not
                             // only ContactView.
@@ -220,10 +220,10 @@ namespace SolvoVio.Common.ViewModels
                 {
                     // This is the same one-open-at-a-time guard as for ContactView. There is no
                     // IsLocked here, so the list is the only guard.
-                    if (!ServiceInteractionViewsList.Contains(ViewNames.ReservationView.ToString()))
+                    if (!ServiceInteractionViewsList.Contains(ViewName.ReservationView.ToString()))
                     {
-                        ServiceInteractionViewsList.Add(ViewNames.ReservationView.ToString());
-                        await Framework.Services.InteractionService().Open(ViewNames.ReservationView, vm);
+                        ServiceInteractionViewsList.Add(ViewName.ReservationView.ToString());
+                        await Framework.Services.InteractionService().Open(ViewName.ReservationView, vm);
                         // Clearing the list after Open completes allows the reservation screen to
                         // be opened again.
                         ServiceInteractionViewsList.Clear();

@@ -2,10 +2,8 @@ namespace SolvoVio.Common.ViewModels
 {
     using System;
     using Mivetia;
-    using SolvoVio.Common.Factory;
     using Xamarin.Forms;
     using SolvoVio.Common;
-    using Resx;
 
     /// <summary>
     /// <BScalaire_263912_>

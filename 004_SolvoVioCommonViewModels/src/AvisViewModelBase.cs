@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using Mivetia;
-using SolvoVio.Common.DAOServices;
 using Plugin.Permissions.Abstractions;
 using Plugin.Permissions;
 

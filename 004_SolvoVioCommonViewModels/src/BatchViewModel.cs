@@ -65,15 +65,15 @@ namespace SolvoVio.Common.ViewModels
 
                 // Both calls use the favourite token, so a user with no favourite token throws
                 // here and the method exits silently through the catch.
-                var userResult = await Framework.Services.Container.Resolve<IUserService>().GetVisionAsync(_globalConfigService.Data.TokenFavori.TokenVal);
+                var userResult = await Framework.Services.Container().Resolve<IUserService>().GetVisionAsync(_globalConfigService.Data.TokenFavori.TokenVal);
                 if (userResult.Success && userResult.Data != null)
                 {
-                    var successRegistrationNotification = Framework.Services.Container.Resolve<IBatchNotificationService>().RegisterUser(userResult.Data.UserNotificationId);
+                    var successRegistrationNotification = Framework.Services.Container().Resolve<IBatchNotificationService>().RegisterUser(userResult.Data.UserNotificationId);
                     if (successRegistrationNotification)
                     {
                         // The user is added to the portal only once the notification engine has
                         // accepted the registration.
-                        await Framework.Services.Container.Resolve<INotificationService>().AddUserPortailAsync(_globalConfigService.Data.TokenFavori.TokenVal);
+                        await Framework.Services.Container().Resolve<INotificationService>().AddUserPortailAsync(_globalConfigService.Data.TokenFavori.TokenVal);
                     }
                 }
             }
@@ -95,7 +95,7 @@ namespace SolvoVio.Common.ViewModels
                 string currentCulture = Properties.Resources.CultureInfoCurrentCultureName;
 
                 var _globalConfigService = Framework.Services.GlobalConfigService();
-                var crypto = Framework.Services.Container.Resolve<ICryptography>();
+                var crypto = Framework.Services.Container().Resolve<ICryptography>();
 
                 //formater la clé en datetime
                 var datetime = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss");
@@ -111,7 +111,7 @@ namespace SolvoVio.Common.ViewModels
                 var hash = crypto.SHA256StringHash(stringClef);
 
                 //Recuperation de la config du batch
-                var notificationService = Framework.Services.Container.Resolve<INotificationService>();
+                var notificationService = Framework.Services.Container().Resolve<INotificationService>();
 
                 var request = new GetNotificationBatchConfigRequest { Os = _globalConfigService.Data.DeviceOs, AppName = _globalConfigService.Data.AppName, Date = datetime, Hash = hash, Locale = currentCulture };
                 var batchConfigResult = await notificationService.GetNotificationBatchConfigAsync(request);
@@ -120,7 +120,7 @@ namespace SolvoVio.Common.ViewModels
                 {
                     // The notification engine is started only after a successful config fetch,
                     // using the API key the server returned.
-                    Framework.Services.Container.Resolve<IBatchNotificationService>().StartBatch(batchConfigResult.Data.APIKey);
+                    Framework.Services.Container().Resolve<IBatchNotificationService>().StartBatch(batchConfigResult.Data.APIKey);
                     return true;
                 }  
             }
@@ -155,7 +155,7 @@ namespace SolvoVio.Common.ViewModels
         /// <param name="clientIdFromNotification">The client identifier from notification.</param>
         public static async void ChangeSiteFromNotification(int clientIdFromNotification)
         {
-            var network = Framework.Services.Container.Resolve<INetworkService>();
+            var network = Framework.Services.Container().Resolve<INetworkService>();
 
             // Offline, nothing changes: the favourite site and the saved config stay as they are.
             if (!network.IsConnected)
@@ -164,7 +164,7 @@ namespace SolvoVio.Common.ViewModels
             }
 
             //burgermenu
-            var cBurgerMenuViewModel = Framework.Services.Container.Resolve<IBurgerViewModel>();
+            var cBurgerMenuViewModel = Framework.Services.Container().Resolve<IBurgerViewModel>();
 
             /*
              * 
@@ -176,9 +176,9 @@ namespace SolvoVio.Common.ViewModels
             ConfigService.Data.TokenFavori = ConfigService.Data.ListTokens.Where(x => x.ClientId == clientIdFromNotification).FirstOrDefault();
             ConfigService.SaveConfig();
             //context Logic
-            var cContextLogicViemModel = Framework.Services.Container.Resolve<IContextLogicViewModel>();
+            var cContextLogicViemModel = Framework.Services.Container().Resolve<IContextLogicViewModel>();
 
-            var cHomeViewModel = Framework.Services.Container.Resolve<IHomeViewModel>();
+            var cHomeViewModel = Framework.Services.Container().Resolve<IHomeViewModel>();
 
             // Home is rebuilt with the new favourite before the burger menu reloads its site list,
             // so the list reflects the switched site.

@@ -13,6 +13,14 @@ namespace SolvoVio.Common.ViewModels {
     /// </summary>
     public class BurgerViewModel : BurgerViewModelBase, IBurgerViewModel
     {
+        /// <summary>
+        /// Ids of the fixed burger options; editorial pages take the ids after Actualities.
+        /// </summary>
+        internal enum Option
+        {
+            About,
+            Actualities
+        }
 
         /// <summary>
         /// The Locale
@@ -80,7 +88,7 @@ namespace SolvoVio.Common.ViewModels {
             this.ListSitesToOrder.Clear();
             this.CollectAddSite.Clear();
             var currentSite = (ClientViewModel)Services.Container().Resolve<IContextLogicViewModel>(null, true).ContextDataVM;
-            string imageNameTheme = currentSite.ThemeMobile.ThemeNameToImage();
+            string imageNameTheme = ToolsBox.ThemeNameToImage(currentSite.ThemeMobile);
             // The News option is shown only for ENTREPRISE sites that have news history available.
             if (currentSite.ConfigLogicValue == "ENTREPRISE" && currentSite.IsNewsHistoryAvailable)
            {

@@ -9,5 +9,14 @@ namespace SolvoVio.Common.ViewModels
 		public ClientViewModel ()
 		{
 		}
+
+		/// <summary>
+		/// The site this view model stands for; the zone screens match the saved settings of a
+		/// site on its Id.
+		/// </summary>
+		public ClientViewModel OneSite
+		{
+			get { return this; }
+		}
 	}
 }

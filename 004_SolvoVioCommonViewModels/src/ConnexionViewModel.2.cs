@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Mivetia;
-using SolvoVio.Common.DAOServices;
 using SolvoVio.Common.Models;
 using SolvoVio.Common.ViewModels.Properties;
 

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SolvoVio.Common.DAOServices.Helper;
 using SolvoVio.Common.Models;
-using SolvoVio.Common.Models.Cache;
-using SolvoVio.Common.Models.Helper;
 using SolvoVio.Common.Models.Requests;
 using SolvoVio.Common.ViewModels.Helper;
 using SolvoVio.Common.ViewModels.Properties;
@@ -53,7 +50,7 @@ namespace SolvoVio.Common.ViewModels
 
                 if (_contextLogicVM.ContextDataVM != null)
                 {
-                    ClientCollection[indexOfCurrentClient].ClientItemListViewBackGroundColor = ToolsBox.SeletedListViewItemColor((_contextLogicVM.ContextDataVM as ContextDataViewModel).ThemeMobile);
+                    ClientCollection[indexOfCurrentClient].ClientItemListViewBackGroundColor = ToolsBox.SeletedListViewItemColor((_contextLogicVM.ContextDataVM as ClientViewModel).ThemeMobile);
                 }
                 else
                 {

@@ -1,4 +1,3 @@
-using SolvoVio.Common.DAOServices;
 using SolvoVio.Common.Models;
 using SolvoVio.Common.Models.Requests;
 using SolvoVio.Common.ViewModels.Properties;
@@ -70,7 +69,7 @@ namespace SolvoVio.Common.ViewModels
                         UpdateSiteTextToChange = Resources.UpdateSiteFirstTextEntre;
                         ShowLabelWhenClientCollectionIsEmpty = false;
 
-                        Extensions.InteractionService(Framework.Services).Open(Sections.IUpdateSiteView, this);
+                        Extensions.InteractionService(Framework.Services).Open(ViewName.UpdateSiteView, this);
                     }
                     else
                     {
@@ -101,10 +100,10 @@ namespace SolvoVio.Common.ViewModels
                 // The list stops a second reset-password view from opening while one is already
                 // open. It is cleared once the awaited open returns, so a later tap can open it
                 // again.
-                if (!ServiceInteractionViewsList.Contains(Sections.IMotDePasseOublie.ToString()))
+                if (!ServiceInteractionViewsList.Contains(ViewName.MotDePasseOublie.ToString()))
                 {
-                    ServiceInteractionViewsList.Add(Sections.IMotDePasseOublie.ToString());
-                    await Extensions.InteractionService(Framework.Services).Open(Sections.IMotDePasseOublie, this);
+                    ServiceInteractionViewsList.Add(ViewName.MotDePasseOublie.ToString());
+                    await Extensions.InteractionService(Framework.Services).Open(ViewName.MotDePasseOublie, this);
                     ServiceInteractionViewsList.Clear();
                 }
             }
@@ -127,7 +126,7 @@ namespace SolvoVio.Common.ViewModels
                     await Extensions.InteractionService(Framework.Services).Alert(Resources.Information, Resources.ResetSucceeded, 3, AlertType.Success);
                     // Navigation back to the sign-in view only after the success alert is
                     // dismissed.
-                    Extensions.InteractionService(Framework.Services).Open(Sections.IConnexionView, this);
+                    Extensions.InteractionService(Framework.Services).Open(ViewName.ConnexionView, this);
                 }
                 else
                 {

@@ -6,20 +6,14 @@ using System.Threading.Tasks;
 using SolvoVio.Common.Models;
 using Mivetia;
 using System.Net.Http;
-using SolvoVio.Common.DAOServices;
 using Mivetia.Helper;
 using SolvoVio.Common.ViewModels.Properties;
 using SolvoVio.Common.Models.Requests;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
-using SolvoVio.Common.ViewModels.Models;
-using ModernHttpClient;
 using Newtonsoft.Json;
 using Mivetia.MicroFramework.Services;
-using SolvoVio.Common.DAOLocalServices;
-using SolvoVio.Common.ViewModels.Validator;
 using Mivetia.Attributes;
-using SolvoVio.Common.Extensions;
 using Mivetia.Enums;
 
 namespace SolvoVio.Common.ViewModels

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Mivetia;
-using SolvoVio.Common.DAOServices;
 using SolvoVio.Common.Models;
 using SolvoVio.Common.Models.Requests;
 

@@ -1,4 +1,3 @@
-using SolvoVio.Common.DAOServices;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
 using Mivetia;

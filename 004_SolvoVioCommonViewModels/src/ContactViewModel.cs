@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Mivetia;
-using SolvoVio.Common.DAOServices;
 using SolvoVio.Common.Services;
 using SolvoVio.Common.Models;
 using SolvoVio.Common.ViewModels.Properties;

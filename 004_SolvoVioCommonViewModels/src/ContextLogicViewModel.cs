@@ -162,7 +162,7 @@ namespace SolvoVio.Common.ViewModels
                             var homeVM = Framework.Services.Container().Resolve<IHomeViewModel>(lifeTime: true);
                             // The home data is forced to reload before the master-detail view is
                             // shown, so the view opens with current data.
-                            await homeVM.EnsureHome(forceRefresh: true);
+                            await homeVM.EnsureHome(p_Force: true);
 
                             // The stackLess flag is true unless the theme is "sxo-360" or
                             // "inspirations-entreprise".

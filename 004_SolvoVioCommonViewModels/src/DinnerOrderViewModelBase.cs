@@ -1,4 +1,3 @@
-using SolvoVio.Common.DAOServices;
 using Mivetia.Services;
 using System.Windows;
 using System.Collections;

@@ -1,6 +1,5 @@
 namespace SolvoVio.Common.ViewModels
 {
-  using Common.DAOServices;
   using Common.Models;
   using Common.ViewModels.Properties;
   using Plugin.Permissions.Abstractions;

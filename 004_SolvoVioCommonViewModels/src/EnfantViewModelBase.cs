@@ -2,12 +2,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using SolvoVio.Common.DAOServices.Entities;
 using Mivetia;
 using Mivetia.Exceptions;
 using System.Collections.Specialized;
 using System.Collections.ObjectModel;
-using SolvoVio.Common.DAOServices;
 
 
 namespace SolvoVio.Common.ViewModels

@@ -8,8 +8,6 @@ using Mivetia.Models;
 using SolvoVio.Common.Models;
 using SolvoVio.Common.Models.Requests;
 using SolvoVio.Common.Services;
-using SolvoVio.Common.DAOServices;
-using SolvoVio.Common.ViewModels.Interaction;
 
 using System.Runtime;
 using Mivetia.MicroFramework.Models.Code;

@@ -1,4 +1,3 @@
-using SolvoVio.Common.Models.Responses;
 
 namespace SolvoVio.Common.ViewModels
 {

@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
-using SolvoVio.Common.DAOServices;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
 using Mivetia;

@@ -161,9 +161,9 @@ namespace SolvoVio.Common.ViewModels
                 var ContactVM = Framework.Services.Container().Resolve<IContactViewModel>();
                 // The view name in the shared list stops a second contact screen from opening
                 // while one is open. The list is cleared once Open returns.
-                if (!(ServiceInteractionViewsList.Contains(Property_Constants.IContactView.ToString())))
+                if (!(ServiceInteractionViewsList.Contains(ViewName.ContactView.ToString())))
                 {
-                    ServiceInteractionViewsList.Add(Property_Constants.IContactView.ToString());
+                    ServiceInteractionViewsList.Add(ViewName.ContactView.ToString());
                     await Framework.Services.InteractionService().Open("IContactView", this);
                     ServiceInteractionViewsList.Clear();
                 }

@@ -2,7 +2,6 @@ using SolvoVio.Common.Models;
 
 using SolvoVio.Common.Services;
 
-using SolvoVio.Common.ViewModels.Translate;
 
 using Mivetia;
 
@@ -10,7 +9,6 @@ using Mivetia.AddInView;
 
 using Mivetia.MicroFramework;
 
-using SolvoVio.Common.DAOServices;
 
 using Mivetia.Contracts;
 using Plugin.Permissions.Abstractions;

@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Async;
 using SolvoVio.Common.Models;
-using SolvoVio.Common.BLServices;
-using SolvoVio.Common.DAOServices.Choices;
 using Mivetia.MicroFramework;
 using Mivetia.MicroFramework.Services;
 

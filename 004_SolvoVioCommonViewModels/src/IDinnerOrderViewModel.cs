@@ -1,10 +1,8 @@
 using System.Runtime.CompilerServices;
 using Mivetia;
-using SolvoVio.Common.ServiceAccess;
 using SolvoVio.Common.Models;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
-using SolvoVio.Common.DAOServices;
 using System.Threading.Tasks;
 
 namespace SolvoVio.Common.ViewModels

@@ -1,10 +1,7 @@
 using System.Net.Http;
 using System.Threading.Tasks;
-using Acr.UserDialogs;
 using SolvoVio.Common.Models;
-using SolvoVio.Common.ServiceAccess;
 using Xamarin.Forms;
-using SolvoVio.Common.Tools;
 
 namespace SolvoVio.Common.ViewModels
 {

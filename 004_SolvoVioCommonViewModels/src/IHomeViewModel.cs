@@ -1,9 +1,7 @@
 using Xamarin.Forms;
 using Mivetia;
 using System.Threading.Tasks;
-using SolvoVio.Common.DAOServices;
 using SolvoVio.Common.Models;
-using SolvoVio.Common.ServiceAccess;
 namespace SolvoVio.Common.ViewModels
 {
     /// <summary>

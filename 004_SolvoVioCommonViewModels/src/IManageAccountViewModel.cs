@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using Mivetia;
 using System.Collections.ObjectModel;
 using SolvoVio.Common.Models;
-using SolvoVio.Common.DAOServices;
 using System.Net.Http.Headers;
 using System.Net.Http;
 

@@ -1,4 +1,3 @@
-using SolvoVio.Common.DAOServices;
 using Mivetia;
 using Xamarin.Forms;
 using System.Threading.Tasks;

@@ -1,9 +1,7 @@
 using Mivetia;
-using SolvoVio.Common.ServiceAccess;
 using SolvoVio.Common.Models;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
-using SolvoVio.Common.DAOServices;
 using System.Threading.Tasks;
 
 namespace SolvoVio.Common.ViewModels

@@ -1,4 +1,3 @@
-using solvoVio.Model;
 using Mivetia;
 using System.Collections.ObjectModel;
 

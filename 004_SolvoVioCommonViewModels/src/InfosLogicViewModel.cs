@@ -2,7 +2,6 @@ using SolvoVio.Common.Models;
 using SolvoVio.Common.Models.Requests;
 using SolvoVio.Common.Services;
 using SolvoVio.Common.ViewModels.Properties;
-using SolvoVio.LangsManager;
 using Mivetia;
 using System;
 using System.Collections.Generic;

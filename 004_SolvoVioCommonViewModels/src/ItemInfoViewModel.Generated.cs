@@ -1,7 +1,4 @@
-using System.Collections.Async;
 using SolvoVio.Common.Models;
-using SolvoVio.Common.BLServices;
-using SolvoVio.Common.DAOServices.Choices;
 using Mivetia.MicroFramework;
 using Mivetia.MicroFramework.Services;
 

@@ -6,10 +6,6 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
 using Mivetia;
-using SolvoVio.Common.BusinessEntities;
-using SolvoVio.Common.DataMockServices;
-using SolvoVio.Common.GeolocProxyServices;
-using SolvoVio.Common.RestServices;
 namespace SolvoVio.Common.ViewModels
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using SolvoVio.Common.DAOServices;
 using SolvoVio.Common.Models;
 using Mivetia;
 using Mivetia.Connectivity;

@@ -2,7 +2,6 @@ using SolvoVio.Common.Models;
 using System;
 using System.Globalization;
 using System.Threading.Tasks;
-using SolvoVio.Common.DAOServices;
 using Mivetia;
 using System.Linq;
 using SolvoVio.Common.Services;

@@ -5,25 +5,14 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
-using SolvoVio.RequestManager;
 using Mivetia.Controls;
-using SolvoVio.ObjectModel;
 using Mivetia.Logging;
 using Mivetia.Services;
 using Mivetia;
 using Mivetia.Messaging;
-using SolvoVio.ViewModels;
 using Mivetia.Data;
 using SolvoVio.Common.Services;
-using SolvoVio.LocalizationService.Enums;
-using SolvoVio.LocalizationService;
-using global::SolvoVio.Pages;
 using Xamarin.Forms;
-using SolvoVio.Common.DAOServices;
-using SolvoVio.Services;
-using SolvoVio.Tools;
-using SolvoVio.Common.Helpers;
-using SolvoVio.Common.ComTypes;
 
 namespace SolvoVio.Common.ViewModels
 {

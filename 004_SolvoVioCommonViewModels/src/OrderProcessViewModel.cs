@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Threading.Tasks;
-using SolvoVio.Common.DAOServices;
 using Mivetia;
 using Mivetia.FeedBackObjects.Interfaces;
 using Mivetia.OfflineStorageSolution.Interfaces;
@@ -14,14 +13,12 @@ using Xamarin.Forms;
 using SolvoVio.Common.Models;
 using SolvoVio.Common.Models.Requests;
 using SolvoVio.Common.Services;
-using SolvoVio.Common.Utils.Configuration;
 
 /* PCL */
 #if !TOUCH
 using SolvoVio.Common.ViewModels.Properties;
 #endif
 using Mivetia.Globalization;
-using SolvoVio.Common.Utils;
 
 namespace SolvoVio.Common.ViewModels
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using SolvoVio.Common.DAOServices.ws_mivetia_fr;
 using SolvoVio.Common.Models;
 using SolvoVio.Common.Services;
 using SolvoVio.Common.ViewModels.Properties;

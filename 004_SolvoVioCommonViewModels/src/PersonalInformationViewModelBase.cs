@@ -6,9 +6,6 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using Mivetia;
 using Mivetia.Contracts.Models;
-using SolvoVio.Models;
-using SolvoVio.ViewModels;
-using SolvoVio.DAOServices;
 
 namespace SolvoVio.Common.ViewModels {
 // Every public property P must have the following const string defined for notification

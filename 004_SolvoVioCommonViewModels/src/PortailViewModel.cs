@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Mivetia;
 using SolvoVio.Common.Models;
-using SolvoVio.Common.ViewModels.Managers;
-using SolvoVio.Common.ViewModels.Converters;
 using Mivetia.Commands;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SolvoVio.Common.DAOServices;
 using SolvoVio.Common.Models;
 using SolvoVio.Common.Models.Requests;
 using SolvoVio.Common.ViewModels.Properties;
@@ -10,7 +9,6 @@ using Mivetia.Alerts;
 using System.Threading.Tasks;
 using System.Globalization;
 using SolvoVio.Common.Services;
-using SolvoVio.Common.Models.Responses;
 
 namespace SolvoVio.Common.ViewModels
 {

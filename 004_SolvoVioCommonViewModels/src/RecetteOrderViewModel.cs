@@ -1,5 +1,4 @@
 using SolvoVio.Common.Services;
-using SolvoVio.Common.ViewModels.Extensions;
 using Plugin.Permissions.Abstractions;
 using Mivetia;
 using System;
@@ -46,7 +45,7 @@ namespace SolvoVio.Common.ViewModels
                 var Context = Framework.Services.Container()
                     .Resolve<IContextLogicViewModel>();
 
-                this.PageNameValue = Properties.SnackingPage;
+                this.PageNameValue = Properties.Resources.SnackingPage;
 
                 this.SelectedZR = selectedZR;
                 this.SelectedDate = selectedDate;
@@ -68,7 +67,7 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                            .Alert(Properties.Error, resGetZR.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resGetZR.ExceptionMessage, 3);
                     return false;
                 }
 
@@ -130,13 +129,13 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                            .Alert(Properties.Error, resRecettesByComposanteRecette.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resRecettesByComposanteRecette.ExceptionMessage, 3);
 
                     return false;
                 }
 
                 // ComposanteRecette
-                var cultureInfo = new CultureInfo(Properties.CultureInfoCurrentCultureName.Replace("_", "-"));
+                var cultureInfo = new CultureInfo(Properties.Resources.CultureInfoCurrentCultureName.Replace("_", "-"));
                 var requestGetCarteComposanteRecette = new GetCarteRequest
                 {
 
@@ -159,7 +158,7 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                            .Alert(Properties.Error, resGetComposantesRecettes.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resGetComposantesRecettes.ExceptionMessage, 3);
 
                     return false;
                 }
@@ -167,7 +166,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Error, e.Message, 3);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3);
                 success = false;
             }
             finally
@@ -204,9 +203,9 @@ namespace SolvoVio.Common.ViewModels
                 var Context = Framework.Services.Container()
                     .Resolve<IContextLogicViewModel>();
 
-                this.PageNameValue = Properties.SnackingPage;
+                this.PageNameValue = Properties.Resources.SnackingPage;
 
-                this.HeaderFormule = Properties.HeaderRecetteOrder;
+                this.HeaderFormule = Properties.Resources.HeaderRecetteOrder;
                 this.ComposanteNameCaseFormule = selectedFormule.Composantes[IndexOfComposanteUsed].ComposanteDescription;
                 this.IsFormuleCase = true;
 
@@ -220,7 +219,7 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                            .Alert(Properties.Error, resGetZR.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resGetZR.ExceptionMessage, 3);
                     return false;
                 }
 
@@ -268,14 +267,14 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                            .Alert(Properties.Error, resFormuleComposante.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resFormuleComposante.ExceptionMessage, 3);
                     return false;
                 }
 
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Error, e.Message, 3);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3);
                 success = false;
             }
             finally
@@ -314,8 +313,8 @@ namespace SolvoVio.Common.ViewModels
                         this.GlobalConfigService.Data.ListRecetteIdsCaseFormule = new List<string>();
 
                         await Framework.Services.InteractionService().Alert(
-                                Properties.Information,
-                                Properties.AddFormuleSuccess,
+                                Properties.Resources.Information,
+                                Properties.Resources.AddFormuleSuccess,
                                 3, AlertType.Success);
 
                         var orderProcessVm = Framework.Services.Container()
@@ -334,7 +333,7 @@ namespace SolvoVio.Common.ViewModels
                     else
                     {
                         Framework.Services.InteractionService()
-                            .Alert(Properties.Error, resAddFormule.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resAddFormule.ExceptionMessage, 3);
                         // On failure the choices are dropped too and two screens are closed,
                         // leaving both this step and the screen before it.
                         this.GlobalConfigService.Data.ListRecetteIdsCaseFormule = new List<string>();
@@ -364,7 +363,7 @@ namespace SolvoVio.Common.ViewModels
                     {
                         // The confirmation names the course just chosen, hence the index minus
                         // one.
-                        await Framework.Services.InteractionService().Alert(Properties.Information, string.Format("{0} {1}.", Properties.OrderProcessFormuleChoice,
+                        await Framework.Services.InteractionService().Alert(Properties.Resources.Information, string.Format("{0} {1}.", Properties.Resources.OrderProcessFormuleChoice,
                             this.SelectedFormule.Composantes[this.IndexOfComposanteUsed - 1].ComposanteDescription),
                             2, AlertType.Success);
                     }
@@ -413,13 +412,13 @@ namespace SolvoVio.Common.ViewModels
                     else
                     {
                         Framework.Services.InteractionService()
-                            .Alert(Properties.Error, resFormuleComposante.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resFormuleComposante.ExceptionMessage, 3);
                     }
                 }
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Error, e.Message, 3);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3);
             }
             finally
             {
@@ -462,7 +461,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Error, e.Message, 3);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3);
             }
             finally
             {
@@ -500,12 +499,12 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                            .Alert(Properties.Error, resAddRecetteToCart.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resAddRecetteToCart.ExceptionMessage, 3);
                 }
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Error, e.Message, 3);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3);
             }
         }
         #endregion
@@ -562,12 +561,12 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                        .Alert(Properties.Error, resRecettesByComposanteRecette.ExceptionMessage, 3);
+                        .Alert(Properties.Resources.Error, resRecettesByComposanteRecette.ExceptionMessage, 3);
                 }
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Error, e.Message, 3);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3);
             }
             finally
             {
@@ -629,7 +628,7 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                        .Alert(Properties.Error, resRecettesByComposanteRecette.ExceptionMessage, 3);
+                        .Alert(Properties.Resources.Error, resRecettesByComposanteRecette.ExceptionMessage, 3);
                 }
             }
             finally
@@ -668,7 +667,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Error, e.Message, 3);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3);
             }
             finally
             {
@@ -687,7 +686,7 @@ namespace SolvoVio.Common.ViewModels
 
         private bool IsLocked;
 
-        private string Locale = Properties.CultureInfoCurrentCultureName;
+        private string Locale = Properties.Resources.CultureInfoCurrentCultureName;
 
         private List<string> ServiceInteractionViewsList;
         private bool IsWorkingView;

@@ -7,7 +7,6 @@ namespace SolvoVio.Common.ViewModels
     using Mivetia.Media;
     using Mivetia.MicroFramework;
     using Mivetia.MicroFramework.DAOServices;
-    using SolvoVio.Common.DAOServices;
     using SolvoVio.Common.Models;
 
     #region EntityViewModel

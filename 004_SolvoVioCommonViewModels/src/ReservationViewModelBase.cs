@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Mivetia;
-using SolvoVio.Common.DAOServices;
 using System.Collections.ObjectModel;
-using SolvoVio.Common.DAOServices.DTO.Input;
-using SolvoVio.Common.DAOServices.DTO.Output;
 
 namespace SolvoVio.Common.ViewModels
 {

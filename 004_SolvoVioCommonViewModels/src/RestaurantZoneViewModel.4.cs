@@ -5,9 +5,7 @@ using System.Threading.Tasks;
 
 using Mivetia;
 using System.Net.Http;
-using SolvoVio.Common.DAOServices;
 using SolvoVio.Common.Models;
-using SolvoVio.Common.ServiceAgent;
 using Mivetia.Mobile;
 
 namespace SolvoVio.Common.ViewModels

@@ -6,7 +6,6 @@ using SolvoVio.Common.Models;
 using SolvoVio.Common.Services;
 using Mivetia;
 using System.Collections.ObjectModel;
-using SolvoVio.Common.DAOServices;
 using SolvoVio.Common.Models.Requests;
 
 namespace SolvoVio.Common.ViewModels
@@ -213,7 +212,7 @@ namespace SolvoVio.Common.ViewModels
 
                         var orderProcessViewModel = Mivetia.Extensions.Container(Framework.Services).Resolve<IOrderProcessViewModel>();
                         // Prepared before Open so the order screen shows loaded data.
-                        await orderProcessViewModel.PrepareViewModel(parametrageZoneRestaurationViewModel);
+                        await orderProcessViewModel.PrepareViewModel(parametrageZoneRestaurationViewModel, viewModel.ListDates.FirstOrDefault(), viewModel.IsOrderable);
 
                         await Mivetia.Extensions.InteractionService(Framework.Services).Open("IOrderProcessView", orderProcessViewModel);
                     }

@@ -1,9 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using Mivetia;
-using SolvoVio.Common.DAOServices;
 using SolvoVio.Common.Models.Requests;
-using SolvoVio.Common.ViewModels.Services;
 using SolvoVio.Common.Models;
 using SolvoVio.Common.Services;
 using System.Collections.Generic;
@@ -263,7 +261,7 @@ namespace SolvoVio.Common.ViewModels
                             {
                                 this.ServiceInteractionViewsList.Add(nameof(IOrderProcessView).ToString());
                                 var orderProcessviewModel = Framework.Services.Container().Resolve<IOrderProcessViewModel>();
-                                await orderProcessviewModel.PrepareViewModel(DetailCurrentZrClickedVM);
+                                await orderProcessviewModel.PrepareViewModel(DetailCurrentZrClickedVM, orderViewModel.ListDates.FirstOrDefault(), orderViewModel.IsOrderable);
                                 await Framework.Services.InteractionService().Open("IOrderProcessView", orderProcessviewModel);
                                 this.ServiceInteractionViewsList.Clear();
                             }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using SolvoVio.Common.DAOServices;
 using SolvoVio.Common.Models;
 using SolvoVio.Common.Services;
 using Mivetia;

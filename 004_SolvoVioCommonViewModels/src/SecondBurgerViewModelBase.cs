@@ -31,7 +31,7 @@ namespace SolvoVio.Common.ViewModels
         private bool _IsVisibleHistoOrders ;
 		private bool _IsBadgeVerifIconVisible ;
         private string _Theme ;
-		private Mivetia.Avengers.Badge.IBadgeViewModel _BadgeVM ;
+		private IBadgeViewModel _BadgeVM ;
 		private string _BadgeBtnText ;
 		private SecondBurgerItem _CurrentItem ;
 		private ObservableCollection<SecondBurgerItem> _ListItems ;
@@ -70,7 +70,7 @@ namespace SolvoVio.Common.ViewModels
             {
                 // Every property setter passes before-set and after-set callbacks with the old and
                 // new values. Per-property side effects belong in those methods.
-                base.SetValue(()=>(this._AccountName), (v) => (this._AccountName = v), value, AccountName_PROPERTYNAME, this.DoAccountNameBeforeSet, this.DoAccountNameAfterSet);
+                base.SetValue(()=>(this._AccountName), (v) => this._AccountName = v, value, AccountName_PROPERTYNAME, this.DoAccountNameBeforeSet, this.DoAccountNameAfterSet);
             }
         }
 
@@ -105,7 +105,7 @@ namespace SolvoVio.Common.ViewModels
             }
             set
             {
-                base.SetValue(()=>(this._IsVisibleOrderInProgress), (v) => (this._IsVisibleOrderInProgress = v), value, IsVisibleOrderInProgress_PROPERTYNAME, this.DoIsVisibleOrderInProgressBeforeSet, this.DoIsVisibleOrderInProgressAfterSet);
+                base.SetValue(()=>(this._IsVisibleOrderInProgress), (v) => this._IsVisibleOrderInProgress = v, value, IsVisibleOrderInProgress_PROPERTYNAME, this.DoIsVisibleOrderInProgressBeforeSet, this.DoIsVisibleOrderInProgressAfterSet);
             }
         }
 
@@ -138,7 +138,7 @@ namespace SolvoVio.Common.ViewModels
             }
             set
             {
-                base.SetValue(()=>(this._IsVisibleHistoOrders), (v) => (this._IsVisibleHistoOrders = v), value, IsVisibleHistoOrders_PROPERTYNAME, this.DoIsVisibleHistoOrdersBeforeSet, this.DoIsVisibleHistoOrdersAfterSet);
+                base.SetValue(()=>(this._IsVisibleHistoOrders), (v) => this._IsVisibleHistoOrders = v, value, IsVisibleHistoOrders_PROPERTYNAME, this.DoIsVisibleHistoOrdersBeforeSet, this.DoIsVisibleHistoOrdersAfterSet);
             }
         }
 
@@ -171,7 +171,7 @@ namespace SolvoVio.Common.ViewModels
 			}
 			set
 			{
-				base.SetValue(()=>(this._IsBadgeVerifIconVisible), (v) => (this._IsBadgeVerifIconVisible = v), value, IsBadgeVerifIconVisible_PROPERTYNAME, this.DoIsBadgeVerifIconVisibleBeforeSet, this.DoIsBadgeVerifIconVisibleAfterSet);
+				base.SetValue(()=>(this._IsBadgeVerifIconVisible), (v) => this._IsBadgeVerifIconVisible = v, value, IsBadgeVerifIconVisible_PROPERTYNAME, this.DoIsBadgeVerifIconVisibleBeforeSet, this.DoIsBadgeVerifIconVisibleAfterSet);
 			}
 		}
 
@@ -204,7 +204,7 @@ namespace SolvoVio.Common.ViewModels
 			}
 			set
 			{
-				base.SetValue(()=>(this._Theme), (v) => (this._Theme = v), value, Theme_PROPERTYNAME, this.DoThemeBeforeSet, this.DoThemeAfterSet);
+				base.SetValue(()=>(this._Theme), (v) => this._Theme = v, value, Theme_PROPERTYNAME, this.DoThemeBeforeSet, this.DoThemeAfterSet);
 			}
 		}
 
@@ -229,7 +229,7 @@ namespace SolvoVio.Common.ViewModels
 		///<summary>
 		/// BadgeVM : Description of BadgeVM      
 		///</summary>
-		public Mivetia.Avengers.Badge.IBadgeViewModel BadgeVM
+		public IBadgeViewModel BadgeVM
 		{
 			get
 			{
@@ -237,15 +237,15 @@ namespace SolvoVio.Common.ViewModels
 			}
 			set
 			{
-				base.SetValue(()=>(this._BadgeVM), (v) => (this._BadgeVM = v), value, BadgeVM_PROPERTYNAME, this.DoBadgeVMBeforeSet, this.DoBadgeVMAfterSet);
+				base.SetValue(()=>(this._BadgeVM), (v) => this._BadgeVM = v, value, BadgeVM_PROPERTYNAME, this.DoBadgeVMBeforeSet, this.DoBadgeVMAfterSet);
 			}
 		}
 
-		private void DoBadgeVMBeforeSet(string p_PropertyName, Mivetia.Avengers.Badge.IBadgeViewModel p_OldValue, Mivetia.Avengers.Badge.IBadgeViewModel p_NewValue)
+		private void DoBadgeVMBeforeSet(string p_PropertyName, IBadgeViewModel p_OldValue, IBadgeViewModel p_NewValue)
 		{
 		}
 
-		private void DoBadgeVMAfterSet(string p_PropertyName, Mivetia.Avengers.Badge.IBadgeViewModel p_OldValue, Mivetia.Avengers.Badge.IBadgeViewModel p_NewValue)
+		private void DoBadgeVMAfterSet(string p_PropertyName, IBadgeViewModel p_OldValue, IBadgeViewModel p_NewValue)
 		{
 		}
 
@@ -270,7 +270,7 @@ namespace SolvoVio.Common.ViewModels
 			}
 			set
 			{
-				base.SetValue(()=>(this._BadgeBtnText), (v) => (this._BadgeBtnText = v), value, BadgeBtnText_PROPERTYNAME, this.DoBadgeBtnTextBeforeSet, this.DoBadgeBtnTextAfterSet);
+				base.SetValue(()=>(this._BadgeBtnText), (v) => this._BadgeBtnText = v, value, BadgeBtnText_PROPERTYNAME, this.DoBadgeBtnTextBeforeSet, this.DoBadgeBtnTextAfterSet);
 			}
 		}
 
@@ -305,7 +305,7 @@ namespace SolvoVio.Common.ViewModels
 			{
 				// CurrentItem is independent of ListItems. Setting it does not check that the item
 				// is in the list.
-				base.SetValue(()=>(this._CurrentItem), (v) => (this._CurrentItem = v), value, CurrentItem_PROPERTYNAME, this.DoCurrentItemBeforeSet, this.DoCurrentItemAfterSet);
+				base.SetValue(()=>(this._CurrentItem), (v) => this._CurrentItem = v, value, CurrentItem_PROPERTYNAME, this.DoCurrentItemBeforeSet, this.DoCurrentItemAfterSet);
 			}
 		}
 
@@ -338,7 +338,7 @@ namespace SolvoVio.Common.ViewModels
 			}
 			set
 			{
-				base.SetValue(()=>(this._ListItems), (v) => (this._ListItems = v), value, ListItems_PROPERTYNAME, this.DoListItemsBeforeSet, this.DoListItemsAfterSet);
+				base.SetValue(()=>(this._ListItems), (v) => this._ListItems = v, value, ListItems_PROPERTYNAME, this.DoListItemsBeforeSet, this.DoListItemsAfterSet);
 			}
 		}
 
@@ -380,7 +380,7 @@ namespace SolvoVio.Common.ViewModels
 			// Private, so only OnInitialize assigns the command. Outside code cannot swap it.
 			private set
 			{
-				base.SetValue(()=>(this._RechargeBadgeCommand), (v) => (this._RechargeBadgeCommand = v), value, RechargeBadgeCommand_PROPERTYNAME, this.DoRechargeBadgeCommandBeforeSet, this.DoRechargeBadgeCommandAfterSet);
+				base.SetValue(()=>(this._RechargeBadgeCommand), (v) => this._RechargeBadgeCommand = v, value, RechargeBadgeCommand_PROPERTYNAME, this.DoRechargeBadgeCommandBeforeSet, this.DoRechargeBadgeCommandAfterSet);
 			}
 		}
 
@@ -412,7 +412,7 @@ namespace SolvoVio.Common.ViewModels
 			}
 			private set
 			{
-				base.SetValue(()=>(this._CurrentItemSelectedCommand), (v) => (this._CurrentItemSelectedCommand = v), value, CurrentItemSelectedCommand_PROPERTYNAME, this.DoCurrentItemSelectedCommandBeforeSet, this.DoCurrentItemSelectedCommandAfterSet);
+				base.SetValue(()=>(this._CurrentItemSelectedCommand), (v) => this._CurrentItemSelectedCommand = v, value, CurrentItemSelectedCommand_PROPERTYNAME, this.DoCurrentItemSelectedCommandBeforeSet, this.DoCurrentItemSelectedCommandAfterSet);
 			}
 		}
 

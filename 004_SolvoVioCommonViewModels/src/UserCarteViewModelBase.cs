@@ -1,11 +1,9 @@
-using SolvoVio.Common.DAOServices;
 using SolvoVio.Common.Models;
 using Mivetia;
 using Mivetia.Files;
 using Mivetia.Languages;
 using Mivetia.MicroFramework;
 using System;
-using SolvoVio.Tools;
 
 
 namespace SolvoVio.Common.ViewModels

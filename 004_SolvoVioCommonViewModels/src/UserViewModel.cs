@@ -1,7 +1,5 @@
 using Mivetia;
 using SolvoVio.Common.Models;
-using SolvoVio.Resources;
-using SolvoVio.Common.Managers;
 using Plugin.Permissions.Abstractions;
 using Plugin.Permissions;
 

@@ -6,8 +6,6 @@ using Mivetia.Contracts;
 
 using SolvoVio.Common.Services;
 using SolvoVio.Common.Models;
-using SolvoVio.Common.Services.ItemsServices;
-using SolvoVio.Common.Services.DAos;
 using SolvoVio.Common.ViewModels.ItemsViewModel;
 
 

@@ -1,6 +1,4 @@
 using SolvoVio.Common.Models;
-using SolvoVio.Common.Services.ItemsServices;
-using SolvoVio.Common.Services.BusinessServices;
 
 namespace SolvoVio.Common.ViewModels
 {

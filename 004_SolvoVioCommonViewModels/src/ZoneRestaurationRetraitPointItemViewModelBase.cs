@@ -1,4 +1,3 @@
-using SolvoVio.Common.DAOServices;
 using SolvoVio.Common.Models;
 using Mivetia;
 using Mivetia.Files;
@@ -6,7 +5,6 @@ using Mivetia.Languages;
 using Mivetia.MicroFramework;
 using System;
 using System.Collections.Generic;
-using SolvoVio.Tools;
 
 
 namespace SolvoVio.Common.ViewModels

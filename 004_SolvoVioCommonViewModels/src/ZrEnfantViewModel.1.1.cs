@@ -1,4 +1,3 @@
-using SolvoVio.Common.DAOServices;
 using Mivetia.MicroFramework;
 using Plugin.Permissions.Abstractions;
 using Plugin.Permissions;

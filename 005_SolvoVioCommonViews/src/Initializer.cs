@@ -19,76 +19,76 @@ namespace SolvoVio.Common.Views
         {
             // Hands the assembly that holds these views to the framework's assembly service before
             // any screen is mapped.
-            Services.AssemblyService().RegisterAssembly(typeof(Initializer).GetTypeInfo().Assembly);
-            Services.ThemeService();
+            Framework.Services.AssemblyService().RegisterAssembly(typeof(Initializer).GetTypeInfo().Assembly);
+            Framework.Services.ThemeService();
 
             // Each line pairs one interface with one page class. A new screen needs both its
             // interface and its class added here together.
-            Services.Container().Register<IConnexionView, ConnexionView>();
+            Framework.Services.Container().Register<IConnexionView, ConnexionView>();
             // IMotDePasseOublie, like IWebViewRechargementBadge below, has no View suffix. Lookups
             // must use these exact interface names.
-            Services.Container().Register<IMotDePasseOublie, MotDePasseOublieView>();
-            Services.Container().Register<ISecondConnectionView, SecondConnectionView>();
-            Services.Container().Register<ICreation1View, Creation1View>();
-            Services.Container().Register<ICreation2View, Creation2View>();
-            Services.Container().Register<ICreation3View, Creation3View>();
-            Services.Container().Register<IConditionsGeneralView, ConditionsGeneralView>();
-            Services.Container().Register<ICreationEnfantsView, CreationEnfantsView>();
-            Services.Container().Register<IMasterDetailView, MasterDetailView>();
-            Services.Container().Register<IHamburgerMenuView, HamburgerMenuView>();
-            Services.Container().Register<IHomeView, HomeView>();
-            Services.Container().Register<IMenuSelfView, MenuSelfView>();
-            Services.Container().Register<IMenuSelfItemView, MenuSelfItemView>();
-            Services.Container().Register<IOrderRRView, OrderRRView>();
-            Services.Container().Register<IMenuSelfEnfantView, MenuSelfEnfantView>();
-            Services.Container().Register<IBadgeView, BadgeView>();
-            Services.Container().Register<IActualitiesView, ActualitiesView>();
-            Services.Container().Register<IActualitiesListView, ActualitiesListView>();
-            Services.Container().Register<IContactView, ContactView>();
-            Services.Container().Register<IUpdateBadgeView, UpdateBadgeView>();
-            Services.Container().Register<IUpdateSiteView, UpdateSiteView>();
-            Services.Container().Register<IUpdateSiteCaseEduView, UpdateSiteCaseEduView>();
-            Services.Container().Register<IUpdatePasswordView, UpdatePasswordView>();
-            Services.Container().Register<IUpdatePortailView, UpdatePortailView>();
-            Services.Container().Register<IUpdateBasicInfoView, UpdateBasicInfoView>();
-            Services.Container().Register<IManageAccountView, ManageAccountView>();
+            Framework.Services.Container().Register<IMotDePasseOublie, MotDePasseOublieView>();
+            Framework.Services.Container().Register<ISecondConnectionView, SecondConnectionView>();
+            Framework.Services.Container().Register<ICreation1View, Creation1View>();
+            Framework.Services.Container().Register<ICreation2View, Creation2View>();
+            Framework.Services.Container().Register<ICreation3View, Creation3View>();
+            Framework.Services.Container().Register<IConditionsGeneralView, ConditionsGeneralView>();
+            Framework.Services.Container().Register<ICreationEnfantsView, CreationEnfantsView>();
+            Framework.Services.Container().Register<IMasterDetailView, MasterDetailView>();
+            Framework.Services.Container().Register<IHamburgerMenuView, HamburgerMenuView>();
+            Framework.Services.Container().Register<IHomeView, HomeView>();
+            Framework.Services.Container().Register<IMenuSelfView, MenuSelfView>();
+            Framework.Services.Container().Register<IMenuSelfItemView, MenuSelfItemView>();
+            Framework.Services.Container().Register<IOrderRRView, OrderRRView>();
+            Framework.Services.Container().Register<IMenuSelfEnfantView, MenuSelfEnfantView>();
+            Framework.Services.Container().Register<IBadgeView, BadgeView>();
+            Framework.Services.Container().Register<IActualitiesView, ActualitiesView>();
+            Framework.Services.Container().Register<IActualitiesListView, ActualitiesListView>();
+            Framework.Services.Container().Register<IContactView, ContactView>();
+            Framework.Services.Container().Register<IUpdateBadgeView, UpdateBadgeView>();
+            Framework.Services.Container().Register<IUpdateSiteView, UpdateSiteView>();
+            Framework.Services.Container().Register<IUpdateSiteCaseEduView, UpdateSiteCaseEduView>();
+            Framework.Services.Container().Register<IUpdatePasswordView, UpdatePasswordView>();
+            Framework.Services.Container().Register<IUpdatePortailView, UpdatePortailView>();
+            Framework.Services.Container().Register<IUpdateBasicInfoView, UpdateBasicInfoView>();
+            Framework.Services.Container().Register<IManageAccountView, ManageAccountView>();
             // This is the WebView declared in this namespace. Xamarin.Forms is not imported in
             // this file, so it is not the Forms control.
-            Services.Container().Register<IWebView, WebView>();
-            Services.Container().Register<ICBWebView, CBWebView>();
-            Services.Container().Register<IAproposView, AproposView>();
-            Services.Container().Register<IServiceView, ServiceView>();
-            Services.Container().Register<IReservationView, ReservationView>();
-            Services.Container().Register<IMoneWebView, MoneWebView>();
-            Services.Container().Register<IOrderProcessView, OrderProcessView>();
-            Services.Container().Register<IRecetteOrderCaseFormuleView, RecetteOrderCaseFormuleView>();
-            Services.Container().Register<IRecetteDetailView, RecetteDetailView>();
-            Services.Container().Register<IRecetteOrderCaseCarteView, RecetteOrderCaseCarteView>();
-            Services.Container().Register<IMesCommandsItemDetailView, MesCommandsItemDetailView>();
-            Services.Container().Register<IConditionsGeneralVendreView, ConditionsGeneralVendreView>();
-            Services.Container().Register<IManageAllergeneView, ManageAllergeneView>();
-            Services.Container().Register<IUpdateSocietyView, UpdateSocietyView>();
-            Services.Container().Register<ICommandHistoryView, CommandHistoryView>();
-            Services.Container().Register<ICommandHistoryDetailView, CommandHistoryDetailView>();
-            Services.Container().Register<ICommandEnCoursView, CommandEnCoursView>();
-            Services.Container().Register<INightMealView, NightMealView>();
-            Services.Container().Register<IUMealWebView, UMealWebView>();
-            Services.Container().Register<IOrderBasketView, OrderBasketView>();
-            Services.Container().Register<ICompleteNightMealView, CompleteNightMealView>();
-            Services.Container().Register<IManageFavoriteDishesView, ManageFavoriteDishesView>();
-            Services.Container().Register<IAddSiteCaseEduView, AddSiteCaseEduView>();
-            Services.Container().Register<IPaymentFreeView, PaymentFreeView>();
-            Services.Container().Register<IAvisView, AvisView>();
-            Services.Container().Register<INoConnectionView, NoConnectionView>();
-            Services.Container().Register<IPageEditorialListView, PageEditorialListView>();
-            Services.Container().Register<IPageEditorialView, PageEditorialView>();
-            Services.Container().Register<IVerifyBadgeView, VerifyBadgeView>();
-            Services.Container().Register<IBadgeAuthenticationView, BadgeAuthenticationView>();
-            Services.Container().Register<ITicketCaisseWebView, TicketCaisseWebView>();
-            Services.Container().Register<IMySitesView, MySitesView>();
-            Services.Container().Register<IAffluenceView, AffluenceView>();
-            Services.Container().Register<ICampaignPreferencesView, CampaignPreferencesView>();
-            Services.Container().Register<IWebViewRechargementBadge, WebViewRechargementBadge>();
+            Framework.Services.Container().Register<IWebView, WebView>();
+            Framework.Services.Container().Register<ICBWebView, CBWebView>();
+            Framework.Services.Container().Register<IAproposView, AproposView>();
+            Framework.Services.Container().Register<IServiceView, ServiceView>();
+            Framework.Services.Container().Register<IReservationView, ReservationView>();
+            Framework.Services.Container().Register<IMoneWebView, MoneWebView>();
+            Framework.Services.Container().Register<IOrderProcessView, OrderProcessView>();
+            Framework.Services.Container().Register<IRecetteOrderCaseFormuleView, RecetteOrderCaseFormuleView>();
+            Framework.Services.Container().Register<IRecetteDetailView, RecetteDetailView>();
+            Framework.Services.Container().Register<IRecetteOrderCaseCarteView, RecetteOrderCaseCarteView>();
+            Framework.Services.Container().Register<IMesCommandsItemDetailView, MesCommandsItemDetailView>();
+            Framework.Services.Container().Register<IConditionsGeneralVendreView, ConditionsGeneralVendreView>();
+            Framework.Services.Container().Register<IManageAllergeneView, ManageAllergeneView>();
+            Framework.Services.Container().Register<IUpdateSocietyView, UpdateSocietyView>();
+            Framework.Services.Container().Register<ICommandHistoryView, CommandHistoryView>();
+            Framework.Services.Container().Register<ICommandHistoryDetailView, CommandHistoryDetailView>();
+            Framework.Services.Container().Register<ICommandEnCoursView, CommandEnCoursView>();
+            Framework.Services.Container().Register<INightMealView, NightMealView>();
+            Framework.Services.Container().Register<IUMealWebView, UMealWebView>();
+            Framework.Services.Container().Register<IOrderBasketView, OrderBasketView>();
+            Framework.Services.Container().Register<ICompleteNightMealView, CompleteNightMealView>();
+            Framework.Services.Container().Register<IManageFavoriteDishesView, ManageFavoriteDishesView>();
+            Framework.Services.Container().Register<IAddSiteCaseEduView, AddSiteCaseEduView>();
+            Framework.Services.Container().Register<IPaymentFreeView, PaymentFreeView>();
+            Framework.Services.Container().Register<IAvisView, AvisView>();
+            Framework.Services.Container().Register<INoConnectionView, NoConnectionView>();
+            Framework.Services.Container().Register<IPageEditorialListView, PageEditorialListView>();
+            Framework.Services.Container().Register<IPageEditorialView, PageEditorialView>();
+            Framework.Services.Container().Register<IVerifyBadgeView, VerifyBadgeView>();
+            Framework.Services.Container().Register<IBadgeAuthenticationView, BadgeAuthenticationView>();
+            Framework.Services.Container().Register<ITicketCaisseWebView, TicketCaisseWebView>();
+            Framework.Services.Container().Register<IMySitesView, MySitesView>();
+            Framework.Services.Container().Register<IAffluenceView, AffluenceView>();
+            Framework.Services.Container().Register<ICampaignPreferencesView, CampaignPreferencesView>();
+            Framework.Services.Container().Register<IWebViewRechargementBadge, WebViewRechargementBadge>();
         }
     }
 }

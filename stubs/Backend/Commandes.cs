@@ -42,9 +42,13 @@ namespace Backend
             return days;
         }
 
+        /// <summary>The basket in progress in the zone; one for a day already past has expired.</summary>
         static Basket Live(Call c, Session s)
-            => c.State.Baskets.FirstOrDefault(b => b.UserId == s.UserId && b.ZoneId == c.S("p_ZoneRestaurationId"))
-               ?? throw new WsException("CommandeLiveNotFoundException", "Aucune commande en cours pour ce restaurant.");
+        {
+            c.State.Baskets.RemoveAll(b => b.Date < DateTime.Today);
+            return c.State.Baskets.FirstOrDefault(b => b.UserId == s.UserId && b.ZoneId == c.S("p_ZoneRestaurationId"))
+                ?? throw new WsException("CommandeLiveNotFoundException", "Aucune commande en cours pour ce restaurant.");
+        }
 
         static Catalogue.Ctx Ctx(Call c, Basket b)
             => new Catalogue.Ctx { State = c.State, Site = c.State.Site(b.ClientId), User = c.State.User(b.UserId), ZoneId = b.ZoneId, Date = b.Date, Basket = b };

@@ -94,7 +94,7 @@ namespace Backend
         static object GetCurrentQuestions(Call c)
         {
             var site = c.Site(c.Session("Token"));
-            var exclues = UserPortail.Split(c.S("ListExcludedSondageId"), c.S("Delimiter") ?? ",").ToHashSet();
+            var exclues = UserPortail.Split(c.S("ListExcludedSondageId"), string.IsNullOrEmpty(c.S("Delimiter")) ? "," : c.S("Delimiter")).ToHashSet();
             return site.List("sondages").Where(q => !exclues.Contains(((int)q["sid"]).ToString())).Select(q => Sondage(site, q)).ToList();
         }
 
@@ -119,7 +119,7 @@ namespace Backend
         static object Flux(Call c, Session s, bool courant)
         {
             var user = c.User(s);
-            var delimiter = c.S("Delimiter") ?? ",";
+            var delimiter = string.IsNullOrEmpty(c.S("Delimiter")) ? "," : c.S("Delimiter");
             var news = UserPortail.Split(c.S("ListExcludedNewsId"), delimiter).Select(id => "NEWS_" + id).ToHashSet();
             var sondages = UserPortail.Split(c.S("ListExcludedSondageId"), delimiter).Select(id => "SONDAGE_" + id).ToHashSet();
             return c.Site(s).List("flux")
@@ -158,7 +158,7 @@ namespace Backend
         static object GetCurrentNews(Call c)
         {
             var s = c.Session("p_Token");
-            var site = c.State.Site(c.NI("p_clientId") ?? s.ClientId);
+            var site = c.State.Site(c.NI("p_clientId") is int id && id != 0 ? id : s.ClientId);
             return site.List("flux").Where(f => ((string)f["ficid"]).StartsWith("NEWS_") && ((bool?)f["courant"] ?? true)).Select(f =>
             {
                 var debut = DateTime.Today.AddDays((int?)f["j"] ?? 0);

@@ -10,5 +10,25 @@ namespace SolvoVio.Common.Models
         public string LogicValueZnType { get; set; }
 
         public string Minutes { get; set; }
+
+        /// <summary>
+        /// The same id as ClientId, under the name the zone screens read; it is not saved twice.
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public int SiteId
+        {
+            get { return ClientId; }
+            set { ClientId = value; }
+        }
+
+        /// <summary>
+        /// Marks the entry the zone screens read ("screenList" for the current site).
+        /// </summary>
+        public string Site { get; set; }
+
+        /// <summary>
+        /// Zone type the marked entry applies to ("SELF").
+        /// </summary>
+        public string FluidityZone { get; set; }
     }
 }

@@ -28,7 +28,7 @@ namespace SolvoVio.Common.Services
         Task<RemoteCallResult<List<ComposanteRecette>>> GetComposantesRecettesAsync(GetCarteRequest p_Request);
 
         //Repas du soir
-        Task<RemoteCallResult<RepasSoir>> GetRepasSoirAsync(string p_Token, string p_ZoneRestaurationId, string p_Locale, string p_Date);
+        Task<RemoteCallResult<RepasSoir>> GetRepasSoirAsync(string p_Token, string p_ZoneRestaurationId, string p_Locale, string p_Date = null);
 
         //Recettes preferences
         Task<RemoteCallResult> AddRecetteLikeAsync(AddRecetteLikeRequest p_RecetteLikeRequest);

@@ -13,13 +13,15 @@ namespace Mivetia.Controls
         public static readonly BindableProperty HeaderTitleProperty = BindableProperty.Create(nameof(HeaderTitle), typeof(string), typeof(ExpanderStack), null, propertyChanged: (d, o, n) => (d as ExpanderStack)._Header.Text = (string)n);
 
         private readonly Label _Header;
+        private readonly ContentView _HeaderRow;
         private bool _IsExpanded = true;
 
         public ExpanderStack()
         {
             _Header = new Label { FontAttributes = FontAttributes.Bold };
-            _Header.GestureRecognizers.Add(new TapGestureRecognizer(v => Toggle()));
-            Children.Add(_Header);
+            _HeaderRow = new ContentView { Content = _Header };
+            _HeaderRow.GestureRecognizers.Add(new TapGestureRecognizer(v => Toggle()));
+            Children.Add(_HeaderRow);
         }
 
         public string HeaderTitle
@@ -31,7 +33,7 @@ namespace Mivetia.Controls
         private void Toggle()
         {
             _IsExpanded = !_IsExpanded;
-            foreach (var i_Child in Children.Where(c => c != _Header))
+            foreach (var i_Child in Children.Where(c => c != _HeaderRow))
             {
                 i_Child.IsVisible = _IsExpanded;
             }

@@ -259,9 +259,11 @@ namespace Mivetia.Controls
             foreach (var i_Choice in l_Choices)
             {
                 var l_Choice = i_Choice;
-                var l_View = CreateView(l_Choice);
-                l_View.GestureRecognizers.Add(new TapGestureRecognizer(v => Select(l_Choice)));
-                _ChoicesLayout.Children.Add(l_View);
+                // The tap goes on a frame around the choice, as on the selection, so it covers the
+                // whole row whatever view the template gives.
+                var l_Row = new ContentView { Content = CreateView(l_Choice) };
+                l_Row.GestureRecognizers.Add(new TapGestureRecognizer(v => Select(l_Choice)));
+                _ChoicesLayout.Children.Add(l_Row);
             }
 
             int l_Index = SelectedIndex;
