@@ -242,7 +242,7 @@ namespace SolvoVio.Common.ViewModels
                 string RepasSoirRecetteId = recetteId.Split('_')[1];
 
                 this.IsWorkingView = true;
-                var IsDataFilled = await RecetteDetailsVM.PrepareRecetteDetailsVM(this.SelectedZr, RepasSoirDate, RepasSoirRecetteId);
+                var IsDataFilled = await RecetteDetailsVM.PrepareRecetteDetailsVM(this.SelectedZr, RepasSoirDate, RepasSoirRecetteId, false, false, false);
                 this.IsWorkingView = false;
 
                 if (IsDataFilled)

@@ -1,4 +1,3 @@
-using SolvoVio.Common.DAOServices;
 using Mivetia;
 using System.Reflection;
 using static Mivetia.Framework;

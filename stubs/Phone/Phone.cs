@@ -142,6 +142,8 @@ namespace Stubs
             Setup();
             Stop();
             _QuitRequested = false;
+            // A phone gives every app its documents folder ($HOME/Documents here).
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Documents"));
             _Ui.Invoke(() =>
             {
                 var app = createApp();

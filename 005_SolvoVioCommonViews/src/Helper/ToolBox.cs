@@ -1,3 +1,4 @@
+using SolvoVio.Common.ViewModels;
 using Xamarin.Forms;
 
 namespace SolvoVio.Common.Views.Helper
@@ -47,6 +48,39 @@ namespace SolvoVio.Common.Views.Helper
             else if (p_ActivityMonitorGrid != null)
             {
                 p_PageGrid.Children.Remove(p_ActivityMonitorGrid);
+            }
+        }
+
+        /// <summary>
+        /// The child pages list cities, schools, menu types, restaurants and diners, while the
+        /// child keeps only their ids: the picked item gives its id to the child, whose view model
+        /// then reloads the lists that depend on it. No item (a list being reloaded) changes
+        /// nothing.
+        /// </summary>
+        public static void SetEnfantChoice(IEnfantViewModel p_Enfant, object p_Item)
+        {
+            if (p_Enfant == null)
+            {
+                return;
+            }
+
+            switch (p_Item)
+            {
+                case VilleViewModel l_Ville:
+                    p_Enfant.VilleId = l_Ville.Id;
+                    break;
+                case EtablissementViewModel l_Etablissement:
+                    p_Enfant.EtablissementId = l_Etablissement.Id;
+                    break;
+                case TypeMenuViewModel l_TypeMenu:
+                    p_Enfant.TypeMenuId = l_TypeMenu.Id;
+                    break;
+                case ItemZRViewModel l_ZoneRestauration:
+                    p_Enfant.ZoneRestaurationId = l_ZoneRestauration.Id;
+                    break;
+                case ConviveViewModel l_Convive:
+                    p_Enfant.ConviveId = l_Convive.Id;
+                    break;
             }
         }
     }
