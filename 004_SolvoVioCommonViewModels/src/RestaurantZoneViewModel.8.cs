@@ -172,7 +172,6 @@ namespace SolvoVio.Common.ViewModels
             foreach (FluidityBySite fluidity in GlobalConfigService.Data.ListFluidityBySite)
             {
                 bool isCurrentSite = fluidity.ClientId == siteId;
-                fluidity.SiteId = fluidity.ClientId;
                 fluidity.Site = isCurrentSite ? "screenList" : null;
                 fluidity.FluidityZone = isCurrentSite ? "SELF" : null;
             }
