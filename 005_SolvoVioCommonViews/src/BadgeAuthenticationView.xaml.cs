@@ -5,7 +5,6 @@ using Xamarin.Forms;
 using Mivetia.MicroFramework;
 using Mivetia;
 using SolvoVio.Common.ViewModels;
-using SolvoVio.Common.DAOServices;
 
 
 namespace SolvoVio.Common.Views

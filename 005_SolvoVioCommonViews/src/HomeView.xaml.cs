@@ -5,7 +5,6 @@ using Mivetia;
 using Mivetia.Controls;
 using SolvoVio.Common.ViewModels;
 using SolvoVio.Common.Views.Helper;
-using SolvoVio.Common.DAOServices;
 
 namespace SolvoVio.Common.Views
 {

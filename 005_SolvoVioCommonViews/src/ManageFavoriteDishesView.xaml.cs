@@ -1,6 +1,5 @@
 using Mivetia;
 using Mivetia.Controls;
-using SolvoVio.Common.DTO.GeneratedServices;
 using SolvoVio.Common.ViewModels;
 using Xamarin.Forms;
 

@@ -21,19 +21,19 @@ namespace SolvoVio.Common.Views
         private void backButton_Clicked(object sender, EventArgs e)
         {
             // The key is the runtime type name, so renaming the class changes it.
-            Services.InteractionService().Close(GetType().Name);
+            Framework.Services.InteractionService().Close(GetType().Name);
         }
         void secondBurgerButton_Clicked(object sender, EventArgs e)
         {
-            var vm = Services.Container().Resolve<IHomeViewModel>();
-            Services.InteractionService().ViewSecondBurger(vm.SecondBurgerVM);
+            var vm = Framework.Services.Container().Resolve<IHomeViewModel>();
+            Framework.Services.InteractionService().ViewSecondBurger(vm.SecondBurgerVM);
         }
 
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
             // This also runs when another page covers this one, not only when it closes.
-            Services.InteractionService().RemoveSecondBurger(this);
+            Framework.Services.InteractionService().RemoveSecondBurger(this);
         }
     }
 }

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 using SolvoVio.Common.Models;
 using SolvoVio.Common.ViewModels;
-using SolvoVio.Common.ViewItemModels;
 using Mivetia;
 using Mivetia.Controls;
 using System.Globalization;

@@ -9,7 +9,6 @@ using Mivetia.Controls;
 using SolvoVio.Common.Models;
 using SolvoVio.Common.Views.Helper;
 using Mivetia.Models;
-using SolvoVio.Common.Managers.ChangeNumberAPI;
 
 namespace SolvoVio.Common.Views
 {

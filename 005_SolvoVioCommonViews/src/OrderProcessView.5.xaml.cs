@@ -6,11 +6,8 @@ using Mivetia.MicroFramework.Services;
 using Mivetia.MicroFramework.Models;
 using SolvoVio.Common.ViewModels;
 using Mivetia.MicroFramework.ViewModels;
-using SolvoVio.Common.ViewModels.Interfaces;
 using Mivetia.MicroFramework.Views.PopUp;
 using SolvoVio.Common.Views.Helper;
-using SolvoVio.Common.Views.Resources;
-using SolvoVio.Common.DAOServices;
 
 namespace SolvoVio.Common.Views
 {

@@ -5,10 +5,8 @@ using Xamarin.Forms;
 using System.ComponentModel;
 using SolvoVio.Common.ViewModels;
 using Mivetia.Controls;
-using SolvoVio.Common.Views.Controls;
 using Mivetia.Media;
 using Mivetia;
-using SolvoVio.Common.ViewModels.Factory;
 using System.Linq.Expressions;
 
 namespace SolvoVio.Common.Views

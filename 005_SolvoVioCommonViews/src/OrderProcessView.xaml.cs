@@ -4,7 +4,6 @@ using Mivetia.Controls;
 using SolvoVio.Common.ViewModels;
 using Xamarin.Forms;
 using SolvoVio.Common.Views.Properties;
-using SolvoVio.Common.DAOServices;
 
 
 namespace SolvoVio.Common.Views

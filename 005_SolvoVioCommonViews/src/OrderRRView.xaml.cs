@@ -21,7 +21,7 @@ namespace SolvoVio.Common.Views
 		{
 			InitializeComponent();
 			SetDynamicResource(BackgroundImageProperty, "BackGroundImage");
-			backButton.Clicked += (s, e) => Services.InteractionService().Close(GetType().Name);
+			backButton.Clicked += (s, e) => Framework.Services.InteractionService().Close(GetType().Name);
 			secondBurgerButton.Clicked += secondBurgerButton_Clicked;
 
 			BackgroundColor = Color.Transparent;
@@ -76,19 +76,28 @@ namespace SolvoVio.Common.Views
 			 },"ListHistoriqueCommande");
 			
 		}
+		/// <summary>
+		/// The tapped date is already the view model's SelectedDateNullAfterSelection (two-way
+		/// selection), which the command takes.
+		/// </summary>
+		void dateListView_ItemTapped(object sender, ItemTappedEventArgs e)
+		{
+			this.Get<IOrderViewModel>().ClickDateCommand.Execute(e.Item);
+		}
+
 		 protected override void OnDisappearing()
         {
             base.OnDisappearing();
 
             // Removes the side menu opened from this page so it does not stay after the page
             // closes.
-            Services.InteractionService().RemoveSecondBurger(this);
+            Framework.Services.InteractionService().RemoveSecondBurger(this);
         }
 		void secondBurgerButton_Clicked(object sender, EventArgs e)
         {
-			IHomeViewModel vm = Services.Container().Resolve<IHomeViewModel>();
+			IHomeViewModel vm = Framework.Services.Container().Resolve<IHomeViewModel>();
 
-            Services.InteractionService().ViewSecondBurger(vm.SecondBurgerVM);
+            Framework.Services.InteractionService().ViewSecondBurger(vm.SecondBurgerVM);
         }
 	}
 }

@@ -20,6 +20,15 @@ namespace SolvoVio.Common.Views
             Framework.Services.InteractionService().Close(this.GetType().Name);
         }
 
+        /// <summary>
+        /// The tapped page is already the view model's SelectedPage (two-way selection), which the
+        /// command opens.
+        /// </summary>
+        private void actList_ItemTapped(object sender, ItemTappedEventArgs e)
+        {
+            this.Get<IPageEditorialeViewModel>().DetailsPageCommand.Execute(e.Item);
+        }
+
         private void secondBurgerButton_Clicked(object sender, EventArgs e)
         {
             // The home view model is resolved on every tap, so all pages show the same second menu

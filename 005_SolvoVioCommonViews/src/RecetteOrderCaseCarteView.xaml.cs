@@ -1,5 +1,4 @@
 using System;
-using SolvoVio.Common.DAOServices;
 using SolvoVio.Common.ViewModels;
 using Mivetia;
 using Mivetia.Controls;

@@ -1,6 +1,5 @@
 using CarouselView.FormsPlugin.Abstractions;
 using ImageCircle.Plugin.Abstractions;
-using SolvoVio.Common.DAOServices.Model;
 using SolvoVio.Common.ViewModels;
 using SolvoVio.Common.Views.Properties;
 using Mivetia;
