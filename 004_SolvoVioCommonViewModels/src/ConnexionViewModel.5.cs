@@ -125,8 +125,9 @@ namespace SolvoVio.Common.ViewModels
                 {
                     await Extensions.InteractionService(Framework.Services).Alert(Resources.Information, Resources.ResetSucceeded, 3, AlertType.Success);
                     // Navigation back to the sign-in view only after the success alert is
-                    // dismissed.
-                    Extensions.InteractionService(Framework.Services).Open(ViewName.ConnexionView, this);
+                    // dismissed. The sign-in view is the root under this page, so the page is
+                    // closed (opening the sign-in view again would be refused as already shown).
+                    Extensions.InteractionService(Framework.Services).Close();
                 }
                 else
                 {

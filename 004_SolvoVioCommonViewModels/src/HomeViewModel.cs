@@ -110,6 +110,9 @@ namespace SolvoVio.Common.ViewModels
             {
                 EndWork();
                 IsLoaded = true;
+                // The home's properties are plain ones tied to IsInitialized: notifying it again
+                // shows what was just loaded (the other site after a switch).
+                NotifyPropertyChanged(new AdvancedPropertyChangeEventArgs("IsInitialized", true, true));
             }
         }
 
@@ -154,17 +157,33 @@ namespace SolvoVio.Common.ViewModels
                 EndWork();
             }
         }
+        /// <summary>
+        /// The parameter is the tapped zone tile; its zone and manager fill the contact screen.
+        /// </summary>
         protected override async void OnContactZRCommand_Execute(object p_Parameter)
         {
-            if (RestaurantZoneVM.DetailCurrentZrClicked != null)
+            var SelectedZr = p_Parameter as HomeZRViewModel; System.Console.WriteLine("DBGJ10 " + p_Parameter + " " + string.Join(",", ServiceInteractionViewsList));
+            if (SelectedZr != null)
             {
                 var ContactVM = Framework.Services.Container().Resolve<IContactViewModel>();
+                ContactVM.ZrNom = SelectedZr.ZoneRestaurationNom;
+                ContactVM.ZrOpeningHours = SelectedZr.OpeningHours;
+                ContactVM.ZrContactText = string.Format(SolvoVio.Common.ViewModels.Properties.Resources.ContactText, SelectedZr.ZoneRestaurationNom);
+                ContactVM.GerantNom = SelectedZr.GerantNom;
+                ContactVM.GerantPrenom = SelectedZr.GerantPrenom;
+                ContactVM.GerantMail = SelectedZr.GerantMail;
+                ContactVM.GerantTelephone = SelectedZr.GerantTelephone;
+                ContactVM.GerantMobile = SelectedZr.GerantMobile;
+                ContactVM.IsVisibleGerantMobile = !string.IsNullOrEmpty(SelectedZr.GerantMobile);
+                ContactVM.ClientNomFormated = string.Format(SolvoVio.Common.ViewModels.Properties.Resources.Contact_Label_Welcome, ContextViewModel.ContextDataVM.Nom);
+                ContactVM.SelectedHomeZr = SelectedZr;
+                ContactVM.PrepareContactVm();
                 // The view name in the shared list stops a second contact screen from opening
                 // while one is open. The list is cleared once Open returns.
                 if (!(ServiceInteractionViewsList.Contains(ViewName.ContactView.ToString())))
                 {
                     ServiceInteractionViewsList.Add(ViewName.ContactView.ToString());
-                    await Framework.Services.InteractionService().Open("IContactView", this);
+                    await Framework.Services.InteractionService().Open("IContactView", ContactVM);
                     ServiceInteractionViewsList.Clear();
                 }
             }

@@ -114,6 +114,10 @@ namespace SolvoVio.Common.ViewModels
         /// </summary>
         Task PrepareViewModel(HomeZRViewModel selectedZR, OrderDatesViewModel selectedDate, bool isOrderable);
         /// <summary>
+        /// Leaves the order page for the page it was opened from (the days of the zone).
+        /// </summary>
+        Task DirectBackToStreetFood();
+        /// <summary>
         /// True while the saved card list is being updated.
         /// </summary>
         bool IsCBListUpdating { get; set; }

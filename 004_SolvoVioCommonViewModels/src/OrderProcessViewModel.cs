@@ -301,6 +301,16 @@ namespace SolvoVio.Common.ViewModels
             }
         }
 
+        /// <summary>
+        /// Back button of the order page: the basket stays on the server, the days page shows it
+        /// as in progress.
+        /// </summary>
+        public Task DirectBackToStreetFood()
+        {
+            Mivetia.Framework.Services.InteractionService().Close();
+            return Task.CompletedTask;
+        }
+
         #endregion Methods Order
 
         #endregion Mehthods

@@ -146,7 +146,7 @@ namespace SolvoVio.Common.Views
             }
             catch(Exception exep)
             {
-                Framework.Services.InteractionService().Alert(Resources.ERROR, exep.Message);
+                Framework.Services.InteractionService().Alert(Properties.Resources.ERROR, exep.Message);
             }
         }
 

@@ -308,7 +308,7 @@ namespace SolvoVio.Common.Views
                         var amountButton = new Mivetia.Controls.RoundedButton
                         {
                             StyleId = "amountButton" + i,
-                            Text = i + Resources.BADGE_Label_Currency,
+                            Text = i + Properties.Resources.BADGE_Label_Currency,
                             CommandParameter = i
                         };
 

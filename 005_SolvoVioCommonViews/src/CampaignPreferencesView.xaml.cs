@@ -30,7 +30,7 @@ namespace SolvoVio.Common.Views
 		
 			// A dynamic resource is used so the background follows later changes to
 			// "BackGroundImage".
-			this.SetDynamicResource(Page.BackgroundImageProperty, "BackGroundImage"); 
+			this.SetDynamicResource(Xamarin.Forms.Page.BackgroundImageProperty, "BackGroundImage"); 
 			backButton.Clicked += (s, e) => {
 				Mivetia.Framework.Services.InteractionService().Close(this.GetType().Name, false);
 			};

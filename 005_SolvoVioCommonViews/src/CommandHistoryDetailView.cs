@@ -17,7 +17,7 @@ namespace SolvoVio.Common.Views
             InitializeComponent();
             // Dynamic resources are looked up by key and follow later changes to the resource, so
             // themes can swap the image, sizes and styles.
-            this.SetDynamicResource(Page.BackgroundImageProperty, "BackGroundImage");
+            this.SetDynamicResource(Xamarin.Forms.Page.BackgroundImageProperty, "BackGroundImage");
             // Closes this page through the interaction service, identified by the page's own type
             // name.
             backButton.Clicked += (s, e) => Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Close(GetType().Name, false);

@@ -136,15 +136,17 @@ namespace SolvoVio.Common.Views
     {
         object IValueConverter.Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            object res = Xamarin.Forms.Application.Current.Resources["BurgerFullStackStyle"];
+            // A theme without these styles leaves the stack unstyled (null) instead of throwing.
+            object res;
+            Xamarin.Forms.Application.Current.Resources.TryGetValue("BurgerFullStackStyle", out res);
 
             if (value != null)
             {
                 var b = (bool)value;
                 if (b)
-                    res = Xamarin.Forms.Application.Current.Resources["AltBurgerFullStackStyle"];
+                    Xamarin.Forms.Application.Current.Resources.TryGetValue("AltBurgerFullStackStyle", out res);
                 else
-                    value = Xamarin.Forms.Application.Current.Resources["BurgerFullStackStyle"];
+                    Xamarin.Forms.Application.Current.Resources.TryGetValue("BurgerFullStackStyle", out value);
             }
             return res;
         }

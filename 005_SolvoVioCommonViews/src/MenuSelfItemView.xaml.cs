@@ -54,7 +54,7 @@ namespace SolvoVio.Common.Views
 
             // Direct cast: a null context gives null, and a context of any other type throws.
             VM = (MenuViewModel)this.BindingContext;
-            this.SetDynamicResource(Page.BackgroundImageProperty, "BackGroundImage");
+            this.SetDynamicResource(Xamarin.Forms.Page.BackgroundImageProperty, "BackGroundImage");
 
             // Closes this page by its type name.
             this.backButton.Clicked += (s, e) => { Framework.Services.InteractionService().Close(GetType().Name, false); };
@@ -92,7 +92,7 @@ namespace SolvoVio.Common.Views
                 {
                     // Same culture rule as the tab strip: "fr_FR" becomes "fr-FR" before
                     // CultureInfo is built.
-                    CultureInfo culture = new CultureInfo(Resources.CultureInfo.Replace("_", "-"));
+                    CultureInfo culture = new CultureInfo(Properties.Resources.CultureInfo.Replace("_", "-"));
                     DateTime RetourDate = DateTime.ParseExact(v, "dd/MM/yyyy HH:mm", culture);
                     DateTime dateTodayTest = RetourDate.Date;
                     string dateformatter = String.Empty;
@@ -100,7 +100,7 @@ namespace SolvoVio.Common.Views
                     // comparison uses the device clock's date.
                     if (dateTodayTest == DateTime.Now.Date)
                     {
-                        dateformatter = Resources.MENUSELFITEM_Label_Date;
+                        dateformatter = Properties.Resources.MENUSELFITEM_Label_Date;
                     }
                     else
                     {
@@ -238,7 +238,7 @@ namespace SolvoVio.Common.Views
 
                     };
                     labelMenuName.SetDynamicResource(Label.TextColorProperty, "MenusMenuPanelColor");
-                    labelMenuName.SetBinding(Label.TextProperty, (Menu m) => m.Nom);
+                    labelMenuName.SetBinding(Label.TextProperty, (Models.Menu m) => m.Nom);
                     GridForMenuLabelAndImage.Children.Add(labelMenuName, 0, 0);
 
                     var imageMenuIcone = new Image
@@ -399,7 +399,7 @@ namespace SolvoVio.Common.Views
 
                                     exclamationStack.SetDynamicResource(VisualElement.WidthRequestProperty, "AllergeneExclamationWidthRequest");
                                     exclamationStack.SetDynamicResource(VisualElement.HeightRequestProperty, "AllergeneExclamationHeightRequest");
-                                    exclamationStack.SetDynamicResource(Layout.PaddingProperty, "AllergeneExclamationStackPadding");
+                                    exclamationStack.SetDynamicResource(Xamarin.Forms.Layout.PaddingProperty, "AllergeneExclamationStackPadding");
 
                                     GridForAllergeneAndLibelleCommercial.Children.Add(exclamationStack, 0, 0);
 
@@ -545,7 +545,7 @@ namespace SolvoVio.Common.Views
                             return ComposanteLayout;
                         })
                     };
-                    _ComposanteOfMenuRepeaterView.SetBinding(RepeaterView.ItemsSourceProperty, (Menu m) => m.Composantes);
+                    _ComposanteOfMenuRepeaterView.SetBinding(RepeaterView.ItemsSourceProperty, (Models.Menu m) => m.Composantes);
                     contentLayout.Children.Add(_ComposanteOfMenuRepeaterView, 0, 1);
 
                     // The menu name header is hidden only outside school mode, on a day with at
@@ -599,7 +599,7 @@ namespace SolvoVio.Common.Views
         {
             Label LabelForReserveFormater = new Label
             {
-                Text = Resources.MENUSELFITEM_reserveLabel,
+                Text = Properties.Resources.MENUSELFITEM_reserveLabel,
                 TextColor = Color.Black,
                 FontSize = Device.GetNamedSize(NamedSize.Micro, typeof(Label)),
                 FontAttributes = FontAttributes.Italic,
@@ -719,7 +719,7 @@ namespace SolvoVio.Common.Views
 
             var LabelInfoNoMenu = new Label
             {
-                Text = Resources.MENUSELFITEM_NoMenuDate,
+                Text = Properties.Resources.MENUSELFITEM_NoMenuDate,
                 TextColor = Color.Black,
                 FontSize = Device.GetNamedSize(NamedSize.Micro, typeof(Label)),
                 FontAttributes = FontAttributes.Italic,
@@ -825,7 +825,7 @@ namespace SolvoVio.Common.Views
                                     TextColor = Color.Black,
                                 };
                                 labelMenuName.SetDynamicResource(Label.TextColorProperty, "MenusMenuPanelColor");
-                                labelMenuName.SetBinding(Label.TextProperty, (Menu m) => m.Nom);
+                                labelMenuName.SetBinding(Label.TextProperty, (Models.Menu m) => m.Nom);
                                 GridForMenuLabelAndImage.Children.Add(labelMenuName, 0, 0);
 
                                 var imageMenuIcone = new Image
@@ -984,7 +984,7 @@ namespace SolvoVio.Common.Views
 
                                                 exclamationStack.SetDynamicResource(VisualElement.WidthRequestProperty, "AllergeneExclamationWidthRequest");
                                                 exclamationStack.SetDynamicResource(VisualElement.HeightRequestProperty, "AllergeneExclamationHeightRequest");
-                                                exclamationStack.SetDynamicResource(Layout.PaddingProperty, "AllergeneExclamationStackPadding");
+                                                exclamationStack.SetDynamicResource(Xamarin.Forms.Layout.PaddingProperty, "AllergeneExclamationStackPadding");
 
                                                 GridForAllergeneAndLibelleCommercial.Children.Add(exclamationStack, 0, 0);
 
@@ -1113,7 +1113,7 @@ namespace SolvoVio.Common.Views
                                         return ComposanteLayout;
                                     })
                                 };
-                                _ComposanteOfMenuRepeaterView.SetBinding(RepeaterView.ItemsSourceProperty, (Menu m) => m.Composantes);
+                                _ComposanteOfMenuRepeaterView.SetBinding(RepeaterView.ItemsSourceProperty, (Models.Menu m) => m.Composantes);
                                 contentLayout.Children.Add(_ComposanteOfMenuRepeaterView, 0, 1);
 
                                 this.Watch<MenuViewModel>(vm =>
@@ -1204,7 +1204,7 @@ namespace SolvoVio.Common.Views
 
                             // An underscore in the resource culture name becomes a hyphen, e.g.
                             // "fr_FR" becomes "fr-FR".
-                            CultureInfo culture = new CultureInfo(Resources.CultureInfo.Replace("_", "-"));
+                            CultureInfo culture = new CultureInfo(Properties.Resources.CultureInfo.Replace("_", "-"));
                             // MenuDateFormat must match "dd/MM/yyyy HH:mm" exactly; otherwise
                             // ParseExact throws.
                             DateTime dateMenuTest = DateTime.ParseExact(dateMenuItems[i].MenuDateFormat, "dd/MM/yyyy HH:mm", culture);
@@ -1212,7 +1212,7 @@ namespace SolvoVio.Common.Views
                             string TextCustomTabCell = String.Empty;
                             if (dateTodayTest == DateTime.Now.Date)
                             {
-                                TextCustomTabCell = Resources.MENUSELFITEM_Label_Date;
+                                TextCustomTabCell = Properties.Resources.MENUSELFITEM_Label_Date;
                                 // Today's tab becomes the selected one. When no date is today,
                                 // currentIndex keeps its previous value, which is zero on a new
                                 // page.

@@ -33,7 +33,7 @@ namespace SolvoVio.Common.Views
 
 			// A dynamic resource rather than a fixed image, so a later change to the
 			// "BackGroundImage" resource also reaches this page.
-			this.SetDynamicResource(Page.BackgroundImageProperty, "BackGroundImage");
+			this.SetDynamicResource(Xamarin.Forms.Page.BackgroundImageProperty, "BackGroundImage");
 			backButton.Clicked += (s, e) => {
 				// The page closes itself by its runtime type name.
 				Framework.Services.InteractionService().Close(GetType().Name, false);
@@ -58,7 +58,7 @@ namespace SolvoVio.Common.Views
 					{
 						VerticalOptions = LayoutOptions.StartAndExpand,
 						HorizontalOptions = LayoutOptions.StartAndExpand
-					}.SetDynamicResource(VisualElement.StyleProperty, "CartImageStyle")
+					}.DynamicResource(VisualElement.StyleProperty, "CartImageStyle")
 				}, Constraint.Constant(0), Constraint.Constant(0));
 			relativeLayoutField.Children.Add(
 				new Grid()
@@ -75,7 +75,7 @@ namespace SolvoVio.Common.Views
 							// OnPlatform call in this file.
 							HeightRequest = Device.OnPlatform<int>(33,31,33),
 							WidthRequest = Device.OnPlatform<int>(33,31,33),
-						}.SetDynamicResource(VisualElement.StyleProperty,"NewNotificationImageStyle").Invoke(n =>
+						}.DynamicResource(VisualElement.StyleProperty,"NewNotificationImageStyle").Invoke(n =>
 							{
 								Grid.SetRow(n, 0);
 								Grid.SetColumn(n, 0);
@@ -86,7 +86,7 @@ namespace SolvoVio.Common.Views
 							FontAttributes = FontAttributes.Bold,
 							FontSize = Device.GetNamedSize (NamedSize.Micro, typeof(Label)),
 							HorizontalOptions = LayoutOptions.CenterAndExpand,
-							VerticalOptions = LayoutOptions.CenterAndExpand}.SetDynamicResource(VisualElement.StyleProperty,"OrderNotificationLabelTextColor").SetDynamicResource(Label.FontSizeProperty,"Style32").Invoke(n=>{
+							VerticalOptions = LayoutOptions.CenterAndExpand}.DynamicResource(VisualElement.StyleProperty,"OrderNotificationLabelTextColor").DynamicResource(Label.FontSizeProperty,"Style32").Invoke(n=>{
 								// The "10" above is replaced by the bound count. The label shares
 								// cell (0, 0) with the image, so the number sits centred on it.
 								n.SetBinding(Label.TextProperty, "NumberOfOrderedItems");
@@ -139,11 +139,11 @@ namespace SolvoVio.Common.Views
 						HorizontalOptions = LayoutOptions.FillAndExpand,
 						VerticalTextAlignment = TextAlignment.Center,
 						HorizontalTextAlignment = TextAlignment.Start,
-					}.SetDynamicResource(Label.FontSizeProperty, "Style34");
+					}.DynamicResource(Label.FontSizeProperty, "Style34");
 
 					labelHeader.SetBinding(
 						Label.TextProperty,
-						Binding.Create<RepasViewModel> (vm => vm.Date.Date));
+						Binding.Create<RepasSoirItemViewModel> (vm => vm.Date.Date));
 
 					var listViewRecipe = new RepeaterView()
 					{
@@ -169,14 +169,14 @@ namespace SolvoVio.Common.Views
 						VerticalOptions = LayoutOptions.Fill,
 						Children = {labelHeader},
 						Padding = new Thickness(20.0, 0, 0, 0)
-					}.SetDynamicResource(VisualElement.StyleProperty, "ThemedListViewGroupedHeaderStyle");
+					}.DynamicResource(VisualElement.StyleProperty, "ThemedListViewGroupedHeaderStyle");
 
 
 					StackLayout ContainerStackLayout = new StackLayout
 					{
 						VerticalOptions = LayoutOptions.Fill,
 						Children = { labelHeaderBg }
-					}.SetDynamicResource(VisualElement.StyleProperty, "NewMenuViewSwipeOptionStyle");
+					}.DynamicResource(VisualElement.StyleProperty, "NewMenuViewSwipeOptionStyle");
 
 
 
@@ -276,7 +276,7 @@ namespace SolvoVio.Common.Views
 
 			/* Begin Image block */
 			var image = new Image()
-					.SetDynamicResource(VisualElement.StyleProperty, "CONST_DEFAULT_DEV_IMAGE_STYLE");
+					.DynamicResource(VisualElement.StyleProperty, "CONST_DEFAULT_DEV_IMAGE_STYLE");
 			// The fourth argument is the converter parameter, so this resource name is handed to
 			// ImageNameConverter with each conversion.
 			image.SetBinding(Image.SourceProperty, new Binding("RecetteImageFormatted", BindingMode.Default, new ImageNameConverter(), "SolvoVio.Common.Views.Images.DefaultRecipe.png"));
@@ -330,7 +330,7 @@ namespace SolvoVio.Common.Views
 				VerticalTextAlignment = TextAlignment.Start,
 				HorizontalTextAlignment = TextAlignment.Start,
 				WidthRequest = Device.OnPlatform(160,160,205)
-			}.SetDynamicResource(Label.FontSizeProperty, "Style30").Invoke(recetteLabel =>
+			}.DynamicResource(Label.FontSizeProperty, "Style30").Invoke(recetteLabel =>
 										 {
 											 recetteLabel.SetBinding(Label.TextProperty, "LibelleCommercial");
 											 var tgr2 = new TapGestureRecognizer();
@@ -373,7 +373,7 @@ namespace SolvoVio.Common.Views
 				VerticalTextAlignment = TextAlignment.Start,
 				HorizontalTextAlignment = TextAlignment.End,
 				Text = "1,05€"
-			}.SetDynamicResource(Label.FontSizeProperty, "Style30");
+			}.DynamicResource(Label.FontSizeProperty, "Style30");
 			labelrecetteCostModifier.SetBinding(Label.TextProperty, Binding.Create<Recette>(vm => vm.RecettePrixTTCFormat));
 
 			StackLayout recetteCostlabel = new StackLayout
@@ -398,7 +398,7 @@ namespace SolvoVio.Common.Views
 				WidthRequest =Device.OnPlatform<double>(28,25.5,28),
 				HeightRequest = Device.OnPlatform<double>(28,25.5,28)
 						 ,
-			}.SetDynamicResource(VisualElement.StyleProperty, "CONST_JAUGE_IMAGE_STYLE")
+			}.DynamicResource(VisualElement.StyleProperty, "CONST_JAUGE_IMAGE_STYLE")
 	 .Invoke(quantityImageInvoke => quantityImageInvoke.SetBinding(Image.SourceProperty, "jaugeURL", BindingMode.Default, new ImageNameConverter()));
 			StackLayout quantityImageStackLayout = new StackLayout()
 			{
@@ -425,7 +425,7 @@ namespace SolvoVio.Common.Views
 				HorizontalTextAlignment = TextAlignment.Center,
 				Text = "10",
 				IsVisible = true,
-			}.SetDynamicResource(Label.FontSizeProperty, "Style33")
+			}.DynamicResource(Label.FontSizeProperty, "Style33")
  .Invoke(quantityLabelInvoke =>
 		 {
 			 // The "10" literal is replaced by the maximum orderable quantity.
@@ -459,7 +459,7 @@ namespace SolvoVio.Common.Views
 				HorizontalOptions = LayoutOptions.FillAndExpand,
 				WidthRequest =Device.OnPlatform<int>(24,23,28),
 				HeightRequest = Device.OnPlatform<int>(24,23,28)
-			}.SetDynamicResource(VisualElement.StyleProperty, "CONST_EXCLAMATION_IMAGE_STYLE");
+			}.DynamicResource(VisualElement.StyleProperty, "CONST_EXCLAMATION_IMAGE_STYLE");
 
 			StackLayout warningImageStackLayout = new StackLayout
 			{
@@ -552,7 +552,7 @@ namespace SolvoVio.Common.Views
 			{
 				WidthRequest =Device.OnPlatform<int>(32,30,41),
 				HeightRequest = Device.OnPlatform<int>(32,30,41)
-			}.SetDynamicResource(VisualElement.StyleProperty, "NotificationImageStyle");
+			}.DynamicResource(VisualElement.StyleProperty, "NotificationImageStyle");
 			Grid.SetRow(imageForBadge, 0);
 			Grid.SetColumn(imageForBadge, 0);
 			badgeGrid.Children.Add(imageForBadge);
@@ -564,7 +564,7 @@ namespace SolvoVio.Common.Views
 				FontSize = Device.GetNamedSize (NamedSize.Micro, typeof(Label)),
 				HorizontalOptions = LayoutOptions.CenterAndExpand,
 				VerticalOptions = LayoutOptions.CenterAndExpand
-			}.SetDynamicResource(VisualElement.StyleProperty, "OrderNotificationLabelTextColor").SetDynamicResource(Label.FontSizeProperty, "Style31");
+			}.DynamicResource(VisualElement.StyleProperty, "OrderNotificationLabelTextColor").DynamicResource(Label.FontSizeProperty, "Style31");
 			badgeQuantityLabel.SetBinding(Label.TextProperty, Binding.Create<RecetteViewModel>(vm => vm.ArticleQuantite));
 			Grid.SetRow(badgeQuantityLabel, 0);
 			Grid.SetColumn(badgeQuantityLabel, 0);
@@ -582,7 +582,7 @@ namespace SolvoVio.Common.Views
 				WidthRequest = Device.OnPlatform<int>(32, 30, 41),
 				HeightRequest = Device.OnPlatform<int>(32, 30, 41),
 
-			}.SetDynamicResource(VisualElement.StyleProperty, "CONST_ORDER_ADD_IMAGE_STYLE");
+			}.DynamicResource(VisualElement.StyleProperty, "CONST_ORDER_ADD_IMAGE_STYLE");
 			// The add icon and the picker share cell (4, 3). The picker is added later, so it is
 			// drawn on top, and its transparent background lets the icon show through. Both follow
 			// IsPlusVisible.
@@ -606,7 +606,7 @@ namespace SolvoVio.Common.Views
 				BackgroundColor = Color.Transparent,
 				VerticalOptions = LayoutOptions.FillAndExpand,
 				HorizontalOptions = LayoutOptions.FillAndExpand,
-				SelectionText = Resources.PICKER_SELECT_QTE,
+				SelectionText = Properties.Resources.PICKER_SELECT_QTE,
 				ItemTemplate = new DataTemplate(() =>
 				{
 					var Label1 = new Label
@@ -614,7 +614,7 @@ namespace SolvoVio.Common.Views
 						HorizontalOptions = LayoutOptions.CenterAndExpand,
 						VerticalOptions = LayoutOptions.CenterAndExpand,
 						TextColor = Device.OnPlatform<Color>(Color.Black, Color.Black, Color.White),
-					}.SetDynamicResource(Label.FontSizeProperty, "ADVANCEDPICKER_NUMBERS_FONTSIZE").Invoke(label => label.SetBinding(Label.TextProperty,
+					}.DynamicResource(Label.FontSizeProperty, "ADVANCEDPICKER_NUMBERS_FONTSIZE").Invoke(label => label.SetBinding(Label.TextProperty,
 					Binding.Create<SolvoVio.Common.Models.Quantite>(vm => vm.Value)));
 
 					return Label1;

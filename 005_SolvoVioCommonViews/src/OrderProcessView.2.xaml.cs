@@ -93,9 +93,9 @@ namespace SolvoVio.Common.Views
             StackHeaderDate.Children.Add(DateHeader);
 
 
-            pointRetraitPicker = new Picker {
+            pointRetraitPicker = new Mivetia.Controls.Picker {
                 TextColor = Color.Black,
-                Type = Picker.PickerType.Search,
+                Type = Mivetia.Controls.Picker.PickerType.Search,
                 ItemTemplate = new DataTemplate(typeof(PickerItemTemplateCell))
             };
             pointRetraitPicker.SetDynamicResource(VisualElement.StyleProperty, "PickerStyle");
@@ -104,9 +104,9 @@ namespace SolvoVio.Common.Views
             pointRetraitControl = new Field() { Label = Properties.Resources.Panier_Horaire_pdr_Label, PropertyName ="SelectedPickupPointIndex", FieldContent = pointRetraitPicker };
             pointRetraitControl.SetDynamicResource(VisualElement.StyleProperty, "FieldHeader");
 
-            horaireRetraitPicker = new Picker {
+            horaireRetraitPicker = new Mivetia.Controls.Picker {
                 TextColor = Color.Black,
-                Type = Picker.PickerType.Search,
+                Type = Mivetia.Controls.Picker.PickerType.Search,
                 ItemTemplate = new DataTemplate(typeof(PickerItemTemplateCell))
             };
             horaireRetraitPicker.SetDynamicResource(VisualElement.StyleProperty, "PickerStyle");
@@ -138,7 +138,7 @@ namespace SolvoVio.Common.Views
             };
 
             // The header and both pickup pickers are shown or hidden together as one block.
-            comPlete_RetraitFormater.SetBinding<OrderProcessViewModel>(VisualElement.IsVisibleProperty, vm => (bool)vm.OrderCommonVM.IsVisiblePickUpSelection);
+            comPlete_RetraitFormater.SetBinding<OrderProcessViewModel>(VisualElement.IsVisibleProperty, vm => vm.OrderCommonVM.IsVisiblePickUpSelection);
 
             CompleteHoraireStackFormatter.Children.Add(comPlete_RetraitFormater);
 

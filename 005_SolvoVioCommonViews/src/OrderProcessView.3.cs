@@ -209,7 +209,7 @@ namespace SolvoVio.Common.Views
                 BackgroundColor = Color.Transparent,
                 VerticalOptions = LayoutOptions.FillAndExpand,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
-                SelectionText = Resources.PICKER_SELECT_QTE,
+                SelectionText = Properties.Resources.PICKER_SELECT_QTE,
                 ItemTemplate = new DataTemplate(() =>
                 {
                     return new AdvancedPickerItem();

@@ -3,6 +3,7 @@ using SolvoVio.Common.Models;
 using SolvoVio.Common.ViewModels;
 using Mivetia;
 using Mivetia.Controls;
+using ImageCircle.Forms.Plugin.Abstractions;
 using Xamarin.Forms;
 
 namespace SolvoVio.Common.Views
@@ -137,7 +138,7 @@ namespace SolvoVio.Common.Views
                                                  : SolvoVio.Common.Views.Properties.Resources.ORDER_PROCESS_BUTTON_VISUALIZE;
 
             orderProcessButton.SetDynamicResource(HeightRequestProperty, "BUTTON_COMMANDE_HEIGHT");
-            orderProcessButton.SetDynamicResource(Layout.PaddingProperty, "BUTTON_COMMANDE_PADDING");
+            orderProcessButton.SetDynamicResource(Xamarin.Forms.Layout.PaddingProperty, "BUTTON_COMMANDE_PADDING");
             // The offer Id is passed as the command parameter, so one shared command can tell
             // which card was tapped.
             orderProcessButton.SetBinding<FormuleSimpleViewModel>(CustomButton.TapCommandParameterProperty, vm => vm.Id);

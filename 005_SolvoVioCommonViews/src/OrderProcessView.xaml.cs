@@ -16,8 +16,8 @@ namespace SolvoVio.Common.Views
 				try{
 					VM = ((IOrderProcessViewModel)BindingContext).OrderCommonVM;
 					pointRetraitControl.SetBinding (BindingContextProperty, "OrderCommonVM");
-					pointRetraitPicker.SetBinding (Picker.ItemsSourceProperty, "OrderCommonVM.ListPickupPoints");
-					pointRetraitPicker.SetBinding (Picker.SelectedIndexProperty, "OrderCommonVM.SelectedPickupPointIndex");
+					pointRetraitPicker.SetBinding (Mivetia.Controls.Picker.ItemsSourceProperty, "OrderCommonVM.ListPickupPoints");
+					pointRetraitPicker.SetBinding (Mivetia.Controls.Picker.SelectedIndexProperty, "OrderCommonVM.SelectedPickupPointIndex");
 					// Fills the picker's own Items list so each pickup point's label is shown,
 					// alongside the ItemsSource binding set above.
 					VM.ListPickupPoints.Each(i => pointRetraitPicker.Items.Add (i.RetraitPointLibelle));
@@ -44,8 +44,8 @@ namespace SolvoVio.Common.Views
 						}
 					};
 					horairetRetraitControl.SetBinding (BindingContextProperty, "OrderCommonVM");
-					horaireRetraitPicker.SetBinding (Picker.ItemsSourceProperty, "OrderCommonVM.ListPickupTime");
-					horaireRetraitPicker.SetBinding (Picker.SelectedIndexProperty, "OrderCommonVM.SelectedPickupTimeIndex");
+					horaireRetraitPicker.SetBinding (Mivetia.Controls.Picker.ItemsSourceProperty, "OrderCommonVM.ListPickupTime");
+					horaireRetraitPicker.SetBinding (Mivetia.Controls.Picker.SelectedIndexProperty, "OrderCommonVM.SelectedPickupTimeIndex");
 					VM.ListPickupTime.Each (i => horaireRetraitPicker.Items.Add (i.RetraitHoraireLibelle));
 					horaireRetraitPicker.IsClickable = VM.ListPickupTime.Count > 1 ? ControlBoolean.True : ControlBoolean.False;
 					horaireRetraitPicker.SelectedItem = VM.SelectedPickupTimeIndex != -1 ? (horaireRetraitPicker.Items != null && horaireRetraitPicker.Items.Count > 0) ? horaireRetraitPicker.Items[VM.SelectedPickupTimeIndex] : horaireRetraitPicker.SelectedItem : horaireRetraitPicker.SelectedItem;
@@ -58,7 +58,7 @@ namespace SolvoVio.Common.Views
 				}catch(Exception ex){
 					// Any failure while wiring the collection pickers is shown as an alert with
 					// the exception message instead of being thrown out of the event handler.
-					Framework.Services.InteractionService().Alert(Resources.ERROR, ex.Message, 3, AlertType.Notify, "#ffffff", "#000000");
+					Framework.Services.InteractionService().Alert(Properties.Resources.ERROR, ex.Message, 3, AlertType.Notify, "#ffffff", "#000000");
 				}
 			}
 		}

@@ -101,8 +101,10 @@ namespace Mivetia
                     _IsInitialized = true;
                     AfterInitialize();
                     // The properties marked [DependsOn("IsInitialized")] are refreshed once the
-                    // object is ready.
-                    NotifyPropertyChanged(new AdvancedPropertyChangeEventArgs("IsInitialized", false, true));
+                    // object is ready. Only such an object tells of it: this runs inside the first
+                    // read of a property, and a list watching its items would see a change there.
+                    if (DependsOnAttribute.GetDependentProperties(GetType(), "IsInitialized").Any())
+                        NotifyPropertyChanged(new AdvancedPropertyChangeEventArgs("IsInitialized", false, true));
                 }
                 finally
                 {

@@ -36,6 +36,9 @@ namespace Stubs
             set { _Out = value; }
         }
 
+        /// <summary>How many times faster than the clock the app's timers (Device.StartTimer) run. Tests may raise it.</summary>
+        public static double TimerSpeed { get; set; } = 1;
+
         /// <summary>Whether the phone has a network (read by the network service). Tests may turn it off.</summary>
         public static bool IsConnected { get; set; } = true;
 

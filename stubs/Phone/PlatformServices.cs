@@ -73,8 +73,7 @@ namespace Stubs
         public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken)
             => _Http.GetStreamAsync(uri);
 
-        public IIsolatedStorageFile GetUserStoreForApplication()
-            => throw new NotSupportedException("The phone stand-in has no isolated storage.");
+        public IIsolatedStorageFile GetUserStoreForApplication() => new PhoneStore();
 
         public void OpenUriAction(Uri uri) => Phone.Report("[phone] open " + uri);
 
@@ -84,6 +83,7 @@ namespace Stubs
         /// </summary>
         public void StartTimer(TimeSpan interval, Func<bool> callback)
         {
+            interval = TimeSpan.FromTicks((long)(interval.Ticks / Phone.TimerSpeed));
             int generation = Phone.Generation;
             Timer timer = null;
             timer = new Timer(_ =>
@@ -198,6 +198,28 @@ namespace Stubs
         public override Size ScaledScreenSize => new Size(Phone.ScreenWidth, Phone.ScreenHeight);
 
         public override double ScalingFactor => 3;
+    }
+
+    /// <summary>
+    /// The app's private storage (where Forms keeps its cache of downloaded images): a folder under
+    /// the local application data of $HOME.
+    /// </summary>
+    sealed class PhoneStore : IIsolatedStorageFile
+    {
+        static string Full(string path) => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "IsolatedStorage", path);
+
+        public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Full(path)));
+
+        public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Full(path)));
+
+        public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Full(path)));
+
+        public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(new DateTimeOffset(File.GetLastWriteTimeUtc(Full(path))));
+
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => OpenFileAsync(path, mode, access, FileShare.Read);
+
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share)
+            => Task.FromResult<Stream>(new FileStream(Full(path), mode, access, share));
     }
 
     /// <summary>The animation clock: a frame every 16 ms on the UI thread while animations run.</summary>

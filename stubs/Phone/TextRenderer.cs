@@ -420,8 +420,10 @@ namespace Stubs
                 case ViewCell viewCell:
                     if (viewCell.View == null || !viewCell.View.IsVisible)
                         return;
+                    // A tap on a row whose view has its own tap gesture goes to that gesture, as on
+                    // the phone; else the list sees the row tapped.
                     if (cell.IsEnabled)
-                        Act("row", "- " + RowText(viewCell.View), tap: tap);
+                        Act("row", "- " + RowText(viewCell.View), tap: HasTap(viewCell.View) ? () => Tap(viewCell.View) : tap);
                     else
                         Line("- " + RowText(viewCell.View));
                     WalkInside(viewCell.View);

@@ -68,11 +68,14 @@ namespace SolvoVio.Tests
         /// <summary>Signs in from the sign-in screen and waits for the home page.</summary>
         public static string SignIn(string login = "claire.martin@exemple.fr", string password = "Soleil2024!")
         {
-            Wait("Se connecter");
-            Tap("Se connecter");
-            Type("mail", login);
-            Type("passe", password);
-            return Phone.Do("tap " + Phone.Number("Se connecter"));
+            Wait("Me connecter");
+            Tap("Me connecter");
+            Type("Votre adresse e-mail", login);
+            // Typing ends with the keyboard's return key, which on the password field already
+            // signs in when both fields are filled.
+            if (!Type("Votre mot de passe", password).Contains("==== HomeView"))
+                Tap("Se connecter");
+            return Wait("==== HomeView");
         }
     }
 }

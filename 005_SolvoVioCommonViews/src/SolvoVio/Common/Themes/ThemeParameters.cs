@@ -5,8 +5,8 @@ namespace SolvoVio.Common.Themes {
 
     /// <summary>
     /// Plain holder of theme values with public setters. Only the two colours set in the
-    /// constructor have defaults; every other Color stays default(Color) and every double stays 0
-    /// until assigned.
+    /// constructor have defaults; every other Color stays default(Color) and every double but the
+    /// font sizes StyleNN stays 0 until assigned.
     /// </summary>
     public class ThemeParameters {
 
@@ -277,6 +277,18 @@ namespace SolvoVio.Common.Themes {
         public Color RecetteDetailsLabelColor { get; set; }
 
         public Color FixedButtoncolor { get; set; }
+
+        // -- Tailles de police : la ressource "StyleNN" vaut NN pixels de maquette, soit NN / 2 --
+        public double Style28 { get; set; } = 14;
+        public double Style30 { get; set; } = 15;
+        public double Style31 { get; set; } = 15.5;
+        public double Style32 { get; set; } = 16;
+        public double Style33 { get; set; } = 16.5;
+        public double Style34 { get; set; } = 17;
+        public double Style36 { get; set; } = 18;
+        public double Style40 { get; set; } = 20;
+        public double Style46 { get; set; } = 23;
+        public double Style86 { get; set; } = 43;
 
     }
 }
