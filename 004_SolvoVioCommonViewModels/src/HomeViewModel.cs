@@ -162,7 +162,7 @@ namespace SolvoVio.Common.ViewModels
         /// </summary>
         protected override async void OnContactZRCommand_Execute(object p_Parameter)
         {
-            var SelectedZr = p_Parameter as HomeZRViewModel; System.Console.WriteLine("DBGJ10 " + p_Parameter + " " + string.Join(",", ServiceInteractionViewsList));
+            var SelectedZr = p_Parameter as HomeZRViewModel;
             if (SelectedZr != null)
             {
                 var ContactVM = Framework.Services.Container().Resolve<IContactViewModel>();

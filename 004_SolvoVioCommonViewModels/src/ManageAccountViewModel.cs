@@ -160,6 +160,8 @@ namespace SolvoVio.Common.ViewModels
             GlobalConfigService.Data.IsEditSite = false;
             GlobalConfigService.SaveConfig();
             ConnexionVM = (ConnexionViewModel)Mivetia.Framework.Services.Container().Resolve<IConnexionViewModel>();
+            // The side menu's site list is refreshed once the site is added, as after a removal.
+            HamBurgerVM = (BurgerViewModel)Mivetia.Framework.Services.Container().Resolve<IBurgerViewModel>();
             ConnexionVM.HamBurgerVM = HamBurgerVM;
             // Clear any state left from an earlier use before the add-site labels are set.
             ConnexionVM.ResetAll();

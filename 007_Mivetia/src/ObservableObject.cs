@@ -133,7 +133,7 @@ namespace Mivetia
             // propagate into SetValue or the state methods.
             try
             {
-                var handler = PropertyChanged;
+                var handler = _PropertyChanged;
                 if (handler != null)
                     handler(this, p_EventArgs);
                 // Every property marked [DependsOn] with this name is notified after it.
@@ -145,10 +145,30 @@ namespace Mivetia
             { }
         }
 
+        private PropertyChangedEventHandler _PropertyChanged;
+
         /// <summary>
-        /// Raised when a property on this object has a new value.
+        /// Raised when a property on this object has a new value. An object that nothing has read
+        /// yet is initialized once a first handler (a view's binding) observes it: a view model of
+        /// plain properties tied to IsInitialized by [DependsOn] then shows what OnInitialize set.
         /// </summary>
-        public event PropertyChangedEventHandler PropertyChanged;
+        public event PropertyChangedEventHandler PropertyChanged
+        {
+            add
+            {
+                lock (_Locker)
+                {
+                    _PropertyChanged += value;
+                    if (!_IsInitialized)
+                        DoInitialize();
+                }
+            }
+            remove
+            {
+                lock (_Locker)
+                    _PropertyChanged -= value;
+            }
+        }
 
         /// <summary>
         /// Retourne l'object Locker.

@@ -176,7 +176,10 @@ namespace Stubs
             {
                 case Label label:
                     var text = LabelText(label);
-                    if (!string.IsNullOrWhiteSpace(text))
+                    // A label with its own tap gesture is tapped like any tappable view.
+                    if (HasTap(label) && label.IsEnabled && !string.IsNullOrWhiteSpace(text))
+                        Act("tap", "> " + text.Trim(), tap: () => Tap(label));
+                    else if (!string.IsNullOrWhiteSpace(text))
                         Line(text.Trim());
                     return;
 

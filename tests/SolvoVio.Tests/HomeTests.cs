@@ -18,6 +18,15 @@ namespace SolvoVio.Tests
             AppDriver.Start();
             AppDriver.SignIn();
 
+            System.Console.WriteLine("DBG " + Phone.OnUi(() => {
+                var sb = new System.Text.StringBuilder();
+                void Walk(Xamarin.Forms.Element e, int d) {
+                    if (e is Xamarin.Forms.View v) foreach (var g in v.GestureRecognizers.OfType<Xamarin.Forms.TapGestureRecognizer>()) sb.AppendLine(new string(' ', d) + v.GetType().Name + " cmd=" + (g.Command == null ? "null" : g.Command.GetType().Name) + " param=" + g.CommandParameter + " ctx=" + v.BindingContext);
+                    foreach (var c in ((Xamarin.Forms.IElementController)e).LogicalChildren) Walk(c, d + 1);
+                }
+                Walk(Phone.App.MainPage, 0);
+                return sb.ToString();
+            }));
             var screen = Phone.Do("tap " + (Phone.Number("Menu Le Panorama") + 1));
 
             System.Console.WriteLine(screen + string.Join("\n", Phone.Log) + string.Join("\n", Phone.Errors));

@@ -1,0 +1,23 @@
+using Stubs;
+using Xunit;
+
+namespace SolvoVio.Tests
+{
+    /// <summary>
+    /// The program's start: the splash, then the sign-in screen when no session is saved.
+    /// </summary>
+    [Collection("App")]
+    public class StartTests
+    {
+        [Fact]
+        public void Start_ShowsTheSplash_ThenTheSignInScreen()
+        {
+            Assert.Contains("Version 3.9.1", AppDriver.Start());
+
+            var screen = AppDriver.Wait("Créer un compte");
+            Assert.Contains("ConnexionView", screen);
+            Assert.Contains("Me connecter", screen);
+            Assert.Empty(Phone.Errors);
+        }
+    }
+}
