@@ -1620,6 +1620,7 @@ namespace SolvoVio.Common.ViewModels
             base.BeginWork();
             // -1 clears the selection, meaning a new card. An id with no match also gives null.
             this.SelectedUserCard = idSelected != -1 ? this.ListUserCards.Where(x => x.IdForView == idSelected).FirstOrDefault() : null;
+            this.UserUsedNewCard = idSelected == -1;
 
             }
             finally

@@ -50,6 +50,9 @@ namespace SolvoVio.Common.ViewModels
       this._BadgeService = Mivetia.Framework.Services.Container().Resolve<IBadgeService>();
       this._ZoneRestaurationService = Mivetia.Framework.Services.Container().Resolve<IZoneRestaurationService>();
       this._GlobalConfigService = Mivetia.Framework.Services.GlobalConfigService();
+      // Nothing picked yet: -1 is the "nothing selected" value the checks and the Load methods use.
+      this.VilleId = -1;
+      this.TypeMenuId = -1;
     }
 
     /// <summary>
@@ -344,6 +347,9 @@ namespace SolvoVio.Common.ViewModels
           RemoteCallResult<List<TypeMenu>> _RemoteCallResult = await this._ClientService.GetTypeMenusAsync(p_VilleId, p_SchoolId, this._Locale);
           if (_RemoteCallResult.Success && _RemoteCallResult.Data != null)
           {
+            // Cleared again after the await, as for the diners: a school picked alone starts a
+            // second load of its menu types.
+            this.TypeMenuItems.Clear();
             this.TypeMenuItems.AddRange(_RemoteCallResult.Data.Select(x => new TypeMenuViewModel().SetTypeMenuEncapsulation(x)));
 
             if (TypeMenuItems != null && TypeMenuItems.Count == 1)

@@ -1077,6 +1077,8 @@ namespace SolvoVio.Common.ViewModels
                 BeginWork();
                 // -1 clears the selection; an id not in the list also gives null.
                 SelectedUserCard = idSelected != -1 ? ListUserCards.Where(x => x.IdForView == idSelected).FirstOrDefault() : null;
+                // -1 is the new card: it is paid in the web view instead of a saved card.
+                UserUsedNewCard = idSelected == -1;
             }
             finally
             {

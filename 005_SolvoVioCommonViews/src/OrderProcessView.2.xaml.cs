@@ -35,6 +35,10 @@ namespace SolvoVio.Common.Views
             // FormuleViewCell for every bundle in the cart.
             formulesListRepeaterView.SetBinding<OrderProcessViewModel>(RepeaterView.ItemsSourceProperty, vm => vm.OrderCommonVM.CommandInProcess.Formules);
             CartStack.Children.Add(formulesListRepeaterView);
+            // The à la carte articles of the command follow the formules, one line each.
+            var articlesListRepeaterView = new RepeaterView { ItemSpacing = 10, HasDottedLines = ControlBoolean.False, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.Fill, ItemTemplate = new DataTemplate(() => ((IOrderProcessView)this).BuildArticlesTemplate()) };
+            articlesListRepeaterView.SetBinding<OrderProcessViewModel>(RepeaterView.ItemsSourceProperty, vm => vm.OrderCommonVM.CommandInProcess.Articles);
+            CartStack.Children.Add(articlesListRepeaterView);
 
 
             Label horaireHeader = new Label

@@ -223,20 +223,27 @@ namespace SolvoVio.Common.Views
             this.Watch<OrderProcessViewModel>(vm =>
             {
                 testtt = 0;
-                // The selection is changed only while the page is visible. A count of 3 selects
-                // index 2, while a count of 0 clamps to index 0 rather than -1.
-                if (((ContentPage)BindingContext).IsVisible)
+                // The selection is changed only while the page is visible. The choices run 1, 2,
+                // 3..., so a line of quantity 3 selects index 2.
+                if (IsVisible && cartImagePicker.ItemsSource != null && cartImagePicker.CommandParameter2 > 0)
                 {
-                    ((AdvancedPicker)cartImagePicker).SelectedIndex = vm.NumberOfOrderedItems != 0 ? vm.NumberOfOrderedItems - 1 : 0;
+                    ((AdvancedPicker)cartImagePicker).SelectedIndex = cartImagePicker.CommandParameter2 - 1;
                 }
             }, new[] { "NumberOfOrderedItems" });
 
             // Id and Quantite are passed to the picker as its two command parameters, so it knows
             // which article and which quantity a selection refers to.
+            cartImagePicker.SetBinding(AdvancedPicker.ItemsSourceProperty, "ListRecetteQuantiteMax");
             cartImagePicker.SetBinding(AdvancedPicker.CommandParameterProperty, "Id");
             cartImagePicker.SetBinding<Article>(AdvancedPicker.CommandParameter2Property, v => v.Quantite);
-            cartImagePicker.SelectedItemChanged += delegate
+            cartImagePicker.SelectedItemChanged += async delegate
             {
+                // Only a quantity other than the line's own is sent: the new quantity of the article.
+                var quantite = cartImagePicker.SelectedItem as Quantite;
+                if (quantite != null && quantite.Value != cartImagePicker.CommandParameter2)
+                {
+                    await this.Get<OrderProcessViewModel>(true).OrderCommonVM.ClickItemListDeroulanteInCart(cartImagePicker.CommandParameter, quantite.Value);
+                }
             };
 
             var imgPlus = new StackLayout
@@ -299,8 +306,11 @@ namespace SolvoVio.Common.Views
             };
 
             var deleteTapGesture = new TapGestureRecognizer();
-            deleteTapGesture.Tapped += (s, e) =>
+            deleteTapGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, "Id");
+            deleteTapGesture.Tapped += async (s, e) =>
             {
+                // Deleting a line is the same call as choosing quantity 0.
+                await this.Get<OrderProcessViewModel>(true).OrderCommonVM.ClickItemListDeroulanteInCart(deleteTapGesture.CommandParameter.ToString(), 0);
             };
             stk.GestureRecognizers.Add(deleteTapGesture);
             // An empty transparent layer over the delete icon in column 3 gives it a tap target.

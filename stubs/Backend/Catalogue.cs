@@ -243,8 +243,9 @@ namespace Backend
                     return (JsonNode)ao;
                 }).ToArray()),
                 ["aic"] = allergenes.Count == 0 ? "Aucun allergène majeur." : "Contient : " + Names(allergenes) + ".",
-                ["aicw"] = concerned.Count > 0 ? "Attention, ce plat contient un allergène que vous avez déclaré : " + Names(concerned) + "." : null,
-                ["aicn"] = concerned.Count == 0 ? "Ce plat ne contient aucun des allergènes que vous avez déclarés." : null,
+                // The menu shows "(" + aicw + aicn + ")", the user's allergens first, as the detail page builds them.
+                ["aicw"] = concerned.Count > 0 ? Names(concerned) + (allergenes.Count > concerned.Count ? ", " : "") : null,
+                ["aicn"] = allergenes.Count > concerned.Count ? Names(allergenes.Except(concerned)) : null,
                 ["l"] = new JsonArray((r["l"] as JsonArray ?? new JsonArray()).Select(id => x.State.Seed["labels"].AsArray().OfType<JsonObject>().FirstOrDefault(l => (string)l["mlid"] == (string)id)?.DeepClone()).Where(l => l != null).ToArray()),
             };
             if (detail) o["vn"] = r["vn"]?.DeepClone() ?? new JsonArray();

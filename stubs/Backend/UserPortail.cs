@@ -285,10 +285,11 @@ namespace Backend
                     azrn = (string)zone?["zrn"],
                     azri = (string)zone?["zri"],
                     azrip = (string)zone?["zrip"],
-                    ums1l = "École",
-                    ums1v = (string)ecole?["en"] ?? (string)zone?["zrn"],
-                    ums2l = type != null ? "Menu" : "Convive",
-                    ums2v = (string)type?["tmn"] ?? (string)convive?["cn"],
+                    // Each choice as a value (its id) and a label (its name, which the app shows).
+                    ums1v = string.IsNullOrEmpty(m.EcoleId) ? m.ZoneRestaurationId : m.EcoleId,
+                    ums1l = (string)ecole?["en"] ?? (string)zone?["zrn"],
+                    ums2v = type != null ? m.TypeMenuId.ToString() : m.ConviveId,
+                    ums2l = (string)type?["tmn"] ?? (string)convive?["cn"],
                 };
             }).ToList();
         }
