@@ -67,6 +67,7 @@ namespace SolvoVio.Common
             // Theme is static, so OnStart and the login-delay callback read the value passed to
             // the most recent constructor.
             Theme = sTheme;
+            DataFromNotification = dataFromNotification;
         }
 
         protected override void OnStart()

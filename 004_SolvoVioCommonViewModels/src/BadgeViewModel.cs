@@ -710,9 +710,10 @@ namespace SolvoVio.Common.ViewModels
                     if (remoteResultListHisto.Data != null && remoteResultListHisto.Data.Count > 0)
                     {
                         this.NoHistoryAvailable = false;
-                        // ListHistoCollection is not cleared first, so each call appends to the
-                        // list. Only the first 15 operations are shown. Positive amounts are green
+                        // The list is cleared before refilling, so reopening the page replaces the
+                        // rows. Only the first 15 operations are shown. Positive amounts are green
                         // and zero or negative amounts are red.
+                        this.ListHistoCollection.Clear();
                         this.ListHistoCollection.AddRange(remoteResultListHisto.Data.Select(n => new HistoBadgeViewModel()
                         {
                             Color = n.Montant > 0 ? "#00CC00" : "#FF0000",
@@ -1731,8 +1732,8 @@ namespace SolvoVio.Common.ViewModels
                     {
                         if (remoteResultListHisto.Data != null && remoteResultListHisto.Data.Count > 0)
                         {
-                            // Here the history list is cleared before refilling, unlike
-                            // LoadHistoriqueAsync, so a refresh replaces the rows.
+                            // Here too the history list is cleared before refilling, so a
+                            // refresh replaces the rows.
                             this.ListHistoCollection.Clear();
                             this.NoHistoryAvailable = false;
                             this.ListHistoCollection.AddRange(remoteResultListHisto.Data.Select(n => new HistoBadgeViewModel()

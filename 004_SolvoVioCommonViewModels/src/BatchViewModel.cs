@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text;
 using System.Threading.Tasks;
 using SolvoVio.Common.Models;
 using SolvoVio.Common.Models.Requests;
@@ -51,9 +52,21 @@ namespace SolvoVio.Common.ViewModels
 
             if (dataFromNotification != null)
             {
-                // Any non-null payload clears the stored property; the argument itself is not used
-                // otherwise.
+                // A payload is resolved only once: the stored property is cleared first.
                 DataFromNotification = null;
+
+                var payload = SerializeService.Deserialize<NotificationPayload>(new StringBuilder(dataFromNotification));
+
+                // A notification about another of the user's sites switches to that site first.
+                if (payload.ClientID != 0 && payload.ClientID != Framework.Services.GlobalConfigService().Data.TokenFavori.ClientId)
+                {
+                    ChangeSiteFromNotification(payload.ClientID);
+                }
+
+                if (payload.ViewName == ViewName.AvisView)
+                {
+                    await OpenAvisView();
+                }
             }
         }
 
@@ -147,6 +160,11 @@ namespace SolvoVio.Common.ViewModels
         /// <returns><see cref="Task" /> The result of the asynchronous operation.</returns>
         public async Task OpenAvisView()
         {
+            var avisVM = Framework.Services.Container().Resolve<IAvisViewModel>();
+            if (await avisVM.PrepareVMFromBurger())
+            {
+                await Framework.Services.InteractionService().Open(ViewName.AvisView, avisVM);
+            }
         }
 
         /// <summary>

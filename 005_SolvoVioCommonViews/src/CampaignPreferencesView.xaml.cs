@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Xamarin.Forms;
 using Mivetia; 
 using SolvoVio.Common.ViewModels; 
@@ -174,9 +175,9 @@ namespace SolvoVio.Common.Views
 								// The sender is the wrapping StackLayout, and its Parent is the
 								// inner repeater of this campaign row. Only this campaign's
 								// receivers are cleared, so choices in other campaigns stay as
-								// they are. Each child must be a StackLayout whose first child is
-								// the cell, or the casts throw.
-								foreach (var item in ((Mivetia.Controls.RepeaterView)((StackLayout)sender).Parent).Children)
+								// they are. The repeater's separator lines are skipped; each item
+								// is a StackLayout whose first child is the cell.
+								foreach (var item in ((Mivetia.Controls.RepeaterView)((StackLayout)sender).Parent).Children.OfType<StackLayout>())
 								{
 									// Catch la ligne du radioButton par bind le nom de bouton en cours
 									PreferenceDetailCell radioButon = (PreferenceDetailCell)((StackLayout)item).Children [0];

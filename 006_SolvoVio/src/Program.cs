@@ -2,6 +2,7 @@ using System;
 using Mivetia;
 using SolvoVio.Common;
 using Stubs;
+using Xamarin.Forms;
 
 namespace SolvoVio
 {
@@ -14,7 +15,7 @@ namespace SolvoVio
     {
         public static void Main(string[] args)
         {
-            Phone.Run(() => CreateApp(args.Length > 0 ? args[0] : "my-mivetia"));
+            Phone.Run(() => CreateApp(args.Length > 0 ? args[0] : "my-mivetia", args.Length > 1 ? args[1] : null));
         }
 
         /// <summary>
@@ -31,7 +32,11 @@ namespace SolvoVio
             container.Register<IGeolocator, Geolocator>(new SingletonInstanceManager());
             container.Register<ILocalizeService, LocalizeService>(new SingletonInstanceManager());
             container.Register<IVersionService, VersionService>(new SingletonInstanceManager());
-            return new App(theme, dataFromNotification);
+            var app = new App(theme, dataFromNotification);
+            // App.OnStart fetches the push configuration only on iOS and Windows: on Android the
+            // head asks for it once the app has started, as here.
+            //X
+            return app;
         }
     }
 }

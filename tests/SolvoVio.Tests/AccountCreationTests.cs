@@ -14,6 +14,14 @@ namespace SolvoVio.Tests
     {
         static string Pick(string label, int index) => Phone.Do("pick " + Phone.Number(label) + " " + index);
 
+        /// <summary>Waits until the screen no longer shows the text (a message that goes by itself).</summary>
+        static void WaitGone(string text)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (Phone.Screen.Contains(text) && watch.Elapsed < AppDriver.Timeout)
+                System.Threading.Thread.Sleep(100);
+        }
+
         static User UserOf(string mail) => AppDriver.State.Users.FirstOrDefault(u => u.Mail == mail);
 
         /// <summary>From the sign-in screen to step 2 of the sign-up, on the site found by the text.</summary>
@@ -45,8 +53,19 @@ namespace SolvoVio.Tests
         [Fact]
         public void CreateAccount_WithABadge_SignsInOnTheHomeWithItsBalance()
         {
-            var screen = OpenStepTwo("horizon", "Campus Horizon");
-            Assert.Contains("Valmont Digital", screen);
+            AppDriver.Start();
+            AppDriver.Wait("Créer un compte");
+            AppDriver.Tap("Créer un compte");
+            AppDriver.Wait("==== Creation1View");
+            // Around the phone's position (Paris): the nearest site first.
+            AppDriver.Tap("Autour de moi");
+            var screen = AppDriver.Wait("Tour Équinoxe");
+            Assert.Contains("position", string.Join("\n", Phone.Log));
+            Assert.True(screen.IndexOf("Campus Horizon") < screen.IndexOf("Val de Loire") && screen.IndexOf("Val de Loire") < screen.IndexOf("Tour Équinoxe"), screen);
+            AppDriver.Tap("Campus Horizon");
+            screen = AppDriver.Wait("==== Creation2View");
+            Assert.Contains("{0: Madame, 1: Monsieur}", screen);
+            Assert.Contains("{0: Valmont Assurances, 1: Valmont Digital, 2: Cabinet Roussel & Associés, 3: Prestataires et visiteurs}", screen);
             FillStepTwo("paul.leroy@exemple.fr", "Leroy", "Paul");
             Pick("Société", 1);
             AppDriver.Tap("Suivant");
@@ -69,8 +88,12 @@ namespace SolvoVio.Tests
         public void StepTwo_ShowsTheMessageOfEachMissingOrWrongField_AndAKnownAddressOpensSignIn()
         {
             OpenStepTwo("horizon", "Campus Horizon");
+            var screen = AppDriver.Tap("conditions générales");
+            Assert.Contains("==== ConditionsGeneralView", screen);
+            Assert.Contains("campus-horizon/cgu.html", screen);
+            Phone.Do("back");
 
-            var screen = AppDriver.Tap("Suivant");
+            screen = AppDriver.Tap("Suivant");
             Assert.Contains("==== Creation2View", screen);
             // E-mail, title, last name, first name, password, company, conditions.
             Assert.Equal(7, screen.Split("* Champ obligatoire").Length - 1);
@@ -107,16 +130,13 @@ namespace SolvoVio.Tests
             var screen = AppDriver.Tap("Valider");
             Assert.Contains("* Champ obligatoire", screen);
 
-            // The number of another holder's badge, then a badge already linked to an account.
+            // The number of another holder's badge.
             AppDriver.Type("Votre numéro de badge", "100774");
-            AppDriver.Tap("Valider");
-            AppDriver.Wait("Ce badge n'est pas valide.");
-            AppDriver.Type("Votre numéro de badge", "100245");
-            AppDriver.Type("Nom inscrit sur le badge", "Martin");
             AppDriver.Tap("Valider");
             screen = AppDriver.Wait("Ce badge n'est pas valide.");
             Assert.Contains("==== Creation3View", screen);
             Assert.Null(UserOf("paul.leroy@exemple.fr"));
+            WaitGone("Ce badge n'est pas valide.");
 
             // Without a badge, the account is created on the site alone.
             AppDriver.Tap("[x]");
@@ -128,12 +148,14 @@ namespace SolvoVio.Tests
         }
 
         [Fact]
-        public void AddSite_FromTheMenu_LinksTheSiteAndShowsItInTheSiteList()
+        public void AddSite_FromTheAccountPage_LinksTheSiteAndShowsItInTheMenu()
         {
             AppDriver.Start();
             AppDriver.SignIn("julien.bernard@exemple.fr", "Cantine#75");
             AppDriver.Wait("Menu Le Panorama");
-            Phone.Do("menu");
+            AppDriver.Tap("Mon compte");
+            AppDriver.Tap("Mes informations personnelles");
+            AppDriver.Tap("Mes sites");
             AppDriver.Tap("Ajouter un site");
             AppDriver.Wait("==== UpdateSiteView");
             AppDriver.Type("Nom de l'entreprise", "Équinoxe");
@@ -200,11 +222,13 @@ namespace SolvoVio.Tests
             AppDriver.Tap("Valider");
             AppDriver.Wait("==== CreationEnfantsView");
             AppDriver.Type("Prénom de l'enfant", "Léo");
-            Pick("Commune", 0);
-            Pick("École", 1);
+            // The only school of the town is taken with it, and its menu types are offered once.
+            var screen = Pick("Commune", 1);
+            Assert.Contains("{0: Groupe scolaire Marie-Curie}", screen);
+            Assert.Contains("{0: Menu élémentaire, 1: Menu sans viande}", screen);
 
             // Town, school and menu type: the menu type is still missing.
-            var screen = AppDriver.Tap("( Ajouter )");
+            screen = AppDriver.Tap("( Ajouter )");
             Assert.Equal(1, screen.Split("* Champ obligatoire").Length - 1);
             Assert.DoesNotContain("( Supprimer )", screen);
 

@@ -59,8 +59,9 @@ namespace SolvoVio.Tests
             Assert.Contains("> Brasserie L'Horizon", screen);
             Assert.Contains("> Nos engagements", screen);
             Assert.Contains("> Infos pratiques", screen);
-            var logo = Phone.OnUi(() => Framework.Services.Container().Resolve<IHomeViewModel>(null, true).ContextViewModel.ContextDataVM.ClientLogoURL);
-            Assert.Equal("https://static.cateringportal.example/logos/campus-horizon.png", logo);
+            var home = Phone.OnUi(() => (HomeViewModel)Framework.Services.Container().Resolve<IHomeViewModel>(null, true));
+            Assert.True(home.IsClientLogo);
+            Assert.Equal("uri|https://static.cateringportal.example/logos/campus-horizon.png", home.ClientLogoPath);
             Assert.Empty(Phone.Errors);
         }
 

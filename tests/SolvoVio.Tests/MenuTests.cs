@@ -84,12 +84,16 @@ namespace SolvoVio.Tests
         static string Quarter(DateTime at) => at.Date.AddMinutes(Math.Floor(at.TimeOfDay.TotalMinutes / 15) * 15).ToString("HH:mm");
 
         [Fact]
-        public void Menu_ShowsTheZoneDayByDay_WithCoursesDishesAndAllergens()
+        public void Menu_ShowsTheZoneDayByDay_WithoutWeekends_WithCoursesDishesAndAllergens()
         {
             SignedIn();
             var screen = OpenMenu();
             Assert.Contains("Le Panorama", screen);
             Assert.Contains("11:30 - 14:00", screen);
+            // Weekend days without a menu get no tab.
+            Assert.Contains("> lundi ", screen);
+            Assert.DoesNotContain("> samedi ", screen);
+            Assert.DoesNotContain("> dimanche ", screen);
 
             screen = ShowDay("mercredi", "Bœuf bourguignon");
             Assert.Contains("Plats", screen);
@@ -102,13 +106,27 @@ namespace SolvoVio.Tests
         }
 
         [Fact]
-        public void Menu_LeavesOutTheWeekendDays()
+        public void Menu_OfASiteWithSeveralSelfZones_FirstListsThemToPickOne()
         {
-            SignedIn();
-            var screen = OpenMenu();
-            Assert.Contains("> lundi ", screen);
-            Assert.DoesNotContain("> samedi ", screen);
-            Assert.DoesNotContain("> dimanche ", screen);
+            AppDriver.Start();
+            lock (AppDriver.State)
+            {
+                var site = AppDriver.State.Site(1);
+                var terrasse = site.Zone("101").DeepClone().AsObject();
+                terrasse["zrid"] = "106";
+                terrasse["zrn"] = "La Terrasse";
+                site.Data["zones"].AsArray().Add(terrasse);
+            }
+            AppDriver.SignIn();
+
+            AppDriver.Tap("Menus du restaurant");
+            var screen = AppDriver.Wait("==== MenuSelfView");
+            Assert.Contains("Le Panorama", screen);
+            AppDriver.Tap("La Terrasse");
+            screen = AppDriver.Wait("==== MenuSelfItemView");
+            Assert.Contains("La Terrasse", screen);
+            ShowDay("jeudi", "Blanquette de veau à l'ancienne");
+            Assert.Empty(Phone.Errors);
         }
 
         [Fact]
