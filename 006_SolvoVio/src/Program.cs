@@ -35,7 +35,7 @@ namespace SolvoVio
             var app = new App(theme, dataFromNotification);
             // App.OnStart fetches the push configuration only on iOS and Windows: on Android the
             // head asks for it once the app has started, as here.
-            //X
+            Device.BeginInvokeOnMainThread(() => App.GetbatchConfig());
             return app;
         }
     }

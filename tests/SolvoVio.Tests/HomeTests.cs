@@ -201,15 +201,15 @@ namespace SolvoVio.Tests
         }
 
         [Fact]
-        public void NewsList_ReopenedShowsEachItemOnce()
+        public void NewsList_LoadedAgainListsEachItemOnce()
         {
-            SchoolHome();
-            AppDriver.Tap("> Actualités");
-            Phone.Do("back");
+            SignedIn();
 
-            var screen = AppDriver.Tap("> Actualités");
+            var news = Phone.OnUi(() => (InfosLogicViewModel)Framework.Services.Container().Resolve<IInfosLogicViewModel>(null, true));
+            Assert.True(Phone.OnUi(() => news.LoadNewsHistorique()).Result);
+            Assert.True(Phone.OnUi(() => news.LoadNewsHistorique()).Result);
 
-            Assert.Single(screen.Split('\n'), l => l.Contains("Inscriptions à la restauration scolaire"));
+            Assert.Equal(5, Phone.OnUi(() => news.ListInfoFluxForView.Count));
         }
 
         [Fact]

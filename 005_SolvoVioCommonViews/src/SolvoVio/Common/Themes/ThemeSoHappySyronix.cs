@@ -1,7 +1,5 @@
 using Xamarin.Forms;
 using Mivetia;
-using Mivetia.MicroFramework;
-using Mivetia.MicroFramework.Services;
 
 namespace SolvoVio.Common.Themes
 {
@@ -18,137 +16,8 @@ namespace SolvoVio.Common.Themes
         public static void ThemeCallback(ResourceDictionary p_ResourceDictionary)
         {
             // The main colour #C3C11D is the one ToolsBox.SeletedListViewItemColor gives for this
-            // theme, and ThemeExtension the image suffix ToolsBox.ThemeNameToImage gives. Any
-            // ThemeParameters property not named here keeps the default of its type. Every colour
-            // string must be a hex value that Color.FromHex can parse, and all of them are parsed
-            // each time the theme is applied. Values named ...Opacity are fractions between 0 and
-            // 1, so 0.75 means three quarters opaque and 1.0 means fully opaque.
-            Theme.Apply<ThemeParameters>(p_ResourceDictionary, new ThemeParameters()
-            {
-                ThemeExtension = "Shsog",
-                ConnexionText = "So Happy",
-                CGColor = Color.FromHex("#F07F13"),
-                ThemeMaincolor = Color.FromHex("#C3C11D"),
-                ThemeSecondarycolor = Color.FromHex("#9A9817"),
-                FixedButtoncolor = Color.FromHex("#C3C11D"),
-                StackOpacity = 1.0,
-                HeaderLabelBackgroundColor = Color.Black,
-                HeaderUnderBarLabelColor = Color.FromHex("#C3C11D"),
-                HeaderLabelOpacity = 0.85,
-                MainButtonBackgroundColor = Color.FromHex("#9A9817"),
-                TetiaryButtonTextColor = Color.White,
-                HomePageLogoBackgroundColor = Color.Transparent,
-                HomePageFormBackgroundColor = Color.White,
-                CarrouselDividerColor = Color.FromHex("#C3C11D"),
-                CarrouselOverlayColor = Color.Black,
-                CarrouselOverlayHeaderTextColor = Color.White,
-                CarrouselOverlayDetailTextColor = Color.White,
-                CarouselHorlogeColor = "",
-                SecbuttonBackgroundColor = Color.Black,
-                OtherPageFormBackgroundColor = Color.White,
-                TextColor = Color.Black,
-                EntryTextColor = Color.Black,
-                ListViewTextColor = Color.Black,
-                CreationPageUnderBarLabel = Color.FromHex("#6E6E6E"),
-                MenuListSideImage = "waiter",
-                ListBackGroundColor = Color.Black,
-                NewsUnderImageBarColor = Color.FromHex("#C3C11D"),
-                BadgeBorderColor = Color.FromHex("#C3C11D"),
-                BadgeTextColor = Color.FromHex("#C3C11D"),
-                BadgeStack1Color = Color.Transparent,
-                BadgeStack2Color = Color.Transparent,
-                BadgeDividerColor = Color.Gray,
-                BadgeAmountColor = Color.Black,
-                BadgeSelectedAmountColor = Color.White,
-                BadgeSelectedBackgroundColor = Color.FromHex("#C3C11D"),
-                BadgeListSeperatorColor = Color.White,
-                FooterImageMultiplier = 1.0,
-                ServiceViewHeaderColor = Color.FromHex("#333333"),
-                ServiceViewStackOpacity = 0.75,
-                ServiceViewHeaderTextColor = Color.White,
-                ServiceViewPrimaryColor = Color.Black,
-                ServiceViewSecondaryColor = Color.FromHex("#C3C11D"),
-                ParameterDividerLabelColor = Color.FromHex("#A9A9A9"),
-                MenuViewMainHeaderColor = Color.White,
-                MenuViewMainHeaderOpacity = 1.0,
-                MenuViewRecetteNomColor = Color.White,
-                MenuScrollViewBackgroundColor = Color.FromHex("#333333"),
-                MenuScrollViewBackgroundColorOpacity = 0.75,
-
-                l_ComposanteLayoutColor = Color.Transparent,
-
-                AllergeneTextColor = Color.FromHex("#F07F13"),
-
-                //burger
-                HamburgerHeaderColor = Color.FromHex("#191919"),
-                HamburgerBackGroundColor = Color.FromHex("#333333"),
-                AltHamburgerButtonColor = Color.FromHex("#C3C11D"),
-                AltHamburgerSoldeDetailsLabelColor = Color.FromHex("#C3C11D"),
-                HamburgerAddSiteLabelColor = Color.FromHex("#C3C11D"),
-                HamburgerHeaderAndOptionsLabelColor = Color.White,
-                HamburgerFavorisAndAjouterBackGroundColor = Color.FromHex("#484848"),
-                HamburgerFavorisAndAjouterSeperatorColor = Color.Black,
-                HamburgerListViewLabelAndLabelColor = Color.White,
-                HamburgerSoldeBadgeLabelColor = Color.FromHex("#C3C11D"),
-                HeaderBarLabelTextColor = Color.White,
-
-                NewsTitleTextColor = Color.FromHex("#C3C11D"),
-
-                CreationListViewSeperatorColor = Color.FromHex("#CCCCCC"),
-                CreationPageUnderBarLabelBottom = Color.FromHex("#636363"),
-
-                BurgerStatusBarColor = Color.Black,
-                UnderLineZrColor = Color.FromHex("#000000"),
-                BackGroundHeaderBurgerColor = Color.FromHex("#191919"),
-
-                NewMenuViewMainHeaderColor = Color.FromHex("#424242"),
-                NewMenuViewMainHeaderOpacity = 1,
-                NewMenuViewSwipeOptionBackgroundColor = Color.FromHex("#C3C11D"),
-                NewMenuViewSwipeOptionOpacity = 1,
-                NewMenuViewDateListViewTextColor = Color.Black,
-                NewMenuViewDateListViewSeperatorBackgroundColor = Color.Gray,
-                NewMenuViewVoirLaCarteBackgroundColor = Color.FromHex("#C3C11D"),
-                NewMenuViewButtomNotificationBackgroundColor = Color.FromHex("#333333"),
-                NewMenuViewButtomNotificationTextColor = Color.White,
-
-                UnderBarLineColor = Color.FromHex("#C3C11D"),
-                TypeRecetteColor = Color.FromHex("#FF9900"),
-
-                TypeRecetteLabelStackBackgroundColor = Color.FromHex("#75797D"),
-                TypeRecetteListStackBackgroundColor = Color.White,
-
-                OrderNotificationTextColor = Color.FromHex("#C3C11D"),
-                OrderNotificationBackgroundColor = Color.FromHex("#FF9900"),
-                OrderProcessButtonTextColor = Color.White,
-                OrderProcessItemHeaderTextColor = Color.Black,
-                OrderProcessLabelTextColor = Color.FromHex("#666666"),
-
-                OrderNotificationDateTextColor = Color.White,
-                OrderProcessItemPlusTextColor = Color.FromHex("#FF9900"),
-
-                //RecetteDetailPage
-                RecetteDetailUnderBarColor = Color.FromHex("#FF9900"),
-
-                RecetteDetailTitleStackBackGroundColor = Color.FromHex("#C3C11D"),
-                RecetteDetailHeaderTitleColor = Color.White,
-
-                RecetteDetailSectionStackBackGroundColor = Color.FromHex("#75797D"),
-
-                CartButtonBackColor = Color.FromHex("#424242"),
-
-                OrderProcessPopUpHeaderTitleTextColor = Color.FromHex("#C3C11D"),
-
-                //Newfunc
-                NewFuncBackColor = Color.FromHex("#CEF3FB"),
-                NewFuncStackColor = Color.FromHex("#C3C11D"),
-                NightMealMainHeaderColor = Color.FromHex("#333333"),
-
-                TotalBarColor = Color.FromHex("#424242"),
-
-                RecetteDetailsLabelColor = Color.FromHex("#666666")
-            });
+            // theme, and the extension the image suffix ToolsBox.ThemeNameToImage gives.
+            Theme.Apply<ThemeParameters>(p_ResourceDictionary, ThemeSolvoVio.BrandParameters("Shsog", "So Happy", "#C3C11D", "#9A9817"));
         }
-
     }
-
 }

@@ -18,28 +18,37 @@ namespace SolvoVio.Common.Themes
         public static void ThemeCallback(ResourceDictionary p_ResourceDictionary)
         {
             // The main colour #241C4A is the one ToolsBox.SeletedListViewItemColor gives for this
-            // theme, and ThemeExtension the image suffix ToolsBox.ThemeNameToImage gives. Any
-            // ThemeParameters property not named here keeps the default of its type. Every colour
+            // theme, and the extension the image suffix ToolsBox.ThemeNameToImage gives.
+            Theme.Apply<ThemeParameters>(p_ResourceDictionary, BrandParameters("", "SolvoVio", "#241C4A", "#3A2F73"));
+        }
+
+        /// <summary>
+        /// The parameters of a brand shaped like ThemeSolvoVio360: the brand's image suffix, name,
+        /// main and secondary colours; the other values are shared by the brands built here.
+        /// </summary>
+        public static ThemeParameters BrandParameters(string p_Extension, string p_ConnexionText, string p_MainColor, string p_SecondaryColor)
+        {
+            // Any ThemeParameters property not named here keeps the default of its type. Every colour
             // string must be a hex value that Color.FromHex can parse, and all of them are parsed
             // each time the theme is applied. Values named ...Opacity are fractions between 0 and
             // 1, so 0.75 means three quarters opaque and 1.0 means fully opaque.
-            Theme.Apply<ThemeParameters>(p_ResourceDictionary, new ThemeParameters()
+            return new ThemeParameters()
             {
-                ThemeExtension = "",
-                ConnexionText = "SolvoVio",
+                ThemeExtension = p_Extension,
+                ConnexionText = p_ConnexionText,
                 CGColor = Color.FromHex("#F07F13"),
-                ThemeMaincolor = Color.FromHex("#241C4A"),
-                ThemeSecondarycolor = Color.FromHex("#3A2F73"),
-                FixedButtoncolor = Color.FromHex("#241C4A"),
+                ThemeMaincolor = Color.FromHex(p_MainColor),
+                ThemeSecondarycolor = Color.FromHex(p_SecondaryColor),
+                FixedButtoncolor = Color.FromHex(p_MainColor),
                 StackOpacity = 1.0,
                 HeaderLabelBackgroundColor = Color.Black,
-                HeaderUnderBarLabelColor = Color.FromHex("#241C4A"),
+                HeaderUnderBarLabelColor = Color.FromHex(p_MainColor),
                 HeaderLabelOpacity = 0.85,
-                MainButtonBackgroundColor = Color.FromHex("#3A2F73"),
+                MainButtonBackgroundColor = Color.FromHex(p_SecondaryColor),
                 TetiaryButtonTextColor = Color.White,
                 HomePageLogoBackgroundColor = Color.Transparent,
                 HomePageFormBackgroundColor = Color.White,
-                CarrouselDividerColor = Color.FromHex("#241C4A"),
+                CarrouselDividerColor = Color.FromHex(p_MainColor),
                 CarrouselOverlayColor = Color.Black,
                 CarrouselOverlayHeaderTextColor = Color.White,
                 CarrouselOverlayDetailTextColor = Color.White,
@@ -52,22 +61,22 @@ namespace SolvoVio.Common.Themes
                 CreationPageUnderBarLabel = Color.FromHex("#6E6E6E"),
                 MenuListSideImage = "waiter",
                 ListBackGroundColor = Color.Black,
-                NewsUnderImageBarColor = Color.FromHex("#241C4A"),
-                BadgeBorderColor = Color.FromHex("#241C4A"),
-                BadgeTextColor = Color.FromHex("#241C4A"),
+                NewsUnderImageBarColor = Color.FromHex(p_MainColor),
+                BadgeBorderColor = Color.FromHex(p_MainColor),
+                BadgeTextColor = Color.FromHex(p_MainColor),
                 BadgeStack1Color = Color.Transparent,
                 BadgeStack2Color = Color.Transparent,
                 BadgeDividerColor = Color.Gray,
                 BadgeAmountColor = Color.Black,
                 BadgeSelectedAmountColor = Color.White,
-                BadgeSelectedBackgroundColor = Color.FromHex("#241C4A"),
+                BadgeSelectedBackgroundColor = Color.FromHex(p_MainColor),
                 BadgeListSeperatorColor = Color.White,
                 FooterImageMultiplier = 1.0,
                 ServiceViewHeaderColor = Color.FromHex("#333333"),
                 ServiceViewStackOpacity = 0.75,
                 ServiceViewHeaderTextColor = Color.White,
                 ServiceViewPrimaryColor = Color.Black,
-                ServiceViewSecondaryColor = Color.FromHex("#241C4A"),
+                ServiceViewSecondaryColor = Color.FromHex(p_MainColor),
                 ParameterDividerLabelColor = Color.FromHex("#A9A9A9"),
                 MenuViewMainHeaderColor = Color.White,
                 MenuViewMainHeaderOpacity = 1.0,
@@ -82,17 +91,17 @@ namespace SolvoVio.Common.Themes
                 //burger
                 HamburgerHeaderColor = Color.FromHex("#191919"),
                 HamburgerBackGroundColor = Color.FromHex("#333333"),
-                AltHamburgerButtonColor = Color.FromHex("#241C4A"),
-                AltHamburgerSoldeDetailsLabelColor = Color.FromHex("#241C4A"),
-                HamburgerAddSiteLabelColor = Color.FromHex("#241C4A"),
+                AltHamburgerButtonColor = Color.FromHex(p_MainColor),
+                AltHamburgerSoldeDetailsLabelColor = Color.FromHex(p_MainColor),
+                HamburgerAddSiteLabelColor = Color.FromHex(p_MainColor),
                 HamburgerHeaderAndOptionsLabelColor = Color.White,
                 HamburgerFavorisAndAjouterBackGroundColor = Color.FromHex("#484848"),
                 HamburgerFavorisAndAjouterSeperatorColor = Color.Black,
                 HamburgerListViewLabelAndLabelColor = Color.White,
-                HamburgerSoldeBadgeLabelColor = Color.FromHex("#241C4A"),
+                HamburgerSoldeBadgeLabelColor = Color.FromHex(p_MainColor),
                 HeaderBarLabelTextColor = Color.White,
 
-                NewsTitleTextColor = Color.FromHex("#241C4A"),
+                NewsTitleTextColor = Color.FromHex(p_MainColor),
 
                 CreationListViewSeperatorColor = Color.FromHex("#CCCCCC"),
                 CreationPageUnderBarLabelBottom = Color.FromHex("#636363"),
@@ -103,21 +112,21 @@ namespace SolvoVio.Common.Themes
 
                 NewMenuViewMainHeaderColor = Color.FromHex("#424242"),
                 NewMenuViewMainHeaderOpacity = 1,
-                NewMenuViewSwipeOptionBackgroundColor = Color.FromHex("#241C4A"),
+                NewMenuViewSwipeOptionBackgroundColor = Color.FromHex(p_MainColor),
                 NewMenuViewSwipeOptionOpacity = 1,
                 NewMenuViewDateListViewTextColor = Color.Black,
                 NewMenuViewDateListViewSeperatorBackgroundColor = Color.Gray,
-                NewMenuViewVoirLaCarteBackgroundColor = Color.FromHex("#241C4A"),
+                NewMenuViewVoirLaCarteBackgroundColor = Color.FromHex(p_MainColor),
                 NewMenuViewButtomNotificationBackgroundColor = Color.FromHex("#333333"),
                 NewMenuViewButtomNotificationTextColor = Color.White,
 
-                UnderBarLineColor = Color.FromHex("#241C4A"),
+                UnderBarLineColor = Color.FromHex(p_MainColor),
                 TypeRecetteColor = Color.FromHex("#FF9900"),
 
                 TypeRecetteLabelStackBackgroundColor = Color.FromHex("#75797D"),
                 TypeRecetteListStackBackgroundColor = Color.White,
 
-                OrderNotificationTextColor = Color.FromHex("#241C4A"),
+                OrderNotificationTextColor = Color.FromHex(p_MainColor),
                 OrderNotificationBackgroundColor = Color.FromHex("#FF9900"),
                 OrderProcessButtonTextColor = Color.White,
                 OrderProcessItemHeaderTextColor = Color.Black,
@@ -129,24 +138,24 @@ namespace SolvoVio.Common.Themes
                 //RecetteDetailPage
                 RecetteDetailUnderBarColor = Color.FromHex("#FF9900"),
 
-                RecetteDetailTitleStackBackGroundColor = Color.FromHex("#241C4A"),
+                RecetteDetailTitleStackBackGroundColor = Color.FromHex(p_MainColor),
                 RecetteDetailHeaderTitleColor = Color.White,
 
                 RecetteDetailSectionStackBackGroundColor = Color.FromHex("#75797D"),
 
                 CartButtonBackColor = Color.FromHex("#424242"),
 
-                OrderProcessPopUpHeaderTitleTextColor = Color.FromHex("#241C4A"),
+                OrderProcessPopUpHeaderTitleTextColor = Color.FromHex(p_MainColor),
 
                 //Newfunc
                 NewFuncBackColor = Color.FromHex("#CEF3FB"),
-                NewFuncStackColor = Color.FromHex("#241C4A"),
+                NewFuncStackColor = Color.FromHex(p_MainColor),
                 NightMealMainHeaderColor = Color.FromHex("#333333"),
 
                 TotalBarColor = Color.FromHex("#424242"),
 
                 RecetteDetailsLabelColor = Color.FromHex("#666666")
-            });
+            };
         }
 
     }
