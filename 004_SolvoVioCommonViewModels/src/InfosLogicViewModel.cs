@@ -132,7 +132,7 @@ namespace SolvoVio.Common.ViewModels
                     if (res.Data != null)
                     {
                         this.ListInfoFlux.Clear();
-                        //J10TMP
+                        this.ListInfoFluxForView.Clear();
                         this.ListInfoxFluxType.Clear();
                         this.ListInfoFlux.AddRange(res.Data.Select(n => new FluxInfoViewModel()
                         {

@@ -29,7 +29,13 @@ namespace SolvoVio.Tests
         /// </summary>
         public static void FreshBackend()
         {
-            _Backend?.StopAsync().GetAwaiter().GetResult();
+            if (_Backend != null)
+            {
+                _Backend.StopAsync().GetAwaiter().GetResult();
+                _Backend.DisposeAsync().AsTask().GetAwaiter().GetResult();
+            }
+            // One backend after another in one process: no file watcher each.
+            Environment.SetEnvironmentVariable("DOTNET_hostBuilder__reloadConfigOnChange", "false");
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
