@@ -31,9 +31,6 @@ namespace SolvoVio.Tests
             return AppDriver.Wait("==== BadgeView");
         }
 
-        /// <summary>Types into the n-th numbered field of the badge forms (their entries carry no placeholder).</summary>
-        static void TypeField(int index, string value) => Phone.Do("type " + (Phone.Number("CustomEntry") + index) + " " + value);
-
         [Fact]
         public void BalanceAndHistory_ShowOnTheBadgePage_AndATicketOpens()
         {
@@ -214,12 +211,12 @@ namespace SolvoVio.Tests
             AppDriver.Wait("==== BadgeAuthenticationView");
             AppDriver.Wait("rattachez votre badge à votre compte puis vérifiez-le");
 
-            TypeField(0, "100318");
+            AppDriver.Type("Votre numéro de badge", "100318");
             AppDriver.Tap("Valider");
             AppDriver.Wait("Saisissez les identifiants de votre badge pour le vérifier.");
-            TypeField(0, "100318");
+            AppDriver.Type("Identifiant", "100318");
             // The password's Enter sends the form.
-            TypeField(1, "1357");
+            AppDriver.Type("Mot de passe", "1357");
 
             AppDriver.Wait("==== OrderRRView");
             Assert.Equal("100318", Julien.Badge);
@@ -241,9 +238,9 @@ namespace SolvoVio.Tests
             AppDriver.Tap("Vérifiez votre badge");
             AppDriver.Wait("==== VerifyBadgeView");
 
-            TypeField(0, "100318");
+            AppDriver.Type("Identifiant", "100318");
             // The password's Enter sends the form.
-            TypeField(1, "1357");
+            AppDriver.Type("Mot de passe", "1357");
             AppDriver.Wait("Votre badge est vérifié dans");
             Assert.True(Julien.BadgeVerified);
 
