@@ -86,7 +86,15 @@ namespace Backend
             builder.WebHost.UseUrls(builder.Configuration["urls"] ?? "http://127.0.0.1:5080");
             var state = BackendState.Load(seedPath ?? Path.Combine(AppContext.BaseDirectory, "seed.json"));
             State = state;
+            // With --sessions FILE the sessions outlive a restart, as a real server keeps them: the
+            // app's saved session then opens the home page on the next start.
+            var sessions = builder.Configuration["sessions"];
+            if (sessions != null && File.Exists(sessions))
+                foreach (var s in JsonSerializer.Deserialize<List<Session>>(File.ReadAllText(sessions), BackendState.Json).Where(s => state.Users.Any(u => u.Id == s.UserId)))
+                    state.Tokens[s.Token] = s;
             var app = builder.Build();
+            if (sessions != null)
+                app.Lifetime.ApplicationStopping.Register(() => { lock (state) File.WriteAllText(sessions, JsonSerializer.Serialize(state.Tokens.Values.ToList(), BackendState.Json)); });
             app.MapMethods("/ws/V3_00/{cfc}", new[] { "GET", "POST" }, (HttpContext context, string cfc) => Handle(context, cfc, state));
             return app;
         }

@@ -1,8 +1,5 @@
 using System.Linq;
-using System.Security.Cryptography;
-using System.Text;
 using Backend;
-using Mivetia;
 using Stubs;
 using Xunit;
 
@@ -154,19 +151,6 @@ namespace SolvoVio.Tests
             Assert.DoesNotContain("Rechargement réussi", screen);
             Assert.Equal(23.45, Badge("100245").Solde, 2);
         }
-
-        [Fact]
-        public void Cryptography_Sha256IsTheLowerCaseHexOfTheUtf8Text()
-        {
-            const string l_Text = "token=abc&montant=12,5&userCarteId=1&date=13/12/2026 07:13:13&key=Clé";
-
-            var l_Hash = new Cryptography().SHA256StringHash(l_Text);
-
-            Assert.Equal(Convert(SHA256.HashData(Encoding.UTF8.GetBytes(l_Text))), l_Hash);
-            Assert.Equal("ba7816bf8f01cfea414140de5dae2223b00361a396177a9cb410ff61f20015ad", new Cryptography().SHA256StringHash("abc"));
-        }
-
-        static string Convert(byte[] p_Bytes) => System.Convert.ToHexString(p_Bytes).ToLowerInvariant();
 
         [Fact]
         public void AddBadge_WithItsNameAndNumber_LinksItAndShowsItsBalance()

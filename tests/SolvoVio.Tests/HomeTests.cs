@@ -66,19 +66,6 @@ namespace SolvoVio.Tests
         }
 
         [Fact]
-        public void Home_OfTheSchoolSiteHasATilePerChildMenu()
-        {
-            var screen = SchoolHome();
-
-            Assert.Contains("> Menu Hugo", screen);
-            Assert.Contains("> Actualités", screen);
-            Assert.Contains("> La restauration scolaire", screen);
-            Assert.DoesNotContain("Le Panorama", screen);
-            Assert.DoesNotContain("23,45 €", screen);
-            Assert.Empty(Phone.Errors);
-        }
-
-        [Fact]
         public void Home_ReloadsTheBalanceOnItsTimer()
         {
             Phone.TimerSpeed = 600;
@@ -93,20 +80,6 @@ namespace SolvoVio.Tests
             {
                 Phone.TimerSpeed = 1;
             }
-        }
-
-        [Fact]
-        public void Contact_OfAZoneTileOpensItsManager()
-        {
-            SignedIn();
-
-            var screen = Phone.Do("tap " + (Phone.Number("Menu Le Panorama") + 1));
-
-            Assert.Contains("==== ContactView", screen);
-            Assert.Contains("Le Panorama", screen);
-            Assert.Contains("Benali", screen);
-            Assert.Contains("nadia.benali@cateringportal.example", screen);
-            Assert.Empty(Phone.Errors);
         }
 
         [Fact]

@@ -61,7 +61,8 @@ namespace SolvoVio.Tests
             {
                 var zone = AppDriver.State.Site(1).Zone("101");
                 zone["zrho"] = "00:00";
-                zone["zrhf"] = "23:59";
+                // To the last second, so no minute of the day (23:59 itself) reads as closed.
+                zone["zrhf"] = "23:59:59";
                 zone["fluidite"] = curves;
             }
         }

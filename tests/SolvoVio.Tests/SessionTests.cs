@@ -168,8 +168,14 @@ namespace SolvoVio.Tests
 
             var screen = AppDriver.Wait("Menu Léa");
             Assert.Contains("==== HomeView", screen);
+            // The school home: a tile per child menu, the news and editorial tiles, no balance.
+            Assert.Contains("> Menu Hugo", screen);
+            Assert.Contains("> Actualités", screen);
+            Assert.Contains("> La restauration scolaire", screen);
             Assert.DoesNotContain("Menu Le Panorama", screen);
+            Assert.DoesNotContain("23,45 €", screen);
             Assert.Equal(2, Config.TokenFavori.ClientId);
+            Assert.Empty(Phone.Errors);
         }
 
         [Fact]
