@@ -17,6 +17,9 @@ namespace SolvoVio.Common.ViewModels
     {
         #region Members
 
+        // ConnexionViewModel.cs holds GestionEnfantPrepareForAdd in a fuller form, so this repeat
+        // stays out of the build.
+#if PREPARE_FOR_ADD_REPEAT
 #if XAMARIN_MOBILE
         /// <summary>
         /// Prepare for add.
@@ -54,6 +57,7 @@ namespace SolvoVio.Common.ViewModels
         }
 
 #endif
+#endif
 
         /// <summary>
         /// Gere le clic sur le bouton 'Ajouter' ou 'Valider'.
@@ -67,7 +71,7 @@ namespace SolvoVio.Common.ViewModels
 
             IsClicked = true;
 
-            if (this.GestionEnfantCurrentMode != TypeCommande.Add)
+            if (this.GestionEnfantCurrentMode != GestionEnfantEditionMode.Add)
                 throw new NotSupportedException(ERRBOG_BadGestionEnfantCurrentMode);
 
             if (this.GestionEnfantCurrent == null)
@@ -101,6 +105,10 @@ namespace SolvoVio.Common.ViewModels
                             isValid = false;
                             Services.InteractionService().Alert(Resources.Error, addUser.ExceptionMessage);
                         }
+                        else
+                        {
+                            this.GestionEnfantCurrent.EnfantId = addUser.Data;
+                        }
                     }
 
                     if (isValid)
@@ -108,36 +116,21 @@ namespace SolvoVio.Common.ViewModels
                         //Maj du nom de l'établissement
                         if (this.CurrentClient.MenuSourceDonneeLogicValue == "SOLWEB")
                         {
-                            this.GestionEnfantCurrent.NameEtablissement = this.GestionEnfantCurrent.ZRItems
-                                                                                            .Where(itemZR => itemZR.EtablissementId == this.GestionEnfantCurrent.EtablissementId)
-                                                                                            .Select(itemZR => itemZR.EtablissementNom)
-                                                                                            .FirstOrDefault();
+                            this.GestionEnfantCurrent.NameEtablissement = this.GestionEnfantCurrent.ZRItems.Where(IsCurrentZoneRestauration).Select(GetZoneRestaurationName).FirstOrDefault();
 
-
-                            this.GestionEnfantCurrent.NameTypeMenu = this.GestionEnfantCurrent.ConvivesItems
-                                                                                            .Where(convive => convive.PersonneId == this.GestionEnfantCurrent.PersonneId
-                                                                                                               && convive.EtablissementId == this.GestionEnfantCurrent.EtablissementId)
-                                                                                            .Select(convive => convive.TypeMenuNom)
-                                                                                            .FirstOrDefault();
+                            this.GestionEnfantCurrent.NameTypeMenu = this.GestionEnfantCurrent.ConvivesItems.Where(IsCurrentConvive).Select(GetConviveName).FirstOrDefault();
                         }
                         else if (this.CurrentClient.MenuSourceDonneeLogicValue == "WINAPRO")
                         {
-                          this.GestionEnfantCurrent.NameEtablissement = this.GestionEnfantCurrent.EtablissementItems.Where(eta => eta.EtablissementCode == this.GestionEnfantCurrent.EtablissementCode)
-                                                                                        .Select(element => element.EtablissementDisplayName)
-                                                                                        .FirstOrDefault();
+                          this.GestionEnfantCurrent.NameEtablissement = this.GestionEnfantCurrent.EtablissementItems.Where(IsCurrentEtablissement).Select(GetEtablissementName).FirstOrDefault();
 
-                            this.GestionEnfantCurrent.NameTypeMenu = this.GestionEnfantCurrent.ConvivesItems.Where(convive => (convive.ConviveCode == this.GestionEnfantCurrent.ConviveCode &&
-                                                                                                                               convive.EtablissementCode == this.GestionEnfantCurrent.EtablissementCode))
-                                                                                          .Select(convive => convive.TypeMenuNom).FirstOrDefault();
+                            this.GestionEnfantCurrent.NameTypeMenu = this.GestionEnfantCurrent.ConvivesItems.Where(IsCurrentConviveForMenu).Select(GetConviveNameForMenu).FirstOrDefault();
                         }
                         else
                         {
-                            this.GestionEnfantCurrent.NameEtablissement = this.GestionEnfantCurrent.EtablissementItems.Where(eta => eta.EtablissementCode == this.GestionEnfantCurrent.EtablissementCode)
-                                                                                .Select(element => element.EtablissementDisplayName)
-                                                                                .FirstOrDefault();
+                            this.GestionEnfantCurrent.NameEtablissement = this.GestionEnfantCurrent.EtablissementItems.Where(IsCurrentEtablissementForMenu).Select(GetEtablissementNameForMenu).FirstOrDefault();
 
-                            this.GestionEnfantCurrent.NameTypeMenu = this.GestionEnfantCurrent.TypeMenuItems.Where(typeme => typeme.TypeMenuId == this.GestionEnfantCurrent.TypeMenuId)
-                                                        .Select(typ => typ.TypeMenuNom).FirstOrDefault();
+                            this.GestionEnfantCurrent.NameTypeMenu = this.GestionEnfantCurrent.TypeMenuItems.Where(IsCurrentTypeMenu).Select(GetTypeMenuName).FirstOrDefault();
                         }
                         
                         this.GestionEnfantItems.Add(this.GestionEnfantCurrent);
@@ -264,6 +257,9 @@ namespace SolvoVio.Common.ViewModels
         }
 
 
+        // Called by nothing, and written for an older local storage (KeyConstants, StorageService,
+        // CloseAllClients) that this tree does not hold, so it stays out of the build.
+#if LOCAL_STORAGE
         /// <summary>
         /// Reload/sync the Client's persistent data. INTERNAL USE ONLY.
         /// </summary>
@@ -301,6 +297,7 @@ namespace SolvoVio.Common.ViewModels
                 await homeViewModel.EnsureHome(true);
             }
         }
+#endif
 
 
         #endregion

@@ -206,7 +206,17 @@ namespace SolvoVio.Tests
             screen = AppDriver.Wait("École maternelle Les Tilleuls");
             AppDriver.Tap("Supprimer");
             Phone.Do("yes");
+            Assert.Empty(UserOf("marie.dubois@exemple.fr").Menus);
 
+            // A menu added here is saved at once, and deleting it right away removes it by its new id.
+            AppDriver.Type("Prénom de l'enfant", "Zoé");
+            Pick("Commune", 1);
+            Pick("Type de menu", 0);
+            AppDriver.Tap("( Ajouter )");
+            AppDriver.Wait("Groupe scolaire Marie-Curie");
+            Assert.Equal("Zoé", Assert.Single(UserOf("marie.dubois@exemple.fr").Menus).Nom);
+            AppDriver.Tap("Supprimer");
+            Phone.Do("yes");
             Assert.Empty(UserOf("marie.dubois@exemple.fr").Menus);
             Phone.Do("back");
             Phone.Do("back");
