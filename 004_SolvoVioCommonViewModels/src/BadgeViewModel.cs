@@ -233,6 +233,7 @@ namespace SolvoVio.Common.ViewModels
                 // AddRange appends. Calling this again on the same view model adds the companies a
                 // second time.
                 this.SocieteCollection.AddRange(pCollectionSociete);
+                this.CurrentSeletedSocieteIndex = -1;
                 this.CurrentClient = pCurrentClient;
                 this.CurrentSiteToEdit = pCurrentClientToEdit;
                 // The company picker is shown only when there is at least one company to choose
@@ -285,6 +286,7 @@ namespace SolvoVio.Common.ViewModels
                 this.IsOnUpdateBadge = false;
                 this.SetState(StepState.AddBadgeForSite);
                 this.SocieteCollection.AddRange(pCollectionSociete);
+                this.CurrentSeletedSocieteIndex = -1;
                 this.CurrentClient = pCurrentClient;
 
                 if (SocieteCollection != null && SocieteCollection.Count > 0)
@@ -831,6 +833,16 @@ namespace SolvoVio.Common.ViewModels
                                         this.GlobalConfigService.Data.ListTokens.Add(remoteResult.Data);
                                         this.GlobalConfigService.Data.TokenFavori = remoteResult.Data;
                                         this.GlobalConfigService.SaveConfig();
+                                        var remoteResultBadge = await this.UserService.UpdateBadgeAsync(new UpdateBadgeRequest()
+                                        {
+                                            LastName = this.Nom,
+                                            Matricule = this.NumeroBadge,
+                                            Token = remoteResult.Data.TokenVal
+                                        });
+                                        if (!remoteResultBadge.Success)
+                                        {
+                                            await Framework.Services.InteractionService().Alert(Resources.Error, remoteResultBadge.ExceptionMessage);
+                                        }
                                         await Framework.Services.Container().Resolve<IContextLogicViewModel>().AppStarter(false);
                                     }
                                     else

@@ -237,6 +237,7 @@ namespace SolvoVio.Common.ViewModels
             GestionEnfantItems.Clear();
             GestionEnfantCurrent = null;
             IsPopupVisible = false;
+            IsUserWithNoSite = false;
         }
 
         protected override void OnAcceptedGlobalConditionsCommand_Execute(object p_Parameter)

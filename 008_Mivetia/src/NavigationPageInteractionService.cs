@@ -189,26 +189,31 @@ namespace Mivetia
             if (p_Page is Page == false)
                 throw new Exception($"Must be a page.");
 
-            _Set(p_Page as Page, p_Context);
+            _SetClosingOpenedPages(p_Page as Page, p_Context);
         }
 
         /// <summary>
         /// Sets the view registered for the interface name as the new root, with the context as its
-        /// BindingContext. The stackLess flag gives the status bar style of the new root. Without
-        /// overlapCurrentPage, the pages opened over the current root are closed first: their Open
-        /// tasks end as canceled once the new root is shown.
+        /// BindingContext. The stackLess flag gives the status bar style of the new root.
         /// </summary>
         public void Set(string p_InteractionName, object p_Context = null, bool p_StackLess = false, bool p_OverlapCurrentPage = false)
         {
             var l_Page = _ResolvePage(p_InteractionName);
-            List<PageInfo> l_ClosedPages = new List<PageInfo>();
+            ChangeStatusBarColor = p_StackLess;
+            _SetClosingOpenedPages(l_Page, p_Context);
+        }
+
+        /// <summary>
+        /// The pages opened over the current root go with it, overlapped or not: their Open tasks
+        /// end as canceled once the new root is shown.
+        /// </summary>
+        void _SetClosingOpenedPages(Page p_Page, object p_Context)
+        {
+            List<PageInfo> l_ClosedPages;
             lock (_Locker)
             {
-                if (!p_OverlapCurrentPage)
-                    l_ClosedPages.AddRange(_PageInfoStack);
-
-                ChangeStatusBarColor = p_StackLess;
-                _Set(l_Page, p_Context);
+                l_ClosedPages = _PageInfoStack.ToList();
+                _Set(p_Page, p_Context);
             }
             foreach (var l_PageInfo in l_ClosedPages)
                 l_PageInfo.SetIsCanceled();

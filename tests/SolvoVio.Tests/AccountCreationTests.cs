@@ -145,6 +145,14 @@ namespace SolvoVio.Tests
             var site = Assert.Single(UserOf("paul.leroy@exemple.fr").Sites);
             Assert.Null(site.Badge);
             Assert.Equal(11, site.CompanyId);
+
+            // The sign-up screens under the new home are gone with it: after a sign-out, a new sign-up opens.
+            AppDriver.Tap("Mon compte");
+            AppDriver.Tap("Déconnexion");
+            Phone.Do("yes");
+            AppDriver.Wait("Créer un compte");
+            AppDriver.Tap("Créer un compte");
+            AppDriver.Wait("==== Creation1View");
         }
 
         [Fact]
@@ -162,17 +170,55 @@ namespace SolvoVio.Tests
             AppDriver.Tap("Rechercher");
             AppDriver.Tap("Tour Équinoxe");
             AppDriver.Wait("==== UpdateBadgeView");
-            Pick("Société", 1);
+            Assert.Contains("* Champ obligatoire", AppDriver.Tap("Valider"));
+            Pick("Société", 0);
 
             AppDriver.Tap("Valider");
             var screen = AppDriver.Wait("Menu Le Belvédère");
 
             Assert.Contains("Tour Équinoxe", screen);
-            Assert.Equal(32, UserOf("julien.bernard@exemple.fr").Sites.Single(s => s.ClientId == 3).CompanyId);
+            Assert.Equal(31, UserOf("julien.bernard@exemple.fr").Sites.Single(s => s.ClientId == 3).CompanyId);
             Phone.Do("menu");
             screen = AppDriver.Tap("Changer de site");
             Assert.Contains("Campus Horizon", screen);
             Assert.Contains("Tour Équinoxe", screen);
+        }
+
+        [Fact]
+        public void AddSite_ForAUserWithNoSite_SavesTheBadge_ThenMoreSitesCanBeAdded()
+        {
+            AppDriver.Start();
+            AppDriver.Wait("Me connecter");
+            AppDriver.Tap("Me connecter");
+            AppDriver.Type("Votre adresse e-mail", "sophie.petit@exemple.fr");
+            AppDriver.Type("Votre mot de passe", "Motdepasse1");
+            AppDriver.Wait("==== UpdateSiteView");
+            AppDriver.Type("Nom de l'entreprise", "horizon");
+            AppDriver.Tap("Rechercher");
+            AppDriver.Tap("Campus Horizon");
+            AppDriver.Wait("==== UpdateBadgeView");
+            Pick("Société", 0);
+            AppDriver.Type("Votre numéro de badge", "100527");
+            // The keyboard's return key on the last field validates.
+            AppDriver.Type("Nom inscrit sur le badge", "Leroy");
+            AppDriver.Wait("41,00 €");
+            Assert.Equal("100527", Assert.Single(UserOf("sophie.petit@exemple.fr").Sites).Badge);
+
+            AppDriver.Tap("Mon compte");
+            AppDriver.Tap("Mes informations personnelles");
+            AppDriver.Tap("Mon badge");
+            Assert.Contains("[100527]", AppDriver.Wait("==== UpdateBadgeView"));
+            Phone.Do("back");
+            AppDriver.Tap("Mes sites");
+            AppDriver.Tap("Ajouter un site");
+            AppDriver.Type("Nom de l'entreprise", "Équinoxe");
+            AppDriver.Tap("Rechercher");
+            AppDriver.Tap("Tour Équinoxe");
+            AppDriver.Wait("==== UpdateBadgeView");
+            Pick("Société", 0);
+            AppDriver.Tap("Valider");
+            AppDriver.Wait("Menu Le Belvédère");
+            Assert.Equal(2, UserOf("sophie.petit@exemple.fr").Sites.Count);
         }
 
         [Fact]
