@@ -571,6 +571,13 @@ namespace SolvoVio.Common.ViewModels
 
                 this.BeginWork();
 
+                // No dish chosen yet: no day is selected, so there is no main dish either.
+                if (this.SelectedDate == null)
+                {
+                    Framework.Services.InteractionService().Alert(Resources.Error, Resources.ERROR_QUANTITE_PLAT, 3, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
+                    return;
+                }
+
                 // The carte is read again, so the check below uses the quantities the server holds
                 // now, not the ones in the view.
                 var RepasSoirData = await this.CarteService.GetRepasSoirAsync(this.GlobalConfigService.Data.TokenFavori.TokenVal, this.SelectedZr.ZoneRestaurationId, this.Locale, this.SelectedDate.DateFormatWithoutHour);

@@ -38,6 +38,7 @@ namespace SolvoVio.Common.Views
         bool LoadedAllDates = false;
         StackLayout reserveLabelStackFormatter;
         RepeaterView listeMenuIconeRepeater;
+        StackLayout stackMessageNoMenu;
         RepeaterView MenuOfCurrentDateRepeaterView;
         /// <summary>
         /// One prebuilt menus view per DateMenuItems entry, swapped into the grid when a tab is
@@ -729,7 +730,7 @@ namespace SolvoVio.Common.Views
                 HorizontalTextAlignment = TextAlignment.Center,
             };
 
-            var stackMessageNoMenu = new StackLayout
+            this.stackMessageNoMenu = new StackLayout
             {
                 BackgroundColor = Color.White,
                 VerticalOptions = LayoutOptions.FillAndExpand,
@@ -1384,10 +1385,11 @@ namespace SolvoVio.Common.Views
                     }
 
                     DatesWithMenusGrid.Children.Remove(reserveLabelStackFormatter);
-                    DatesWithMenusGrid.Children.Remove(listeMenuIconeRepeater);
+                    DatesWithMenusGrid.Children.Remove((View)listeMenuIconeRepeater.Parent);
+                    DatesWithMenusGrid.Children.Remove(stackMessageNoMenu);
                     // Builds a new reserve label, icon legend and no-menu notice and appends them
-                    // to the grid. The fields reserveLabelStackFormatter and
-                    // listeMenuIconeRepeater then point at the new instances.
+                    // to the grid. The fields reserveLabelStackFormatter, listeMenuIconeRepeater
+                    // (the grid holds its stack) and stackMessageNoMenu then point at the new ones.
                     AddReserverLabelAndListeMenuIconeRepeater();
 
                 }

@@ -219,6 +219,8 @@ namespace SolvoVio.Tests
             var paid = AppDriver.State.PaiementsLibres.Last();
             Assert.Equal((1, 1, 12.5, 1, "FACT-2025-01", "F1001", "Léa"),
                 (paid.UserId, paid.ClientId, paid.Montant, paid.UserCarteId, paid.ReferenceConvive, paid.FamilleCode, paid.CommentaireConvive));
+            // Its detail shows the status by its label.
+            Assert.Contains("Payé", AppDriver.Tap("FACT-2025-01 |"));
         }
 
         [Fact]

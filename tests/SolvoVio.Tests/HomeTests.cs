@@ -248,6 +248,7 @@ namespace SolvoVio.Tests
             var screen = AppDriver.Tap("Aide");
 
             Assert.Contains("==== AproposView", screen);
+            Assert.Contains("3.9.1", screen);
         }
 
         [Fact]

@@ -103,6 +103,7 @@ namespace SolvoVio.Tests
 
             screen = ShowDay("jeudi", "Blanquette de veau à l'ancienne");
             Assert.DoesNotContain("Bœuf bourguignon", screen);
+            Assert.Single(screen.Split('\n'), l => l.Trim() == "BIO :");
             Assert.Empty(Phone.Errors);
         }
 

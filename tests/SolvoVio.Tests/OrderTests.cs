@@ -147,6 +147,9 @@ namespace SolvoVio.Tests
             // The first dish offered: the line above the first price.
             var dish = lines[lines.FindIndex(l => l.EndsWith(" €")) - 1];
             dish = dish.Substring(dish.IndexOf("> ") + 2);
+            // Finishing with nothing chosen is refused.
+            AppDriver.Tap("Terminer ma commande");
+            AppDriver.Wait("Veuillez choisir au moins un plat.");
             Quantity(dish, 1);
             AppDriver.Wait("==== CompleteNightMealView");
             Quantity("Yaourt nature bio", 2);
