@@ -7,7 +7,7 @@ port="${SOLVOVIO_PORT:-5080}"
 dotnet build SolvoVio.sln -v q -nologo >/dev/null
 dotnet run --no-build --project stubs/Backend -- --urls "http://127.0.0.1:$port" --sessions "$HOME/.solvovio-backend-sessions.json" >/tmp/solvovio-backend.log 2>&1 &
 backend=$!
-trap 'kill $backend 2>/dev/null || true' EXIT
+trap 'kill $backend 2>/dev/null && wait $backend || true' EXIT
 for _ in $(seq 1 100); do
   curl -s -o /dev/null "http://127.0.0.1:$port/" && break
   sleep 0.2

@@ -75,12 +75,16 @@ namespace Backend
             }).ToList();
         }
 
-        /// <summary>Before sign-up: does the site have a free badge with this holder name and matricule (sent as idUser)?</summary>
+        /// <summary>
+        /// Before sign-up or a badge change: does the site have a badge with this holder name and
+        /// matricule (sent as idUser)? It comes without a token: a badge held by another account is
+        /// refused where the caller is known (UserPortail.FindBadge).
+        /// </summary>
         static object IsBadgeValid(Call c)
         {
             var site = c.State.Site(c.I("idClient"));
             var badge = site.Badges.FirstOrDefault(b => b.Matricule == c.S("idUser")?.Trim() && UserPortail.Norm(b.Nom) == UserPortail.Norm(c.S("nom")));
-            return badge != null && !c.State.Users.Any(u => u.Site(site.Id)?.Badge == badge.Matricule);
+            return badge != null;
         }
 
         static object VerifyBadge(Call c)

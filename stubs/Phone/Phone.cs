@@ -5,6 +5,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -114,6 +115,8 @@ namespace Stubs
                     Console.Error.WriteLine("[phone] the app failed: " + e);
                 };
 
+                // The app runs in the language the phone reports, as on a phone.
+                CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new LocalizeService().GetCurrentCultureInfo();
                 Device.PlatformServices = new PhonePlatformServices(_Ui);
                 Device.Info = new PhoneDeviceInfo();
                 Device.SetIdiom(TargetIdiom.Phone);

@@ -219,6 +219,11 @@ namespace SolvoVio.Tests
             AppDriver.Wait("==== ManageAccountView");
             AppDriver.Tap("Mon badge");
             AppDriver.Wait("Vérifiez votre badge");
+            // Sent again unchanged, the own badge is taken.
+            AppDriver.Tap("Valider");
+            AppDriver.Wait("==== ManageAccountView");
+            AppDriver.Tap("Mon badge");
+            AppDriver.Wait("Vérifiez votre badge");
             AppDriver.Tap("Vérifiez votre badge");
             AppDriver.Wait("==== VerifyBadgeView");
 
