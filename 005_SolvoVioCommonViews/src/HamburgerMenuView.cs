@@ -136,17 +136,15 @@ namespace SolvoVio.Common.Views
     {
         object IValueConverter.Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            // A theme without these styles leaves the stack unstyled (null) instead of throwing.
-            object res;
-            Xamarin.Forms.Application.Current.Resources.TryGetValue("BurgerFullStackStyle", out res);
+            object res = Xamarin.Forms.Application.Current.Resources["BurgerFullStackStyle"];
 
             if (value != null)
             {
                 var b = (bool)value;
                 if (b)
-                    Xamarin.Forms.Application.Current.Resources.TryGetValue("AltBurgerFullStackStyle", out res);
+                    res = Xamarin.Forms.Application.Current.Resources["AltBurgerFullStackStyle"];
                 else
-                    Xamarin.Forms.Application.Current.Resources.TryGetValue("BurgerFullStackStyle", out value);
+                    value = Xamarin.Forms.Application.Current.Resources["BurgerFullStackStyle"];
             }
             return res;
         }

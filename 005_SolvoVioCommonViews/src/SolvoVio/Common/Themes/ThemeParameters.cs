@@ -203,6 +203,10 @@ namespace SolvoVio.Common.Themes {
 
         public Color HamburgerAddSiteLabelColor {get;set;}
 
+        public Style BurgerFullStackStyle {get;set;}
+
+        public Style AltBurgerFullStackStyle {get;set;}
+
         // Menu du Jour
 
         public Color NewMenuViewMainHeaderColor { get; set; }

@@ -94,6 +94,8 @@ namespace SolvoVio.Common.Themes
                 AltHamburgerButtonColor = Color.FromHex(p_MainColor),
                 AltHamburgerSoldeDetailsLabelColor = Color.FromHex(p_MainColor),
                 HamburgerAddSiteLabelColor = Color.FromHex(p_MainColor),
+                BurgerFullStackStyle = new Style(typeof(StackLayout)),
+                AltBurgerFullStackStyle = new Style(typeof(StackLayout)),
                 HamburgerHeaderAndOptionsLabelColor = Color.White,
                 HamburgerFavorisAndAjouterBackGroundColor = Color.FromHex("#484848"),
                 HamburgerFavorisAndAjouterSeperatorColor = Color.Black,

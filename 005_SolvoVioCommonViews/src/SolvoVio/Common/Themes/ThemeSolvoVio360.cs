@@ -85,6 +85,8 @@ namespace SolvoVio.Common.Themes
                 AltHamburgerButtonColor = Color.FromHex("#00ABBF"),
                 AltHamburgerSoldeDetailsLabelColor = Color.FromHex("#00ABBF"),
                 HamburgerAddSiteLabelColor = Color.FromHex("#00ABBF"),
+                BurgerFullStackStyle = new Style(typeof(StackLayout)),
+                AltBurgerFullStackStyle = new Style(typeof(StackLayout)),
                 HamburgerHeaderAndOptionsLabelColor = Color.White,
                 HamburgerFavorisAndAjouterBackGroundColor = Color.FromHex("#484848"),
                 HamburgerFavorisAndAjouterSeperatorColor = Color.Black,
