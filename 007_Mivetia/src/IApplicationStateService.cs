@@ -9,16 +9,6 @@ namespace Mivetia
     {
         event EventHandler<ApplicationStateChangeEventArgs> StateChanged;
 
-        void Clear(string p_GroupName = null);
-
-        void Set(params string[] p_States);
-
-        void Add(params string[] p_States);
-
-        void Remove(params string[] p_States);
-
-        void Reverse(params string[] p_States);
-
         bool HasAll(params string[] p_States);
 
         bool HasOne(params string[] p_States);

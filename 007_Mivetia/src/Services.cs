@@ -19,25 +19,15 @@ namespace Mivetia
     /// </summary>
     public interface IFileService
     {
-        string GetFileWPath(string p_FileName);
-
         bool Exist(string p_FileName);
 
         Task<bool> ExistAsync(string p_FileName);
-
-        string[] GetFilesInPath();
-
-        Task<string[]> GetFilesInPathAsync();
 
         void Delete(string p_FileName);
 
         void SaveImage(MemoryStream p_Stream, string p_FileName);
 
-        Task SaveImageAsync(MemoryStream p_Stream, string p_FileName);
-
         MemoryStream LoadImage(string p_FileName);
-
-        Task<MemoryStream> LoadImageAsync(string p_FileName);
 
         StringBuilder LoadText(string p_FileName);
 
@@ -47,19 +37,11 @@ namespace Mivetia
 
         Task SaveTextAsync(string p_FileName, StringBuilder p_Text);
 
-        void AppendText(string p_FileName, StringBuilder p_Text);
-
-        T LoadObject<T>(string p_FileName, T p_DefaultValue = default(T));
-
         Task<T> LoadObjectAsync<T>(string p_FileName, T p_DefaultValue = default(T));
 
         void SaveObject<T>(string p_FileName, T p_Object);
 
-        Task SaveObjectAsync<T>(string p_FileName, T p_Object);
-
         DateTime GetLastWriteTime(string p_FileName);
-
-        Task<DateTime> GetLastWriteTimeAsync(string p_FileName);
     }
 
     /// <summary>

@@ -59,7 +59,7 @@ namespace SolvoVio.Tests
             Picker l_Picker = null;
             Phone.Start(() =>
             {
-                l_Picker = new Picker { Text = "Choisir un horaire" };
+                l_Picker = new Picker { Placeholder = "Choisir un horaire" };
                 l_Picker.SetBinding(Picker.SelectedIndexProperty, nameof(Node.Index));
                 l_Picker.Items.Add("12h00");
                 l_Picker.Items.Add("12h30");

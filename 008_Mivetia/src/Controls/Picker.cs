@@ -37,8 +37,6 @@ namespace Mivetia.Controls
 
         public static readonly BindableProperty ItemTemplateProperty = BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(Picker), null, propertyChanged: (d, o, n) => (d as Picker).Refresh());
 
-        public static readonly BindableProperty TextProperty = BindableProperty.Create(nameof(Text), typeof(string), typeof(Picker), null, propertyChanged: (d, o, n) => (d as Picker).RefreshSelection());
-
         public static readonly BindableProperty PlaceholderProperty = BindableProperty.Create(nameof(Placeholder), typeof(string), typeof(Picker), null, propertyChanged: (d, o, n) => (d as Picker).RefreshSelection());
 
         public static readonly BindableProperty TextColorProperty = BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(Picker), Color.Default, propertyChanged: (d, o, n) => (d as Picker).Refresh());
@@ -120,15 +118,6 @@ namespace Mivetia.Controls
         {
             get { return (DataTemplate)GetValue(ItemTemplateProperty); }
             set { SetValue(ItemTemplateProperty, value); }
-        }
-
-        /// <summary>
-        /// Shown while nothing is selected, when there is no placeholder.
-        /// </summary>
-        public string Text
-        {
-            get { return (string)GetValue(TextProperty); }
-            set { SetValue(TextProperty, value); }
         }
 
         public string Placeholder
@@ -273,7 +262,7 @@ namespace Mivetia.Controls
 
         /// <summary>
         /// Shows the selected choice as its template would, a text choice as a label, and no
-        /// selection as the placeholder (or Text).
+        /// selection as the placeholder.
         /// </summary>
         private void RefreshSelection()
         {
@@ -285,7 +274,7 @@ namespace Mivetia.Controls
             object l_Selected = SelectedItem;
             if (l_Selected == null)
             {
-                _SelectionView.Content = CreateLabel(!string.IsNullOrEmpty(Placeholder) ? Placeholder : Text);
+                _SelectionView.Content = CreateLabel(Placeholder);
             }
             else
             {

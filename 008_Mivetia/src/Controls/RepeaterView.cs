@@ -49,11 +49,6 @@ namespace Mivetia.Controls
         /// </summary>
         public static readonly BindableProperty DoRefreshProperty = BindableProperty.Create<RepeaterView, ControlBoolean>(p => p.DoRefresh, ControlBoolean.False, BindingMode.OneWay, null, (bindable, oldvalue, newvalue) => (bindable as RepeaterView).DoRefresh_Changed(oldvalue, newvalue));
         public static readonly BindableProperty ViewInUseProperty = BindableProperty.Create<RepeaterView, ViewsInUse>(p => p.ViewInUse, ViewsInUse.Other, BindingMode.OneWay, null, (bindable, oldvalue, newvalue) => (bindable as RepeaterView).ViewInUse_Changed(oldvalue, newvalue));
-        /// <summary>
-        /// Run with the item of a child when that child is tapped; without a command, children get
-        /// no tap.
-        /// </summary>
-        public static readonly BindableProperty ItemSelectedCommandProperty = BindableProperty.Create(nameof(ItemSelectedCommand), typeof(System.Windows.Input.ICommand), typeof(RepeaterView), null);
         public static readonly BindableProperty IsFromMenuSelfProperty = BindableProperty.Create<RepeaterView, bool>(p => p.IsFromMenuSelf, false, BindingMode.OneWay, null, (bindable, oldvalue, newvalue) => (bindable as RepeaterView).IsFromMenuSelf_Changed(oldvalue, newvalue));
 
         private void ItemsSource_Changed(object oldvalue, object newvalue)
@@ -190,20 +185,6 @@ namespace Mivetia.Controls
             get { return (bool)GetValue(IsFromMenuSelfProperty); }
             set { SetValue(IsFromMenuSelfProperty, value); }
         }
-
-        public System.Windows.Input.ICommand ItemSelectedCommand
-        {
-            get { return (System.Windows.Input.ICommand)GetValue(ItemSelectedCommandProperty); }
-            set { SetValue(ItemSelectedCommandProperty, value); }
-        }
-
-        private void AddItemSelectedGesture(View p_View, object p_Item)
-        {
-            if (ItemSelectedCommand != null)
-            {
-                p_View.GestureRecognizers.Add(new TapGestureRecognizer { Command = ItemSelectedCommand, CommandParameter = p_Item });
-            }
-        }
         #endregion
         /// <summary>
         /// Expects each child to be a StackLayout wrapping one item, so that a child index equals
@@ -280,7 +261,6 @@ namespace Mivetia.Controls
                             stack.Children.Add(new dottedLabel() { HeightRequest = ItemSpacing, FontSize = ((ItemSpacing / 2) + 1) });
                         }
                         objView.BindingContext = newItem;
-                        AddItemSelectedGesture(objView, newItem);
                         stack.Children.Add(objView);
 
                         if (this.HasDottedLines == ControlBoolean.False && count > 1)
@@ -346,7 +326,6 @@ namespace Mivetia.Controls
                         this.Children.Add(objView);
 
                         objView.BindingContext = item;
-                        AddItemSelectedGesture(objView, item);
 
                     }
                     catch (Exception ex)
