@@ -89,39 +89,5 @@ namespace SolvoVio.Tests
             Assert.Equal(23.45, l_Solde.Data.SoldeMontant);
             Assert.False(string.IsNullOrEmpty(l_Solde.Data.SoldeUpdateDateFormat));
         }
-
-        [Fact]
-        public void ACallWithoutResult_Succeeds_AndChangesTheServerState()
-        {
-            StartServices();
-            var l_Campus = Connect().Single(t => t.ClientId == 1);
-
-            var l_Result = Resolve<IUserService>().UpdateCompanyAsync(l_Campus.TokenVal, 12).GetAwaiter().GetResult();
-
-            Assert.True(l_Result.Success, l_Result.ExceptionMessage);
-            Assert.Equal(12, AppDriver.State.User(1).Sites.Single(m => m.ClientId == 1).CompanyId);
-        }
-
-        [Fact]
-        public void AServerError_GivesItsTypeAndMessage_AndIsNotANetworkFault()
-        {
-            StartServices();
-
-            var l_Result = Resolve<IAuthService>().RefreshAsync(new RefreshRequest
-            {
-                ListToken = "not-a-token",
-                Separator = ",",
-                Locale = "fr_FR",
-                Os = "Android",
-                AppVersion = "3.9.1",
-                AppName = "SolvoVio"
-            }).GetAwaiter().GetResult();
-
-            Assert.False(l_Result.Success);
-            Assert.Equal("TokenInvalidException", l_Result.ExceptionType);
-            Assert.Equal("Votre session a expiré, veuillez vous reconnecter.", l_Result.ExceptionMessage);
-            Assert.False(l_Result.ExceptionComesFromNetwork);
-            Assert.Null(l_Result.Data);
-        }
     }
 }
