@@ -1,5 +1,6 @@
 using System.Linq;
 using Backend;
+using Mivetia;
 using Stubs;
 using Xunit;
 
@@ -192,7 +193,11 @@ namespace SolvoVio.Tests
             AppDriver.Tap("Me connecter");
             AppDriver.Type("Votre adresse e-mail", "sophie.petit@exemple.fr");
             AppDriver.Type("Votre mot de passe", "Motdepasse1");
-            AppDriver.Wait("==== UpdateSiteView");
+            // Signed in without a site, the user is asked for one.
+            var screen = AppDriver.Wait("==== UpdateSiteView");
+            Assert.Contains("Nom de l'entreprise ou de la commune", screen);
+            Assert.True(Phone.OnUi(() => Framework.Services.GlobalConfigService().Data.IsAddSite));
+            Assert.Empty(Phone.OnUi(() => Framework.Services.GlobalConfigService().Data.ListTokens));
             AppDriver.Type("Nom de l'entreprise", "horizon");
             AppDriver.Tap("Rechercher");
             AppDriver.Tap("Campus Horizon");

@@ -70,21 +70,6 @@ namespace SolvoVio.Tests
         }
 
         [Fact]
-        public void SignIn_OfAUserWithoutSite_OpensTheSiteChoice()
-        {
-            AppDriver.Start();
-            AppDriver.Wait("Me connecter");
-            AppDriver.Tap("Me connecter");
-            AppDriver.Type("Votre adresse e-mail", "sophie.petit@exemple.fr");
-            AppDriver.Type("Votre mot de passe", "Motdepasse1");
-
-            var screen = AppDriver.Wait("==== UpdateSiteView");
-            Assert.Contains("Nom de l'entreprise ou de la commune", screen);
-            Assert.True(Config.IsAddSite);
-            Assert.Empty(SavedTokens());
-        }
-
-        [Fact]
         public void ForgottenPassword_SendsTheMailAndReturnsToSignIn()
         {
             AppDriver.Start();
