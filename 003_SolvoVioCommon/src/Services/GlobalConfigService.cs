@@ -48,8 +48,8 @@ namespace SolvoVio.Common.Services
 
         public async Task LoadConfig()
         {
-            // Missing file: create defaults in memory only; nothing is written until SaveConfig
-            // runs.
+            // Missing or unreadable file: create defaults in memory only; nothing is written until
+            // SaveConfig runs.
             if (await this.FileService.ExistAsync(this.ConfigFileName))
             {
                 try
@@ -96,11 +96,12 @@ namespace SolvoVio.Common.Services
                 catch (Exception)
                 {
                     // A file that cannot be read or deserialized is deleted; _Data then stays as
-                    // it was, which is null on a first load.
+                    // it was, or gets the defaults below when there is none.
                     this.FileService.Delete(this.ConfigFileName);
                 }
             }
-            else
+
+            if (_Data == null)
             {
                 _Data = new GlobalConfigModel();
                 _Data.ListTokens = new List<Token>();
