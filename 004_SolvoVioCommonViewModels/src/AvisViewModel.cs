@@ -332,7 +332,13 @@ namespace SolvoVio.Common.ViewModels
                         if (IsFromRecette)
                             this.InitializeFromRecetteProperties();
                         else
+                        {
+                            bool wasFromBurger = this.IsFromBurger;
+                            bool wasFromZr = this.IsFromZr;
                             this.InitializeProperties();
+                            this.IsFromBurger = wasFromBurger;
+                            this.IsFromZr = wasFromZr;
+                        }
 
 
                         //Refresh liste avis
