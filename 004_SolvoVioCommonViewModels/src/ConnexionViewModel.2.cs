@@ -147,8 +147,10 @@ namespace SolvoVio.Common.ViewModels
 				this.BeginWork();
 				RemoteCallResult<List<Client>> result = await this.ClientService.SearchAsync(this.Locale, this.SearchMapInfo, 0.0, 0.0);
 				if (result.Success) {
-					// Results are appended without clearing, so repeated map searches accumulate
-					// entries in ClientCollection.
+					// Previous entries are removed before the results are added, so repeated map
+					// searches replace the entries in ClientCollection.
+					while (this.ClientCollection.Count > 0)
+						this.ClientCollection.RemoveAt(0);
 					this.ClientCollection.AddRange(result.Data.Select(CreateClientViewModel));
 				} else {
 					await Extensions.InteractionService(Framework.Services).Alert(Resources.Required, result.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
