@@ -246,7 +246,7 @@ namespace SolvoVio.Common.ViewModels
             //delete each external 
             foreach (var userMenu in response.Data)
             {
-                var resultResquest = await this.UserService.RemoveUserMenuAsync(userMenu.UserMenuId.ToString(), this.CurrentClient.Token);
+                var resultResquest = await this.UserService.RemoveUserMenuAsync(userMenu.UserMenuId.ToString(), pClient.Token);
                 if (!resultResquest.Success)
                 {
                     return false;
