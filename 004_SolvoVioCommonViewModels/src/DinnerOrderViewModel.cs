@@ -618,6 +618,10 @@ namespace SolvoVio.Common.ViewModels
                 else
                     Framework.Services.InteractionService().Alert(Resources.Error, RepasSoirData.ExceptionMessage, 3, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
             }
+            catch (Exception ex)
+            {
+                Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, 3, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
+            }
             finally
             {
                 this.EndWork();
