@@ -145,10 +145,23 @@ namespace SolvoVio.Common.ViewModels
 
         this.BeginWork();
 
-        await this.LoadVilles(this.ClientId);
-        await this.LoadShcools(this.VilleId);
+        if (CurrentClient.MenuSourceDonneeLogicValue == "SOLWEB")
+        {
+          await this.LoadZRItems(this.ClientId);
+          await this.LoadConvives(this.ClientId, this.ZoneRestaurationId);
+        }
+        else if (CurrentClient.MenuSourceDonneeLogicValue == "WINAPRO")
+        {
+          await this.LoadEtablissement();
+          await this.LoadConvives(this.ClientId, null, this.EtablissementId);
+        }
+        else
+        {
+          await this.LoadVilles(this.ClientId);
+          await this.LoadShcools(this.VilleId);
 
-        await this.LoadTypeMenus(this.VilleId, this.EtablissementId);
+          await this.LoadTypeMenus(this.VilleId, this.EtablissementId);
+        }
       }
       finally
       {
