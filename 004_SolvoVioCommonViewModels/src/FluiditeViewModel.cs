@@ -63,7 +63,6 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception exception)
             {
-                EndWork();
             }
             finally
             {
