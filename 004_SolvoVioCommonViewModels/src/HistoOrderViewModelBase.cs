@@ -39,6 +39,8 @@ namespace SolvoVio.Common.ViewModels {
 		private ObservableCollection<HistoOrderInProgressItemViewModel> _ListOrdersInProgress;
 		private IDelegateCommand _CancelCommand;
 		private IDelegateCommand _ItemHistoClickCommand;
+		private readonly List<object> _WatchedListHistoriqueCommandeItems = new List<object>();
+		private readonly List<object> _WatchedListOrdersInProgressItems = new List<object>();
 
 		protected abstract void OnCancelCommand_Execute(object p_Parameter);
 
@@ -284,6 +286,7 @@ namespace SolvoVio.Common.ViewModels {
 			foreach (object lItem in p_Items) {
 				if (lItem is INotifyPropertyChanged) {
 					(lItem as INotifyPropertyChanged).PropertyChanged += new PropertyChangedEventHandler(WatchCollectionListHistoriqueCommande_ItemPropertyChanged);
+					this._WatchedListHistoriqueCommandeItems.Add(lItem);
 					// Only items that implement INotifyPropertyChanged are watched and reported.
 					// Such an item must be a HistoriqueCommandeViewModel, or this cast throws
 					// InvalidCastException.
@@ -299,6 +302,7 @@ namespace SolvoVio.Common.ViewModels {
 					// item in its last watched state.
 					this.OnListHistoriqueCommandeItemRemoved((HistoriqueCommandeViewModel)lItem);
 					(lItem as INotifyPropertyChanged).PropertyChanged -= new PropertyChangedEventHandler(WatchCollectionListHistoriqueCommande_ItemPropertyChanged);
+					this._WatchedListHistoriqueCommandeItems.Remove(lItem);
 				}
 			}
 		}
@@ -307,6 +311,10 @@ namespace SolvoVio.Common.ViewModels {
 			// Old items are detached before new ones are attached. For a Replace this leaves the
 			// outgoing item unsubscribed and the incoming one subscribed. For a Move the same item
 			// is in both lists, so it ends up subscribed once.
+			if (e.Action == NotifyCollectionChangedAction.Reset) {
+				this.WatchCollectionListHistoriqueCommande_ItemsDettach(this._WatchedListHistoriqueCommandeItems.ToList());
+				this.WatchCollectionListHistoriqueCommande_ItemsAttach(((IEnumerable)sender).Cast<object>());
+			}
 			if (e.OldItems != null) {
 				this.WatchCollectionListHistoriqueCommande_ItemsDettach(e.OldItems.Cast<object>());
 			}
@@ -369,6 +377,7 @@ namespace SolvoVio.Common.ViewModels {
 			foreach (object lItem in p_Items) {
 				if (lItem is INotifyPropertyChanged) {
 					(lItem as INotifyPropertyChanged).PropertyChanged += new PropertyChangedEventHandler(WatchCollectionListOrdersInProgress_ItemPropertyChanged);
+					this._WatchedListOrdersInProgressItems.Add(lItem);
 					// The cast requires every INotifyPropertyChanged item in this list to be a
 					// HistoOrderInProgressItemViewModel.
 					this.OnListOrdersInProgressItemAdded((HistoOrderInProgressItemViewModel)lItem);
@@ -381,12 +390,17 @@ namespace SolvoVio.Common.ViewModels {
 				if (lItem is INotifyPropertyChanged) {
 					this.OnListOrdersInProgressItemRemoved((HistoOrderInProgressItemViewModel)lItem);
 					(lItem as INotifyPropertyChanged).PropertyChanged -= new PropertyChangedEventHandler(WatchCollectionListOrdersInProgress_ItemPropertyChanged);
+					this._WatchedListOrdersInProgressItems.Remove(lItem);
 				}
 			}
 		}
 
 		private void WatchCollectionListOrdersInProgress_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e) {
 			// Detaching before attaching keeps a moved or replaced item subscribed exactly once.
+			if (e.Action == NotifyCollectionChangedAction.Reset) {
+				this.WatchCollectionListOrdersInProgress_ItemsDettach(this._WatchedListOrdersInProgressItems.ToList());
+				this.WatchCollectionListOrdersInProgress_ItemsAttach(((IEnumerable)sender).Cast<object>());
+			}
 			if (e.OldItems != null) {
 				this.WatchCollectionListOrdersInProgress_ItemsDettach(e.OldItems.Cast<object>());
 			}
