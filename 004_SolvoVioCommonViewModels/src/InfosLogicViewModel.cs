@@ -242,6 +242,10 @@ namespace SolvoVio.Common.ViewModels
                 this.SelectedNews.LinkUrl = $"https://ws.newsportal.example/index.cfm?e=webview.news&token={this.GlobalConfigService.Data.TokenFavori.TokenVal}&ficid={this.SelectedNews.ComposedId}";
                 await Framework.Services.InteractionService().Open("IActualitiesView", this.SelectedNews);
             }
+            catch (Exception ex)
+            {
+                Framework.Services.InteractionService().Alert(Resources.Error, ex.Message);
+            }
             finally
             {
                 this.IsWorkingView = false;
@@ -271,6 +275,10 @@ namespace SolvoVio.Common.ViewModels
                 this.SelectedNews.LinkUrl = $"https://ws.newsportal.example/index.cfm?e=webview.news&token={this.GlobalConfigService.Data.TokenFavori.TokenVal}&ficid={this.SelectedNews.ComposedId}";
                 await Framework.Services.InteractionService().Open("IActualitiesView", this.SelectedNews);
             }
+            catch (Exception ex)
+            {
+                Framework.Services.InteractionService().Alert(Resources.Error, ex.Message);
+            }
             finally
             {
                 // The selection is kept after the view returns, so later like and dislike commands
@@ -291,14 +299,18 @@ namespace SolvoVio.Common.ViewModels
 			try
 			{
 				var fluxserv = Framework.Services.Container().Resolve<IFluxService>();
-				// Acts on SelectedNews and the favourite token. Exceptions are not caught here,
-				// but EndWork still runs. Only a failed result produces an alert.
+				// Acts on SelectedNews and the favourite token. Exceptions are shown as an alert,
+				// and EndWork still runs. A failed result also produces an alert.
 				Mivetia.RemoteCallResult res = await fluxserv.AddFluxInfoLikeAsync(this.GlobalConfigService.Data.TokenFavori.TokenVal, this.SelectedNews.ComposedId);
 
 				if (!res.Success)
 				{
 					Framework.Services.InteractionService().Alert(Resources.Error, res.ExceptionMessage);
 				}
+			}
+			catch (Exception ex)
+			{
+				Framework.Services.InteractionService().Alert(Resources.Error, ex.Message);
 			}
 			finally
 			{
@@ -326,6 +338,10 @@ namespace SolvoVio.Common.ViewModels
 					Framework.Services.InteractionService().Alert(Resources.Error, res.ExceptionMessage);
 				}
 			}
+			catch (Exception ex)
+			{
+				Framework.Services.InteractionService().Alert(Resources.Error, ex.Message);
+			}
 			finally
 			{
 				this.EndWork();
@@ -351,6 +367,10 @@ namespace SolvoVio.Common.ViewModels
 					Framework.Services.InteractionService().Alert(Resources.Error, res.ExceptionMessage);
 				}
 			}
+			catch (Exception ex)
+			{
+				Framework.Services.InteractionService().Alert(Resources.Error, ex.Message);
+			}
 			finally
 			{
 				this.EndWork();
@@ -375,6 +395,10 @@ namespace SolvoVio.Common.ViewModels
 				{
 					Framework.Services.InteractionService().Alert(Resources.Error, res.ExceptionMessage);
 				}
+			}
+			catch (Exception ex)
+			{
+				Framework.Services.InteractionService().Alert(Resources.Error, ex.Message);
 			}
 			finally
 			{
