@@ -481,6 +481,8 @@ namespace SolvoVio.Common.ViewModels
 
 		#region Properties events
 
+		private readonly List<object> _ListInfoFluxWatchedItems = new List<object>();
+
 		/// <summary>
 		/// Hooks the collection's change event first, then every item already in it, so a list
 		/// assigned with items in it is watched the same as one filled later. A null collection is
@@ -529,6 +531,7 @@ namespace SolvoVio.Common.ViewModels
 				if (loItem is INotifyPropertyChanged)
 				{
 					(loItem as INotifyPropertyChanged).PropertyChanged += WatchCollectionListInfoFlux_ItemPropertyChanged;
+					_ListInfoFluxWatchedItems.Add(loItem);
 
 					OnListInfoFluxItemAdded((FluxInfoViewModel)loItem);
 				}
@@ -548,6 +551,7 @@ namespace SolvoVio.Common.ViewModels
 					OnListInfoFluxItemRemoved((FluxInfoViewModel)loItem);
 
 					(loItem as INotifyPropertyChanged).PropertyChanged -= WatchCollectionListInfoFlux_ItemPropertyChanged;
+					_ListInfoFluxWatchedItems.Remove(loItem);
 				}
 			}
 		}
@@ -558,6 +562,12 @@ namespace SolvoVio.Common.ViewModels
 		/// </summary>
 		private void WatchCollectionListInfoFlux_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
 		{
+			if (e.Action == NotifyCollectionChangedAction.Reset)
+			{
+				WatchCollectionListInfoFlux_ItemsDettach(_ListInfoFluxWatchedItems.ToList());
+				WatchCollectionListInfoFlux_ItemsAttach(((IEnumerable)sender).Cast<object>());
+			}
+
 			if (e.OldItems != null)
 			{
 				WatchCollectionListInfoFlux_ItemsDettach(e.OldItems.Cast<object>());
