@@ -588,6 +588,7 @@ namespace SolvoVio.Common.ViewModels
                                 IHomeViewModel homeViewModel = Mivetia.Framework.Services.Container().Resolve<IHomeViewModel>();
                                 await homeViewModel.EnsureHome();
                             }
+                            GlobalConfigService.SaveConfig();
                             // Re-resolved so the side menu's site list reflects the removal.
                             HamBurgerVM = (BurgerViewModel)Mivetia.Framework.Services.Container().Resolve<IBurgerViewModel>();
                             if (HamBurgerVM != null)
