@@ -222,14 +222,14 @@ namespace SolvoVio.Common.ViewModels
                                             }
                                             else
                                             {
-                                                date.Menus.FirstOrDefault().Nom =
-                                                                                (date.Menus.FirstOrDefault().TypeMetierLogicValue.
+                                                tmpName =
+                                                                                (m.TypeMetierLogicValue.
                                                                                  Equals(MenuTypes.ANNEXES_SUGGESTIONS.ToString(), StringComparison.OrdinalIgnoreCase)
                                                                                     ? Properties.Resources.SuggestionDuSoir
-                                                                                : date.Menus.FirstOrDefault().TypeMetierLogicValue.
+                                                                                : m.TypeMetierLogicValue.
                                                                                  Equals(MenuTypes.ANNEXES_GOUTER.ToString(), StringComparison.OrdinalIgnoreCase)
-                                                                                    ? Properties.Resources.Gouter + " " + date.Menus.FirstOrDefault().Nom
-                                                                                : Properties.Resources.Menu + " " + date.Menus.FirstOrDefault().Nom);
+                                                                                    ? Properties.Resources.Gouter + " " + m.Nom
+                                                                                : Properties.Resources.Menu + " " + m.Nom);
 
                                                 foreach (var composante in m.Composantes)
                                                 {
