@@ -357,13 +357,14 @@ namespace SolvoVio.Common.ViewModels
             contactViewModel.SelectedHomeZr = SelectedZr;
             contactViewModel.PrepareContactVm();
             // ServiceInteractionViewsList stops the same view from being opened twice; when it is
-            // already listed, the lock is released and the method returns before EndWork runs.
+            // already listed, work is ended, the lock is released and the method returns.
             if (!ServiceInteractionViewsList.Contains("IContactView"))
             {
                 ServiceInteractionViewsList.Add("IContactView");
             }
             else
             {
+                EndWork();
                 IsLocked = false;
                 return;
             }
@@ -738,9 +739,8 @@ namespace SolvoVio.Common.ViewModels
                     if (getVision.Data.Badge.IsValid)
                     {
                         // The flag is forced to false before it is read, so the verification
-                        // branch below is never taken and a valid badge always confirms directly;
-                        // this also throws when client.Data is null.
-                        client.Data.IsBadgeVerificationAvailable = false;
+                        // branch below is never taken and a valid badge always confirms directly.
+                        if (client.Data != null) client.Data.IsBadgeVerificationAvailable = false;
                         if (client.Success && client.Data != null && client.Data.IsBadgeVerificationAvailable)
                         {
                             var isVerified = await UserService.IsBadgeVerifiedAsync(GlobalConfigService.Data.TokenFavori.TokenVal);
@@ -760,7 +760,7 @@ namespace SolvoVio.Common.ViewModels
                     }
                     else
                     {
-                        client.Data.IsBadgeVerificationAvailable = false;
+                        if (client.Data != null) client.Data.IsBadgeVerificationAvailable = false;
                         if (client.Success && client.Data != null)
                         {
                             // With the flag cleared just above, isAllRequired is always false and
@@ -1102,7 +1102,7 @@ namespace SolvoVio.Common.ViewModels
                     {
                         // As in the badge flow, the flag is forced to false, so a valid badge
                         // always confirms the on-site payment directly.
-                        client.Data.IsBadgeVerificationAvailable = false;
+                        if (client.Data != null) client.Data.IsBadgeVerificationAvailable = false;
                         if (client.Success && client.Data != null && client.Data.IsBadgeVerificationAvailable)
                         {
                             var isVerified = await UserService.IsBadgeVerifiedAsync(GlobalConfigService.Data.TokenFavori.TokenVal);
@@ -1123,7 +1123,7 @@ namespace SolvoVio.Common.ViewModels
                     }
                     else
                     {
-                        client.Data.IsBadgeVerificationAvailable = false;
+                        if (client.Data != null) client.Data.IsBadgeVerificationAvailable = false;
                         if (client.Success && client.Data != null)
                         {
                             bool isAllRequired = !getVision.Data.Badge.IsValid && client.Data.IsBadgeVerificationAvailable ? true : false;
