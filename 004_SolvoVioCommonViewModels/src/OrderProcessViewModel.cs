@@ -241,6 +241,9 @@ namespace SolvoVio.Common.ViewModels
             IsLocked = true;
 
             BeginWork();
+            bool workEnded = false;
+            try
+            {
             
             SelectedZr.ZrContactText = string.Format(SolvoVio.Common.ViewModels.Properties.Resources.ContactText, SelectedZr.ZrName);
 
@@ -268,13 +271,27 @@ namespace SolvoVio.Common.ViewModels
             {
                 ServiceInteractionViewsList.Add("IContactView");
                 EndWork();
+                workEnded = true;
                 await
                     Mivetia.Framework.Services.InteractionService().Open("IContactView",
                                                                         contactVM);
                 ServiceInteractionViewsList.Clear();
             }
-
-            IsLocked = false;
+            }
+            catch (Exception error)
+            {
+                Mivetia.Framework.Services.InteractionService().Alert(
+                    SolvoVio.Common.ViewModels.Properties.Resources.Error,
+                    error.Message);
+            }
+            finally
+            {
+                if (!workEnded)
+                {
+                    EndWork();
+                }
+                IsLocked = false;
+            }
         }
 
         protected override void OnViewCartCommand_Execute(object p_Parameter)
