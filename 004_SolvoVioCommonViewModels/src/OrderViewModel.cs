@@ -283,7 +283,11 @@ namespace SolvoVio.Common.ViewModels
 						// rebuilds the items, so the highlight reset below acts on the new item
 						// with the same label.
 						await this.UpdateListDays();
-						this.ListDates.Where((OrderDatesViewModel x) => x.Date == this.SelectedDate.Date).FirstOrDefault<OrderDatesViewModel>().DateItemListViewBackGroundColor = "";
+						OrderDatesViewModel reloadedDate = this.ListDates.Where((OrderDatesViewModel x) => x.Date == this.SelectedDate.Date).FirstOrDefault<OrderDatesViewModel>();
+						if (reloadedDate != null)
+						{
+							reloadedDate.DateItemListViewBackGroundColor = "";
+						}
 						await Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Open("IOrderProcessView", orderProcessViewModel);
 					}
 				}
@@ -311,7 +315,11 @@ namespace SolvoVio.Common.ViewModels
 							IOrderProcessViewModel newOrderProcessViewModel = Mivetia.Extensions.Container(Mivetia.Framework.Services).Resolve<IOrderProcessViewModel>(null, true);
 							await newOrderProcessViewModel.PrepareViewModel(this.SelectedZr, this.SelectedDate, this.IsOrderable);
 							await this.UpdateListDays();
-							this.ListDates.Where((OrderDatesViewModel x) => x.Date == this.SelectedDate.Date).FirstOrDefault<OrderDatesViewModel>().DateItemListViewBackGroundColor = "";
+							OrderDatesViewModel reloadedDate = this.ListDates.Where((OrderDatesViewModel x) => x.Date == this.SelectedDate.Date).FirstOrDefault<OrderDatesViewModel>();
+							if (reloadedDate != null)
+							{
+								reloadedDate.DateItemListViewBackGroundColor = "";
+							}
 							await Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Open("IOrderProcessView", newOrderProcessViewModel);
 						}
 						else
@@ -347,37 +355,49 @@ namespace SolvoVio.Common.ViewModels
 			}
 			this.IsLocked = true;
 			this.BeginWork();
-			this.SelectedZr.ZrContactText = string.Format(Resources.ContactText, this.SelectedZr.ZrName);
-			IContactViewModel contactViewModel = Mivetia.Extensions.Container(Mivetia.Framework.Services).Resolve<IContactViewModel>(null, true);
-			contactViewModel.ZrContactText = this.SelectedZr.ZrContactText;
-			contactViewModel.ZrNom = this.SelectedZr.ZrName;
-			contactViewModel.ZrImage = this.SelectedZr.ZRImage;
-			contactViewModel.ZrOpeningHours = this.SelectedZr.OpeningHours;
-			contactViewModel.GerantImage = this.SelectedZr.GerantImage;
-			contactViewModel.GerantMail = this.SelectedZr.GerantMail;
-			contactViewModel.GerantNom = this.SelectedZr.GerantNom;
-			contactViewModel.GerantPrenom = this.SelectedZr.GerantPrenom;
-			contactViewModel.GerantTelephone = this.SelectedZr.GerantTelephone;
-			contactViewModel.GerantMobile = this.SelectedZr.GerantMobile;
-			// The mobile number row is shown only when a mobile number exists.
-			contactViewModel.IsVisibleGerantMobile = !string.IsNullOrEmpty(contactViewModel.GerantMobile);
-			ContextLogicViewModel contextLogicViewModel = (ContextLogicViewModel)Mivetia.Extensions.Container(Mivetia.Framework.Services).Resolve<IContextLogicViewModel>(null, true);
-			// Needs ContextDataVM to be present. This path has no null check, unlike the day tap.
-			contactViewModel.ClientNomFormated = string.Format(Resources.Contact_Label_Welcome, contextLogicViewModel.ContextDataVM.Nom);
-			contactViewModel.SelectedHomeZr = this.SelectedZr;
-			contactViewModel.PrepareContactVm();
-			// The list acts as a marker that the contact view is already open. The history item
-			// handler also checks it before opening details.
-			if (!this.ServiceInteractionViewsList.Contains("IContactView"))
+			bool workEnded = false;
+			try
 			{
-				this.ServiceInteractionViewsList.Add("IContactView");
-				// Work is ended before opening, because Open is awaited until the view returns.
-				// Clearing the list afterwards lets the contact view be opened again.
-				this.EndWork();
-				await Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Open("IContactView", contactViewModel);
-				this.ServiceInteractionViewsList.Clear();
+				this.SelectedZr.ZrContactText = string.Format(Resources.ContactText, this.SelectedZr.ZrName);
+				IContactViewModel contactViewModel = Mivetia.Extensions.Container(Mivetia.Framework.Services).Resolve<IContactViewModel>(null, true);
+				contactViewModel.ZrContactText = this.SelectedZr.ZrContactText;
+				contactViewModel.ZrNom = this.SelectedZr.ZrName;
+				contactViewModel.ZrImage = this.SelectedZr.ZRImage;
+				contactViewModel.ZrOpeningHours = this.SelectedZr.OpeningHours;
+				contactViewModel.GerantImage = this.SelectedZr.GerantImage;
+				contactViewModel.GerantMail = this.SelectedZr.GerantMail;
+				contactViewModel.GerantNom = this.SelectedZr.GerantNom;
+				contactViewModel.GerantPrenom = this.SelectedZr.GerantPrenom;
+				contactViewModel.GerantTelephone = this.SelectedZr.GerantTelephone;
+				contactViewModel.GerantMobile = this.SelectedZr.GerantMobile;
+				// The mobile number row is shown only when a mobile number exists.
+				contactViewModel.IsVisibleGerantMobile = !string.IsNullOrEmpty(contactViewModel.GerantMobile);
+				ContextLogicViewModel contextLogicViewModel = (ContextLogicViewModel)Mivetia.Extensions.Container(Mivetia.Framework.Services).Resolve<IContextLogicViewModel>(null, true);
+				// Needs ContextDataVM to be present. This path has no null check, unlike the day tap.
+				contactViewModel.ClientNomFormated = string.Format(Resources.Contact_Label_Welcome, contextLogicViewModel.ContextDataVM.Nom);
+				contactViewModel.SelectedHomeZr = this.SelectedZr;
+				contactViewModel.PrepareContactVm();
+				// The list acts as a marker that the contact view is already open. The history item
+				// handler also checks it before opening details.
+				if (!this.ServiceInteractionViewsList.Contains("IContactView"))
+				{
+					this.ServiceInteractionViewsList.Add("IContactView");
+					// Work is ended before opening, because Open is awaited until the view returns.
+					// Clearing the list afterwards lets the contact view be opened again.
+					workEnded = true;
+					this.EndWork();
+					await Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Open("IContactView", contactViewModel);
+					this.ServiceInteractionViewsList.Clear();
+				}
 			}
-			this.IsLocked = false;
+			finally
+			{
+				if (!workEnded)
+				{
+					this.EndWork();
+				}
+				this.IsLocked = false;
+			}
 		}
 
 		/// <summary>
@@ -578,6 +598,7 @@ namespace SolvoVio.Common.ViewModels
 							string text = DateTime.ParseExact(commande.DateEffectiveFormat, "dd/MM/yyyy HH:mm", cultureInfo).Date.ToString("d MMMM yyyy");
 							this.SelectedCommandeInHisto.LabelHistoFormatted = string.Format(Resources.DetailCommandLabel, commande.Id, text);
 							await Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Open("ICommandHistoryDetailView", this);
+							return;
 						}
 					}
 				}
