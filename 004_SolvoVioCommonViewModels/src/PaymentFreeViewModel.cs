@@ -314,7 +314,7 @@ namespace SolvoVio.Common.ViewModels
 
         public void PayWithNoExistingCard()
         {
-            UrlRechargementPSP = string.Format("http://ws.paymentportal.example/index.cfm?e=webview.freepayment&token={0}&rc={1}&fc={2}&cc={3}&montant={4}&iar={5}",
+            UrlRechargementPSP = string.Format("https://ws.paymentportal.example/index.cfm?e=webview.freepayment&token={0}&rc={1}&fc={2}&cc={3}&montant={4}&iar={5}",
                                                                                                                 Uri.EscapeDataString(this.GlobalConfigService.Data.TokenFavori.TokenVal ?? string.Empty),
                                                                                                                 Uri.EscapeDataString(this.TypedBillsReference ?? string.Empty),
                                                                                                                 Uri.EscapeDataString(this.TypedBillsFamilyCode ?? string.Empty),
@@ -465,7 +465,7 @@ namespace SolvoVio.Common.ViewModels
                     }
                     else
                     {
-                        UrlRechargementPSP = string.Format("http://ws.paymentportal.example/index.cfm?e=webview.freepayment&token={0}&rc={1}&fc={2}&cc={3}&montant={4}&iar={5}",
+                        UrlRechargementPSP = string.Format("https://ws.paymentportal.example/index.cfm?e=webview.freepayment&token={0}&rc={1}&fc={2}&cc={3}&montant={4}&iar={5}",
                                                                                                                                 Uri.EscapeDataString(this.GlobalConfigService.Data.TokenFavori.TokenVal ?? string.Empty),
                                                                                                                                 Uri.EscapeDataString(this.TypedBillsReference ?? string.Empty),
                                                                                                                                 Uri.EscapeDataString(this.TypedBillsFamilyCode ?? string.Empty),
