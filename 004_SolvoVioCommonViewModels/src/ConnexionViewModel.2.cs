@@ -51,7 +51,7 @@ namespace SolvoVio.Common.ViewModels
 
 		private bool MatchesSiteToEditToken (Token x) => x.TokenVal == SiteToEdit.Token;
 
-		private static Regex EmailRegex = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+		private static Regex EmailRegex = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
 
 		/// <summary>
 		/// Runs the existence check only in the second creation step and only for a non-blank

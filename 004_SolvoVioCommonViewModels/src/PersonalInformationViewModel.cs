@@ -382,7 +382,7 @@ namespace SolvoVio.Common.ViewModels
         /// <summary>
         /// A regex matching email addresses.
         /// </summary>
-        private static Regex EmailRegex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+        private static Regex EmailRegex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
         #endregion Private Field
         #region private states
         /// <summary>
