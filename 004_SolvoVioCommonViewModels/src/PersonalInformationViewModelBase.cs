@@ -535,6 +535,7 @@ namespace SolvoVio.Common.ViewModels {
         }
 
         // WatchCollection TitleCollection:ObservableCollection<TitleItemViewModel> -> TitleItemViewModel
+        private readonly List<object> _TitleCollectionWatchedItems = new List<object>();
         private void  WatchCollectionTitleCollection_Attach(System.Collections.IEnumerable p_Collection)  {
             // A null collection is skipped, so TitleCollection may be set to null without an
             // exception.
@@ -575,6 +576,7 @@ namespace SolvoVio.Common.ViewModels {
                 if (item is INotifyPropertyChanged)
                 {
                     (item as INotifyPropertyChanged).PropertyChanged += WatchCollectionTitleCollection_ItemPropertyChanged;
+                    _TitleCollectionWatchedItems.Add(item);
                     // The hook runs after the subscription, so an override already gets item
                     // change notifications.
                     OnTitleCollectionItemAdded((TitleItemViewModel)item);
@@ -589,6 +591,7 @@ namespace SolvoVio.Common.ViewModels {
                     // The removal hook runs while the item is still subscribed.
                     OnTitleCollectionItemRemoved((TitleItemViewModel)item);
                     (item as INotifyPropertyChanged).PropertyChanged -= WatchCollectionTitleCollection_ItemPropertyChanged;
+                    _TitleCollectionWatchedItems.Remove(item);
                 }
             }
         }
@@ -596,6 +599,11 @@ namespace SolvoVio.Common.ViewModels {
             // Old items are detached before new ones are attached. A Replace event carries both
             // lists, and this order keeps the swapped item from being unsubscribed after its
             // replacement is subscribed.
+            if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                WatchCollectionTitleCollection_ItemsDettach(_TitleCollectionWatchedItems.ToList());
+                WatchCollectionTitleCollection_ItemsAttach(((System.Collections.IEnumerable)sender).Cast<object>());
+            }
             if (e.OldItems != null)
             {
                 WatchCollectionTitleCollection_ItemsDettach(e.OldItems.Cast<object>());
@@ -629,6 +637,7 @@ namespace SolvoVio.Common.ViewModels {
         }
 
         // WatchCollection ListUserCards:ObservableCollection<UserCarteViewModel> -> UserCarteViewModel
+        private readonly List<object> _ListUserCardsWatchedItems = new List<object>();
         private void  WatchCollectionListUserCards_Attach(System.Collections.IEnumerable p_Collection)  {
             // A null card list is accepted and simply not watched.
             if (p_Collection != null)
@@ -666,6 +675,7 @@ namespace SolvoVio.Common.ViewModels {
                 if (item is INotifyPropertyChanged)
                 {
                     (item as INotifyPropertyChanged).PropertyChanged += WatchCollectionListUserCards_ItemPropertyChanged;
+                    _ListUserCardsWatchedItems.Add(item);
                     OnListUserCardsItemAdded((UserCarteViewModel)item);
                 }
             }
@@ -679,12 +689,18 @@ namespace SolvoVio.Common.ViewModels {
                     // subscribed.
                     OnListUserCardsItemRemoved((UserCarteViewModel)item);
                     (item as INotifyPropertyChanged).PropertyChanged -= WatchCollectionListUserCards_ItemPropertyChanged;
+                    _ListUserCardsWatchedItems.Remove(item);
                 }
             }
         }
         private void  WatchCollectionListUserCards_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)  {
             // Detaching runs before attaching, so a replaced card is unsubscribed before its
             // successor is subscribed.
+            if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                WatchCollectionListUserCards_ItemsDettach(_ListUserCardsWatchedItems.ToList());
+                WatchCollectionListUserCards_ItemsAttach(((System.Collections.IEnumerable)sender).Cast<object>());
+            }
             if (e.OldItems != null)
             {
                 WatchCollectionListUserCards_ItemsDettach(e.OldItems.Cast<object>());
