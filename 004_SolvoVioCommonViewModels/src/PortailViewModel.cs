@@ -437,7 +437,7 @@ namespace SolvoVio.Common.ViewModels
                 req.HasMailSold = NotifySoldeBadge;
                 // The threshold is rounded to whole units before sending, e.g. 12.5 becomes 12
                 // (banker's rounding) and 12.6 becomes 13.
-                req.SeuilSolde = (int)Math.Round(NotifySoldeValue);
+                req.SeuilSolde = (int)Math.Round(NewNotifySoldeValue);
                 req.Token = Site.Token;
               var updateResult = await this.UserService.UpdateAlerteSoldeAsync(req);
 
