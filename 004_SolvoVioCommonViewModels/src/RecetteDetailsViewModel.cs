@@ -367,13 +367,17 @@ namespace SolvoVio.Common.ViewModels
                     ServiceInteractionViewsList.Add("IContactView");
 
                     // Work is ended before the view opens, since Open only returns when the
-                    // contact view closes. When the view is already listed, EndWork is never
-                    // reached on this path.
+                    // contact view closes. When the view is already listed, work is ended
+                    // without opening it.
                     EndWork();
 
                     await Framework.Services.InteractionService().Open("IContactView", contactVM);
 
                     ServiceInteractionViewsList.Clear();
+                }
+                else
+                {
+                    EndWork();
                 }
 
                 // No try/finally protects the lock, so an exception above would leave the contact
