@@ -430,6 +430,11 @@ namespace SolvoVio.Common.ViewModels
         #region << GetInfoRecetteCommand>>
         public async Task GetInfoRecetteClick(string recetteId, bool isFormule)
         {
+            if (this.IsWorkingView)
+            {
+                return;
+            }
+
             try
             {
                 // This flag drops repeated taps while a detail screen is being prepared.
