@@ -749,6 +749,8 @@ namespace SolvoVio.Common.ViewModels
 
         #region Watch For Collection
 
+        private List<Object> _WatchedItemsListRecettesCaseCarte = new List<Object>();
+
         private void WatchCollectionListRecettesCaseCarte_Attach(IEnumerable p_Collection)
         {
             if (p_Collection == null)
@@ -786,6 +788,7 @@ namespace SolvoVio.Common.ViewModels
                 if (item is INotifyPropertyChanged)
                 {
                     (item as INotifyPropertyChanged).PropertyChanged += WatchCollectionListRecettesCaseCarte_ItemPropertyChanged;
+                    _WatchedItemsListRecettesCaseCarte.Add(item);
                     OnListRecettesCaseCarteItemAdded(item as RecetteViewModel);
                 }
             }
@@ -802,6 +805,7 @@ namespace SolvoVio.Common.ViewModels
                 {
                     OnListRecettesCaseCarteItemRemoved(item as RecetteViewModel);
                     (item as INotifyPropertyChanged).PropertyChanged -= WatchCollectionListRecettesCaseCarte_ItemPropertyChanged;
+                    _WatchedItemsListRecettesCaseCarte.Remove(item);
                 }
             }
         }
@@ -817,6 +821,11 @@ namespace SolvoVio.Common.ViewModels
                 WatchCollectionListRecettesCaseCarte_ItemsDettach(e.OldItems.Cast<Object>());
             if (e.NewItems != null)
                 WatchCollectionListRecettesCaseCarte_ItemsAttach(e.NewItems.Cast<Object>());
+            if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                WatchCollectionListRecettesCaseCarte_ItemsDettach(_WatchedItemsListRecettesCaseCarte.ToList());
+                WatchCollectionListRecettesCaseCarte_ItemsAttach(((IEnumerable)sender).Cast<Object>());
+            }
 
             // The "[]" suffix marks a change in the list's contents, as opposed to a change of the
             // list reference under the plain property name. Bindings that only watch
@@ -853,6 +862,8 @@ namespace SolvoVio.Common.ViewModels
         {
         }
 
+        private List<Object> _WatchedItemsListComposanteRecette = new List<Object>();
+
         private void WatchCollectionListComposanteRecette_Attach(IEnumerable p_Collection)
         {
             if (p_Collection == null)
@@ -888,6 +899,7 @@ namespace SolvoVio.Common.ViewModels
                 if (item is INotifyPropertyChanged)
                 {
                     (item as INotifyPropertyChanged).PropertyChanged += WatchCollectionListComposanteRecette_ItemPropertyChanged;
+                    _WatchedItemsListComposanteRecette.Add(item);
                     OnListComposanteRecetteItemAdded(item as ComposanteRecetteViewModel);
                 }
             }
@@ -901,6 +913,7 @@ namespace SolvoVio.Common.ViewModels
                 {
                     OnListComposanteRecetteItemRemoved(item as ComposanteRecetteViewModel);
                     (item as INotifyPropertyChanged).PropertyChanged -= WatchCollectionListComposanteRecette_ItemPropertyChanged;
+                    _WatchedItemsListComposanteRecette.Remove(item);
                 }
             }
         }
@@ -915,6 +928,11 @@ namespace SolvoVio.Common.ViewModels
                 WatchCollectionListComposanteRecette_ItemsDettach(e.OldItems.Cast<Object>());
             if (e.NewItems != null)
                 WatchCollectionListComposanteRecette_ItemsAttach(e.NewItems.Cast<Object>());
+            if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                WatchCollectionListComposanteRecette_ItemsDettach(_WatchedItemsListComposanteRecette.ToList());
+                WatchCollectionListComposanteRecette_ItemsAttach(((IEnumerable)sender).Cast<Object>());
+            }
 
             // Raised under "ListComposanteRecette[]" to signal that the contents changed while the
             // list reference stayed the same.
