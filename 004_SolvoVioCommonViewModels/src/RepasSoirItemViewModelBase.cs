@@ -17,6 +17,7 @@ namespace SolvoVio.Common.ViewModels
 
         private OrderDatesViewModel _Date;
         private ObservableCollection<RecetteViewModel> _ListRecettes;
+        private readonly List<object> _ListRecettesHooked = new List<object>();
 
         protected override void OnInitialize()
         {
@@ -106,6 +107,7 @@ namespace SolvoVio.Common.ViewModels
                 if (item is System.ComponentModel.INotifyPropertyChanged)
                 {
                     (item as System.ComponentModel.INotifyPropertyChanged).PropertyChanged += WatchCollectionListRecettes_ItemPropertyChanged;
+                    _ListRecettesHooked.Add(item);
                     OnListRecettesItemAdded((RecetteViewModel)item);
                 }
             }
@@ -119,6 +121,7 @@ namespace SolvoVio.Common.ViewModels
                 {
                     OnListRecettesItemRemoved((RecetteViewModel)item);
                     (item as System.ComponentModel.INotifyPropertyChanged).PropertyChanged -= WatchCollectionListRecettes_ItemPropertyChanged;
+                    _ListRecettesHooked.Remove(item);
                 }
             }
         }
@@ -133,6 +136,11 @@ namespace SolvoVio.Common.ViewModels
                 WatchCollectionListRecettes_ItemsDettach(e.OldItems.Cast<object>());
             if (e.NewItems != null)
                 WatchCollectionListRecettes_ItemsAttach(e.NewItems.Cast<object>());
+            if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                WatchCollectionListRecettes_ItemsDettach(_ListRecettesHooked.ToList());
+                WatchCollectionListRecettes_ItemsAttach(((System.Collections.IEnumerable)sender).Cast<object>());
+            }
 
             // The "ListRecettes[]" name tells listeners that the contents changed, not the list
             // reference; old and new values are always null.
