@@ -142,7 +142,7 @@ namespace SolvoVio.Common.ViewModels
                         request.DiffMinutes = GlobalConfigService.Data.ListFluidityBySite.Where(x => x.SiteId == ContextViewModel.ContextDataVM.OneSite.Id).FirstOrDefault() == null ? 0 : int.Parse(GlobalConfigService.Data.ListFluidityBySite.Where(x => x.SiteId == ContextViewModel.ContextDataVM.OneSite.Id).FirstOrDefault().Minutes);
 
                         // This awaits a service call. The entry is added only after the call
-                        // returns, so a failing call adds nothing for this zone.
+                        // returns; a failed call or one with no data adds it with affluence off.
                         var result = await Framework.Services.Container().Resolve<IFluiditeService>().GetFluiditeAsync(request);
 
                         HomeZrCollection.Add(new HomeZRViewModel
@@ -151,9 +151,9 @@ namespace SolvoVio.Common.ViewModels
                             ZrName = Resources.EntrepriseMenuZRPrefix + ' ' + @zoneRestauration.Nom,
                             ZrId = @zoneRestauration.TypeLogicValue,
                             ZrClientLogic = "ENTREPRISE",
-                            HasAffluence = fluidityVM.GetfluiditeText(result.Data.Value) != null && fluidityVM.GetfluiditeText(result.Data.Value) != "" ? true : false,
-                            IconAffluence = fluidityVM.GetfluiditeText(result.Data.Value) != null && fluidityVM.GetfluiditeText(result.Data.Value) != "" ? fluidityVM.GetfluiditeImage(result.Data.Value) : "",
-                            TextAffluence = fluidityVM.GetfluiditeText(result.Data.Value) != null && fluidityVM.GetfluiditeText(result.Data.Value) != "" ? String.Format("{0} - {1}", fluidityVM.GetfluiditeText(result.Data.Value), result.Data.DateDebutFormat.Substring(result.Data.DateDebutFormat.IndexOf(":") - 2, 2) + ":" + result.Data.DateDebutFormat.Substring(result.Data.DateDebutFormat.IndexOf(":") + 1, 2)) : "",
+                            HasAffluence = result.Success && result.Data != null && fluidityVM.GetfluiditeText(result.Data.Value) != null && fluidityVM.GetfluiditeText(result.Data.Value) != "" ? true : false,
+                            IconAffluence = result.Success && result.Data != null && fluidityVM.GetfluiditeText(result.Data.Value) != null && fluidityVM.GetfluiditeText(result.Data.Value) != "" ? fluidityVM.GetfluiditeImage(result.Data.Value) : "",
+                            TextAffluence = result.Success && result.Data != null && fluidityVM.GetfluiditeText(result.Data.Value) != null && fluidityVM.GetfluiditeText(result.Data.Value) != "" ? String.Format("{0} - {1}", fluidityVM.GetfluiditeText(result.Data.Value), result.Data.DateDebutFormat.Substring(result.Data.DateDebutFormat.IndexOf(":") - 2, 2) + ":" + result.Data.DateDebutFormat.Substring(result.Data.DateDebutFormat.IndexOf(":") + 1, 2)) : "",
                             GerantMail = zoneRestauration.GerantMail,
                             GerantNom = zoneRestauration.GerantNom,
                             GerantPrenom = zoneRestauration.GerantPrenom,

@@ -40,6 +40,11 @@ namespace SolvoVio.Common.ViewModels
                             // When that entry is missing they default to "" and 0. Minutes must be
                             // an integer string, or int.Parse throws.
                             var l_ResultFluidityWs = await Mivetia.Extensions.Container(Mivetia.Framework.Services).Resolve<IFluiditeService>(null, true).GetFluiditeAsync(new GetFluidityRequest { Token = GlobalConfigService.Data.TokenFavori.TokenVal, ZoneRestaurationId = l_Data.ArtificialZoneRestaurationId, FluidityZoneTypeLogicValue = GlobalConfigService.Data.ListFluidityBySite.Where(x => (x.Site == "screenList")).FirstOrDefault() == null ? "" : (GlobalConfigService.Data.ListFluidityBySite.Where(x1 => (x1.Site == "screenList")).FirstOrDefault().LogicValueZnType), DiffMinutes = GlobalConfigService.Data.ListFluidityBySite.Where(x2 => (x2.Site == "screenList")).FirstOrDefault() == null ? 0 : (int.Parse(GlobalConfigService.Data.ListFluidityBySite.Where(x3 => (x3.Site == "screenList")).FirstOrDefault().Minutes)) });
+                            if (l_ResultFluidityWs == null || !l_ResultFluidityWs.Success || l_ResultFluidityWs.Data == null)
+                            {
+                                HomeZrCollection.Add(new HomeZRViewModel { IconZrName = "file|self" + ToolsBox.ThemeNameToImage(ContextViewModel.ContextDataVM.ThemeMobile) + ".png", ZrName = string.Format(SolvoVio.Common.ViewModels.Properties.Resources.ZRScolaireNom, l_Data.UserMenuNom), ZrId = l_Data.ArtificialZoneRestaurationId, ZrClientLogic = "SCOLAIRE", HasAffluence = false, IconAffluence = "", TextAffluence = "", ShowMenuDetail = true, ZoneRestaurationId = l_Data.ArtificialZoneRestaurationId, ZoneRestaurationNom = l_Data.UserMenuNom, OpeningHours = "", IsArticificiel = true, ShowInfoPicto = ContextViewModel.ContextDataVM.MenuSourceDonneeLogicValue == "SOLWEB" ? true : false, ZRItemListViewBackGroundColor = "" });
+                                continue;
+                            }
 
                             // The crowding time comes from DateDebutFormat, starting two
                             // characters before its first ':' and keeping five characters. For
