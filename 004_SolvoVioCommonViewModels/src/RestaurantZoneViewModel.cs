@@ -92,7 +92,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception ex)
             {
-
+                await Framework.Services.InteractionService().Alert(Properties.Resources.Error, ex.Message);
             }
             finally
             {
