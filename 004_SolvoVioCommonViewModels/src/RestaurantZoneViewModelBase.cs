@@ -538,6 +538,8 @@ namespace SolvoVio.Common.ViewModels
         }
         #endregion
 
+        private readonly List<object> _HomeZrCollectionHookedItems = new List<object>();
+
         #region HomeZrCollection Watch Collections
         /// <summary>
         /// Hooks the list's change event first, then every item already in it, so a list assigned
@@ -587,6 +589,7 @@ namespace SolvoVio.Common.ViewModels
                 if (item is INotifyPropertyChanged)
                 {
                     (item as INotifyPropertyChanged).PropertyChanged += WatchCollectionHomeZrCollection_ItemPropertyChanged;
+                    _HomeZrCollectionHookedItems.Add(item);
                     OnHomeZrCollectionItemAdded((HomeZRViewModel)item);
                 }
             }
@@ -604,6 +607,7 @@ namespace SolvoVio.Common.ViewModels
                 {
                     OnHomeZrCollectionItemRemoved((HomeZRViewModel)item);
                     (item as INotifyPropertyChanged).PropertyChanged -= WatchCollectionHomeZrCollection_ItemPropertyChanged;
+                    _HomeZrCollectionHookedItems.Remove(item);
                 }
             }
         }
@@ -611,11 +615,16 @@ namespace SolvoVio.Common.ViewModels
         /// <summary>
         /// Handles adds, removes, replaces and moves on the home list. Old items are unhooked
         /// before new ones are hooked, so an item that is both removed and added again in one
-        /// change ends up with exactly one handler. A Reset carries no OldItems, so items cleared
-        /// that way keep their item handler and get no removed callback.
+        /// change ends up with exactly one handler. A Reset carries no OldItems, so every item
+        /// hooked so far is unhooked and the list's current items are hooked again.
         /// </summary>
         private void WatchCollectionHomeZrCollection_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
+            if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                WatchCollectionHomeZrCollection_ItemsDettach(_HomeZrCollectionHookedItems.ToList());
+                WatchCollectionHomeZrCollection_ItemsAttach(((IEnumerable)sender).Cast<object>().ToList());
+            }
             if (e.OldItems != null)
                 WatchCollectionHomeZrCollection_ItemsDettach(e.OldItems.Cast<object>());
             if (e.NewItems != null)
@@ -655,6 +664,8 @@ namespace SolvoVio.Common.ViewModels
         {
         }
         #endregion
+        private readonly List<object> _SelfZrCollectionHookedItems = new List<object>();
+
         #region SelfZrCollection Watch Collections
         /// <summary>
         /// Hooks the site list's change event and then every item already in it. A null list is
@@ -699,6 +710,7 @@ namespace SolvoVio.Common.ViewModels
                 if (item is INotifyPropertyChanged)
                 {
                     (item as INotifyPropertyChanged).PropertyChanged += WatchCollectionSelfZrCollection_ItemPropertyChanged;
+                    _SelfZrCollectionHookedItems.Add(item);
                     OnSelfZrCollectionItemAdded((ItemZRViewModel)item);
                 }
             }
@@ -712,16 +724,22 @@ namespace SolvoVio.Common.ViewModels
                 {
                     OnSelfZrCollectionItemRemoved((ItemZRViewModel)item);
                     (item as INotifyPropertyChanged).PropertyChanged -= WatchCollectionSelfZrCollection_ItemPropertyChanged;
+                    _SelfZrCollectionHookedItems.Remove(item);
                 }
             }
         }
 
         /// <summary>
         /// Old items are unhooked before new ones are hooked; a Reset carries no OldItems, so
-        /// cleared items stay hooked.
+        /// all hooked items are unhooked and the current ones hooked again.
         /// </summary>
         private void WatchCollectionSelfZrCollection_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
+            if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                WatchCollectionSelfZrCollection_ItemsDettach(_SelfZrCollectionHookedItems.ToList());
+                WatchCollectionSelfZrCollection_ItemsAttach(((IEnumerable)sender).Cast<object>().ToList());
+            }
             if (e.OldItems != null)
                 WatchCollectionSelfZrCollection_ItemsDettach(e.OldItems.Cast<object>());
             if (e.NewItems != null)
@@ -748,6 +766,8 @@ namespace SolvoVio.Common.ViewModels
         {
         }
         #endregion
+        private readonly List<object> _ZrEnfantCollectionHookedItems = new List<object>();
+
         #region ZrEnfantCollection Watch Collections
         /// <summary>
         /// Hooks the sub-site list's change event and then every item already in it. A null list is
@@ -792,6 +812,7 @@ namespace SolvoVio.Common.ViewModels
                 if (item is INotifyPropertyChanged)
                 {
                     (item as INotifyPropertyChanged).PropertyChanged += WatchCollectionZrEnfantCollection_ItemPropertyChanged;
+                    _ZrEnfantCollectionHookedItems.Add(item);
                     OnZrEnfantCollectionItemAdded((ZrEnfantViewModel)item);
                 }
             }
@@ -805,16 +826,22 @@ namespace SolvoVio.Common.ViewModels
                 {
                     OnZrEnfantCollectionItemRemoved((ZrEnfantViewModel)item);
                     (item as INotifyPropertyChanged).PropertyChanged -= WatchCollectionZrEnfantCollection_ItemPropertyChanged;
+                    _ZrEnfantCollectionHookedItems.Remove(item);
                 }
             }
         }
 
         /// <summary>
         /// Old items are unhooked before new ones are hooked; a Reset carries no OldItems, so
-        /// cleared items stay hooked.
+        /// all hooked items are unhooked and the current ones hooked again.
         /// </summary>
         private void WatchCollectionZrEnfantCollection_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
+            if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                WatchCollectionZrEnfantCollection_ItemsDettach(_ZrEnfantCollectionHookedItems.ToList());
+                WatchCollectionZrEnfantCollection_ItemsAttach(((IEnumerable)sender).Cast<object>().ToList());
+            }
             if (e.OldItems != null)
                 WatchCollectionZrEnfantCollection_ItemsDettach(e.OldItems.Cast<object>());
             if (e.NewItems != null)
