@@ -136,8 +136,8 @@ namespace SolvoVio.Common.ViewModels
                 var isCommandesAvailable = false;
 
                 RemoteCallResult<Client> clientVision = await clientService.GetVisionAsync(GlobalConfigService.Data.TokenFavori.TokenVal);
-                // On a failed call the order entries are hidden, but the later reads of
-                // clientVision.Data assume Data is not null.
+                // On a failed call the order entries are hidden, and the later reads of
+                // clientVision.Data treat a missing Data as every option being off.
                 if (clientVision.Success && clientVision.Data != null)
                 {
                     isCommandesAvailable = clientVision.Data.IsCommandesAvailable;
@@ -157,12 +157,12 @@ namespace SolvoVio.Common.ViewModels
                 //// Plats favoris
                 ListItems.Add(new SecondBurgerItem() { Id = 4, Name = Properties.Resources.FavouriteDishesLabel });
                 //// Mes allergies
-                if (clientVision.Data.IsAllergenesManaged)
+                if (clientVision.Data?.IsAllergenesManaged == true)
                 {
                     ListItems.Add(new SecondBurgerItem() { Id = 5, Name = Properties.Resources.AllergiesLabel });
                 }
                 //// Paiement libre
-                if (clientVision.Data.IsPaiementLibreAccessAvailable == true)
+                if (clientVision.Data?.IsPaiementLibreAccessAvailable == true)
                 {
                     ListItems.Add(new SecondBurgerItem() { Id = 6, Name = Properties.Resources.PayBillsHome });
                 }
@@ -171,7 +171,7 @@ namespace SolvoVio.Common.ViewModels
 
                 bool isEntreprise = id != 0;
                 var lib = (isEntreprise == true) ? Properties.Resources.MyQuestions : Properties.Resources.MySuggestion;
-                if (clientVision.Data.IsAvisAccessAvailable == true)
+                if (clientVision.Data?.IsAvisAccessAvailable == true)
                 {
                     ListItems.Add(new SecondBurgerItem() { Id = 8, Name = lib});
                 }
@@ -421,7 +421,7 @@ namespace SolvoVio.Common.ViewModels
                         // Local tokens are dropped only after the server accepts the disconnect.
                         // On failure the user stays signed in locally but is still sent to the
                         // login view.
-                        GlobalConfigService.Data.ListTokens.Clear();
+                        GlobalConfigService.Data.ListTokens?.Clear();
                         GlobalConfigService.Data.TokenFavori = null;
                         GlobalConfigService.Data.IsAddSite = false;
                         GlobalConfigService.Data.IsEditSite = false;
