@@ -37,6 +37,7 @@ namespace SolvoVio.Common.ViewModels
 		private ObservableCollection<SecondBurgerItem> _ListItems ;
 		private IDelegateCommand _RechargeBadgeCommand ;
 		private IDelegateCommand _CurrentItemSelectedCommand ;
+		private readonly List<object> _ListItemsWatchedItems = new List<object>();
 
         protected override void OnInitialize()
         {
@@ -471,6 +472,7 @@ namespace SolvoVio.Common.ViewModels
 				if (item is INotifyPropertyChanged)
 				{
 					(item as INotifyPropertyChanged).PropertyChanged += this.WatchCollectionListItems_ItemPropertyChanged;
+					this._ListItemsWatchedItems.Add(item);
 					// Casts the item to SecondBurgerItem, so every tracked item must be of that
 					// type.
 					this.OnListItemsItemAdded((SecondBurgerItem)item);
@@ -489,6 +491,7 @@ namespace SolvoVio.Common.ViewModels
 					// the attach order, where the handler is added first.
 					this.OnListItemsItemRemoved((SecondBurgerItem)item);
 					(item as INotifyPropertyChanged).PropertyChanged -= this.WatchCollectionListItems_ItemPropertyChanged;
+					this._ListItemsWatchedItems.Remove(item);
 				}
 			}
 		}
@@ -505,6 +508,14 @@ namespace SolvoVio.Common.ViewModels
 			if (e.NewItems != null)
 			{
 				this.WatchCollectionListItems_ItemsAttach(e.NewItems.Cast<object>());
+			}
+			if (e.Action == NotifyCollectionChangedAction.Reset)
+			{
+				this.WatchCollectionListItems_ItemsDettach(this._ListItemsWatchedItems.ToList());
+				if (sender is System.Collections.IEnumerable)
+				{
+					this.WatchCollectionListItems_ItemsAttach((sender as System.Collections.IEnumerable).Cast<object>());
+				}
 			}
 			// Raises the name "ListItems[]" with null old and new values. This signals a change in
 			// the list's contents, not a new list reference. It fires for every collection change,
