@@ -170,6 +170,11 @@ namespace SolvoVio.Common.ViewModels
                     IsInWork = false;
                 }
             }
+            catch (System.Exception ex) when (ex is System.ArgumentNullException || ex is System.NullReferenceException || ex is System.FormatException || ex is System.OverflowException)
+            {
+                Mivetia.Extensions.InteractionService(Framework.Services).Alert(Properties.Resources.Error,
+                    ex.Message, 3, AlertType.ALERT, "#ffffff", "#000000");
+            }
             finally
             {
                 IsInWork = false;
