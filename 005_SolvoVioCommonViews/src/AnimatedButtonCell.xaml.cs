@@ -7,6 +7,8 @@ namespace SolvoVio.Common.Views
 {
     public partial class AnimatedButtonCell : ContentView
     {
+        bool recurringAnimationRunning;
+
         public AnimatedButtonCell()
         {
             InitializeComponent();
@@ -25,6 +27,7 @@ namespace SolvoVio.Common.Views
         }
 
         void StartInitialAnimationTask(){
+            recurringAnimationRunning = true;
             // Returning false makes this timer fire once, 2.25 seconds after construction; after
             // that the recurring loop takes over.
             Device.StartTimer(TimeSpan.FromSeconds(2.25), () => {
@@ -55,11 +58,18 @@ namespace SolvoVio.Common.Views
         }
 
         async Task StartRecurringAnimationTask(){
+            recurringAnimationRunning = true;
             Device.BeginInvokeOnMainThread(async () =>
                 {
                     // Each cycle waits 5.5 seconds before animating, so one pass takes roughly 6.8
                     // seconds.
                     await Task.Delay(TimeSpan.FromSeconds(5.5));
+
+                    if (Parent == null)
+                    {
+                        recurringAnimationRunning = false;
+                        return;
+                    }
 
                     try
                     {
@@ -77,6 +87,14 @@ namespace SolvoVio.Common.Views
                     {
                     }
                 });
+        }
+
+        protected override void OnParentSet()
+        {
+            base.OnParentSet();
+
+            if (Parent != null && !recurringAnimationRunning)
+                StartRecurringAnimationTask();
         }
 
         async Task AnimateUpAndOutOfFrame(View view)
