@@ -347,12 +347,12 @@ namespace SolvoVio.Common.Views
                     }
 
                     // Zero means no preferred amount, and then nothing is preselected.
-                    if (MontantPrefererValue != System.Convert.ToDouble(0) && MontantPrefererValue <= vm.MaxValue)
+                    if (MontantPrefererValue != System.Convert.ToDouble(0) && MontantPrefererValue >= vm.MinValue && MontantPrefererValue <= vm.MaxValue && (MontantPrefererValue - vm.MinValue) % 10 == 0)
                     {
                         // The button index is the distance from MinValue in steps of 10. With
                         // MinValue 10 and a preferred 40 this gives (40 - 10) / 10 = 3, the fourth
-                        // button. The quotient must be a whole number, because int.Parse rejects a
-                        // fractional string, and the preferred amount must not be below MinValue.
+                        // button. The condition above keeps the quotient a whole number, which
+                        // int.Parse needs, and the preferred amount not below MinValue.
                         var preferedAmountIndex = int.Parse(((MontantPrefererValue - vm.MinValue) / 10).ToString());
 
                         var preferedAmountButton = (Mivetia.Controls.RoundedButton)AmountStack.Children[preferedAmountIndex];
@@ -384,7 +384,8 @@ namespace SolvoVio.Common.Views
             this.Watch<IBadgeViewModel>((vm) =>
             {
                 // Same index rule as the initial build: (MontantPrefererValue - MinValue) / 10.
-                var preferedAmountIndex = int.Parse(((vm.MontantPrefererValue - vm.MinValue) / 10).ToString());
+                var preferedAmountStep = (vm.MontantPrefererValue - vm.MinValue) / 10;
+                var preferedAmountIndex = preferedAmountStep == Math.Floor(preferedAmountStep) ? (int)preferedAmountStep : -1;
                 for (int i = 0; i < AmountStack.Children.Count; i++)
                 {
                     if (i == preferedAmountIndex)
@@ -400,7 +401,8 @@ namespace SolvoVio.Common.Views
 
                     // Only within MinValue..MaxValue does the computed index point at an existing
                     // button.
-                    if (vm.MontantPrefererValue >= vm.MinValue &&
+                    if (preferedAmountIndex >= 0 &&
+                       vm.MontantPrefererValue >= vm.MinValue &&
                        vm.MontantPrefererValue <= vm.MaxValue)
                     {
                         var preferedAmountButton = (Mivetia.Controls.RoundedButton)AmountStack.Children[preferedAmountIndex];
