@@ -337,8 +337,9 @@ namespace SolvoVio.Common.Views
                 try
                 {
                     VM = (IOrderCommonViewModel)BindingContext;
-                    // Items are appended without clearing first, so a second BindingContext change
-                    // adds the pickup points again after the old ones.
+                    // Items are cleared first, so a second BindingContext change does not add the
+                    // pickup points again after the old ones.
+                    pointRetraitPicker.Items.Clear();
                     VM.ListPickupPoints.Each(i => pointRetraitPicker.Items.Add(i.RetraitPointLibelle));
                     // With one pickup point or none there is nothing to choose, so the picker is
                     // made non-clickable.
