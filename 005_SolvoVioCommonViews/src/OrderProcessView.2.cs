@@ -128,7 +128,7 @@ namespace SolvoVio.Common.Views
 			    VM.ListPickupTime.Each((RetraitHoraireItemViewModel i) => { horaireRetraitPicker.Items.Add(i.RetraitHoraireLibelle); });
                 // A single time is preselected; with several the user must choose.
                 horaireRetraitPicker.SelectedIndex = horaireRetraitPicker.Items.Count == 1 ? 0 : -1;
-				horaireRetraitPicker.IsClickable = VM.ListPickupTime.Count > 1 ? ControlBoolean.FALSE : ControlBoolean.TRUE;
+				horaireRetraitPicker.IsClickable = VM.ListPickupTime.Count > 1 ? ControlBoolean.TRUE : ControlBoolean.FALSE;
 			}
 		}
 
