@@ -140,7 +140,7 @@ namespace SolvoVio.Common.Views
                                 // The recognizer is created only inside the "not yet present"
                                 // branch, so each time the views are added there is one Tapped
                                 // handler. Removing the views does not remove that handler, but
-                                // the next add creates a new stack recognizer.
+                                // the next add replaces the stack's recognizers with a new one.
                                 var orderButtonClick = new TapGestureRecognizer();
 
                                 orderButtonClick.Tapped += (object sender, EventArgs e) =>
@@ -167,6 +167,7 @@ namespace SolvoVio.Common.Views
                                     islock = false;
                                 };
 
+                                orderButtonStackTransparent.GestureRecognizers.Clear();
                                 orderButtonStackTransparent.GestureRecognizers.Add(orderButtonClick);
                             }
 
