@@ -62,6 +62,7 @@ namespace SolvoVio.Common.Views
                     if (vm.ListDates.Count == 1)
                     {
                         datePicker.SelectedIndex = 0;
+                        vm.CurrentSelectedIndexDate = datePicker.SelectedIndex;
                     }
 
                 }
