@@ -58,7 +58,7 @@ namespace SolvoVio.Common.Views
                     TitlePicker.SetBinding<IPersonalInformationViewModel>(Mivetia.Controls.Picker.ItemsSourceProperty, vm => vm.TitleCollection, BindingMode.Default);
                     TitlePicker.SetBinding<IPersonalInformationViewModel>(Mivetia.Controls.Picker.SelectedIndexProperty, vm => vm.CurrentSeletedTitleIndex, BindingMode.TwoWay);
                     VM.TitleCollection.Each<TitleItemViewModel>(i => TitlePicker.Items.Add(i.Label));
-                    TitlePicker.IsClickable = VM.TitleCollection != null && VM.TitleCollection.Count > 1 ? Mivetia.Controls.ControlBoolean.False : Mivetia.Controls.ControlBoolean.True;
+                    TitlePicker.IsClickable = VM.TitleCollection != null && VM.TitleCollection.Count > 1 ? Mivetia.Controls.ControlBoolean.True : Mivetia.Controls.ControlBoolean.False;
                     // An index of -1 or an empty item list keeps the current selection; any other
                     // index must lie within Items.
                     TitlePicker.SelectedItem = VM.CurrentSeletedTitleIndex != -1 ? (TitlePicker.Items != null && TitlePicker.Items.Count > 0 ? TitlePicker.Items[VM.CurrentSeletedTitleIndex] : TitlePicker.SelectedItem) : TitlePicker.SelectedItem;
