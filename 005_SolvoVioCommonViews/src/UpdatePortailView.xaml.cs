@@ -55,6 +55,7 @@ namespace SolvoVio.Common.Views
                     CardListGrid.IsVisible = true;
             }, nameof(IPortailViewModel.NotifySoldeBadge), nameof(IPortailViewModel.ListUserCards));
 
+            EventHandler zoneTypeIndexHandler = null;
             this.Watch<IPortailViewModel>((vm) =>
             {
                 if (vm == null) return;
@@ -75,14 +76,17 @@ namespace SolvoVio.Common.Views
 
                 // Writes the picker choice back before notifying, so FluidityZoneTypeIndexChanged
                 // reads the new index.
-                FluidityZoneTypePicker.SelectedIndexChanged += (s, e) =>
+                FluidityZoneTypePicker.SelectedIndexChanged -= zoneTypeIndexHandler;
+                zoneTypeIndexHandler = (s, e) =>
                 {
                     vm.SelectedFluidityZoneTypeIndex = FluidityZoneTypePicker.SelectedIndex;
                     vm.FluidityZoneTypeIndexChanged();
                 };
+                FluidityZoneTypePicker.SelectedIndexChanged += zoneTypeIndexHandler;
 
             }, nameof(IPortailViewModel.ListFluidityZoneType), nameof(IPortailViewModel.SelectedFluidityZoneTypeIndex));
 
+            EventHandler creneauIndexHandler = null;
             this.Watch<IPortailViewModel>((vm) =>
             {
                 if (vm == null) return;
@@ -102,11 +106,13 @@ namespace SolvoVio.Common.Views
                     FluidityCreneauPicker.SelectedIndex = vm.SelectedFluidityCreneauIndex;
                 }
 
-                FluidityCreneauPicker.SelectedIndexChanged += (s, e) =>
+                FluidityCreneauPicker.SelectedIndexChanged -= creneauIndexHandler;
+                creneauIndexHandler = (s, e) =>
                 {
                     vm.SelectedFluidityCreneauIndex = FluidityCreneauPicker.SelectedIndex;
                     vm.FluidityCreneauIndexChanged();
                 };
+                FluidityCreneauPicker.SelectedIndexChanged += creneauIndexHandler;
 
             }, nameof(IPortailViewModel.ListFluidityCreneau), nameof(IPortailViewModel.SelectedFluidityCreneauIndex));
 
