@@ -9,6 +9,7 @@ using SolvoVio;
 using Android.Text;
 using Android.Widget;
 using SolvoVio.My360.Droid;
+using System.ComponentModel;
 
 [assembly: ExportRenderer(typeof(Label), typeof(CustomLabelRenderer))]
 namespace SolvoVio.My360.Droid
@@ -25,6 +26,15 @@ namespace SolvoVio.My360.Droid
                 // rather than shown literally.
                 textView.TextFormatted = Html.FromHtml(Control.Text);
                 Control.TextFormatted = textView.TextFormatted;
+            }
+        }
+
+        protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            base.OnElementPropertyChanged(sender, e);
+            if (Control != null && e.PropertyName == Label.TextProperty.PropertyName)
+            {
+                Control.TextFormatted = Html.FromHtml(Control.Text);
             }
         }
     }
