@@ -30,6 +30,8 @@ namespace Mivetia.Controls
         public Calendar()
         {
             Build();
+            calendarInUseDate = DateTime.Today;
+            UpdateCalendar(calendarInUseDate);
         }
 
         public static readonly BindableProperty ReceivedDateProperty = BindableProperty.Create<Calendar, DateTime>(p => p.ReceivedDate, default(DateTime), propertyChanged: (d, o, n) => (d as Calendar).ReceivedDateProperty_Changed(o, n));
@@ -280,7 +282,7 @@ namespace Mivetia.Controls
         public void UpdateCalendar(DateTime objdate)
         {
             // The header text is set before objdate is moved to day 1. The tap handler later
-            // parses this text back into a date.
+            // builds its date from objdate's year and month.
             CalendarHeader.Text = objdate.ToString("MMMM yyyy");
             objdate = new DateTime(objdate.Year, objdate.Month, 1);
             // Converts DayOfWeek, where Sunday is 0, into a Monday-first position from 1 to 7. For
@@ -338,11 +340,10 @@ namespace Mivetia.Controls
                             senderForm.SetDynamicResource(VisualElement.BackgroundColorProperty, "GerantMainColor");
                             senderForm.TextColor = Color.White;
                             var dayText = senderForm.Text;
-                            // Rebuilds a string such as "14 March 2024" from the day and the
-                            // header, then parses it. This relies on the current culture both
-                            // writing and reading the "MMMM yyyy" month name.
-                            var date = string.Format("{0} {1}", dayText, CalendarHeader.Text);
-                            this.SelectedDate = Convert.ToDateTime(date);
+                            // Builds the date from the tapped day number and the displayed
+                            // month, independent of the current culture's month names.
+                            var date = new DateTime(objdate.Year, objdate.Month, int.Parse(dayText));
+                            this.SelectedDate = date;
 
                             if (TapCommand != null)
                             {
