@@ -80,10 +80,9 @@ namespace Mivetia.Controls
 				(newvalue as INotifyCollectionChanged).CollectionChanged += Carousel_CollectionChanged;
 			}
 
-            // Build runs at once only when neither collection raises change events, or when the
-            // source goes from null to a value; an observable source otherwise builds on its next
-            // change.
-            if (reinit || (oldvalue == null && newvalue != null))
+            // Build runs at once whenever a source is set; an observable source also rebuilds on
+            // each later change.
+            if (reinit || newvalue != null)
 			{
 				Build();
 			}
@@ -129,6 +128,7 @@ namespace Mivetia.Controls
 		    // Holds the template's root only when it is a Grid, and null otherwise; Build uses it
 		    // as the root for InfoPage.
 		    temp_Item = ((ItemTemplate as ElementTemplate).CreateContent() as View) as Grid;
+		    Build();
 		}
 
 		public static readonly BindableProperty TapCommandProperty = BindableProperty.Create<Carousel, ICommand> (p => p.TapCommand, default(ICommand), propertyChanged: (d, o, n) => (d as Carousel).TapCommand_Changed (o, n));
@@ -367,6 +367,7 @@ namespace Mivetia.Controls
             {
                 // For InfoPage the template's root Grid becomes the carousel root, so that
                 // template must have a Grid at its root or temp_Item is null here.
+                temp_Item = ((ItemTemplate as ElementTemplate).CreateContent() as View) as Grid;
                 temp_Item.IsClippedToBounds = true;
                 _RootGrid = temp_Item;
             }
@@ -411,7 +412,7 @@ namespace Mivetia.Controls
 			_Tap.Tapped += (s, e) =>{
 				// With nothing selected yet, the first item is selected before the command runs.
 				if (SelectedItem == null && ItemsSource != null) {
-					SelectedItem = (ItemsSource as IEnumerable<object>).ElementAt (0);
+					SelectedItem = (ItemsSource as IEnumerable<object>).FirstOrDefault ();
 				}
 				if (TapCommand != null) {
 					TapCommand.Execute (TapCommandParameter);
@@ -443,13 +444,13 @@ namespace Mivetia.Controls
 						} else if (delta.TotalX < -50 && SelectedIndex <= count - 1) {
 							MoveTo (SelectedIndex + 1);
 
-						} else if (delta.TotalX<5 && delta.TotalY<5) {//cela evite de ne pas intercepter le scroll listView
+						} else if (Math.Abs (delta.TotalX)<5 && Math.Abs (delta.TotalY)<5) {//cela evite de ne pas intercepter le scroll listView
 							// A short drag that ends within 200 ms of its start counts as a tap
 							// and raises the same command and event as the tap recognizer.
 							if (DateTime.Now.Subtract (_StartGesture) < TimeSpan.FromMilliseconds (200)) {
 								//Mean that it's a tap
 								if (SelectedItem == null && ItemsSource != null) {
-									SelectedItem = (ItemsSource as IEnumerable<object>).ElementAt (0);
+									SelectedItem = (ItemsSource as IEnumerable<object>).FirstOrDefault ();
 								}
 								if (TapCommand != null) {
 									TapCommand.Execute (TapCommandParameter);
