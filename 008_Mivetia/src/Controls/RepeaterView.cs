@@ -15,6 +15,8 @@ namespace Mivetia.Controls
     public class RepeaterView : StackLayout
     {
         private int NombreItem;
+        // True while each child is a StackLayout wrapping one item, as Update(e) expects.
+        private bool childrenAreWrapped;
         #region FirstSegment
 
         /// <summary>
@@ -197,12 +199,19 @@ namespace Mivetia.Controls
                 return;
             }
 
+            if (!childrenAreWrapped && e.Action != NotifyCollectionChangedAction.Reset)
+            {
+                Update();
+                return;
+            }
+
             bool hasChanges = false;
 
             // Reset only clears the children; nothing is re-added until later Add events arrive.
             if (e.Action == NotifyCollectionChangedAction.Reset)
             {
                 this.Children.Clear();
+                childrenAreWrapped = true;
                 hasChanges = true;
             }
             else
@@ -211,7 +220,7 @@ namespace Mivetia.Controls
                 // Counts the source after the change. Separators are added below only when more
                 // than one item exists.
                 int count = (ItemsSource as IEnumerable).Cast<object>().Count();
-                View objView = ItemTemplate.CreateContent() as View;
+                View objView;
                 if (e.OldItems != null && !this.Children.All(x => x is StackLayout))
                 {
                     // Children laid out by the full Update are not one wrapper per item, so the
@@ -221,7 +230,8 @@ namespace Mivetia.Controls
                 }
                 if (e.OldItems != null)
                 {
-                    this.Children.RemoveAt(e.OldStartingIndex);
+                    for (int r = 0; r < e.OldItems.Count; r++)
+                        this.Children.RemoveAt(e.OldStartingIndex);
                     // When one wrapper is left, its trailing separator is dropped so a lone item
                     // has no line under it.
                     if (this.HasDottedLines == ControlBoolean.False && this.Children.Count == 1 && (((StackLayout)this.Children[0]).Children.LastOrDefault()).GetType().Name == "dottedLabel")
@@ -260,6 +270,7 @@ namespace Mivetia.Controls
                             stack.Spacing = ItemSpacing / 2;
                             stack.Children.Add(new dottedLabel() { HeightRequest = ItemSpacing, FontSize = ((ItemSpacing / 2) + 1) });
                         }
+                        objView = ItemTemplate.CreateContent() as View;
                         objView.BindingContext = newItem;
                         stack.Children.Add(objView);
 
@@ -268,7 +279,10 @@ namespace Mivetia.Controls
                             stack.Spacing = ItemSpacing / 2;
                             stack.Children.Add(new dottedLabel() { HeightRequest = ItemSpacing, FontSize = ((ItemSpacing / 2) + 1) });
                         }
-                        this.Children.Add(stack);
+                        if (e.NewStartingIndex >= 0)
+                            this.Children.Insert(e.NewStartingIndex + i, stack);
+                        else
+                            this.Children.Add(stack);
                     }
                     hasChanges = true;
                 }
@@ -304,6 +318,7 @@ namespace Mivetia.Controls
             // items, separators follow items 0 and 1 only.
             int count = (ItemsSource as IEnumerable).Cast<object>().Count();
             this.Children.Clear();
+            childrenAreWrapped = false;
             NombreItem = count;
             int index = 0;
             foreach (object item in ItemsSource as IEnumerable)
