@@ -112,6 +112,8 @@ namespace SolvoVio.Tests
             Assert.Contains("* Adresse e-mail non valide", screen);
             Assert.DoesNotContain("* Champ obligatoire", screen);
             Assert.Null(UserOf("paul.leroy@exemple"));
+            // A top-level domain of four letters or more is valid.
+            Assert.DoesNotContain("* Adresse e-mail non valide", AppDriver.Type("Votre adresse e-mail", "paul.leroy@exemple.info"));
 
             screen = AppDriver.Type("Votre adresse e-mail", "julien.bernard@exemple.fr");
             if (!screen.Contains("==== SecondConnectionView"))

@@ -47,18 +47,22 @@ namespace SolvoVio.Tests
             OpenAccountPage();
             AppDriver.Tap("Informations personnelles");
             AppDriver.Wait("==== UpdateBasicInfoView");
+            AppDriver.Tap("> Madame");
+            AppDriver.Tap("> Monsieur");
             AppDriver.Type("Votre prénom", "Clara");
             AppDriver.Type("Votre nom", "Martin-Roy");
             Phone.Do("toggle " + Phone.Number("switch: on"));
 
-            AppDriver.Tap("Valider");
+            // Return in the e-mail field taps Valider.
+            AppDriver.Type("Votre adresse e-mail", "claire.martin@exemple.info");
             AppDriver.Wait("Vos informations personnelles ont bien été mises à jour.");
             Phone.Do("yes");
 
             AppDriver.Wait("==== ManageAccountView");
             Assert.Equal("Clara", Claire.FirstName);
             Assert.Equal("Martin-Roy", Claire.LastName);
-            Assert.Equal(1, Claire.TitleId);
+            Assert.Equal(2, Claire.TitleId);
+            Assert.Equal("claire.martin@exemple.info", Claire.Mail);
             Assert.False(Claire.OptIn);
             Phone.Do("back");
             AppDriver.Wait("==== HomeView");
@@ -167,6 +171,10 @@ namespace SolvoVio.Tests
             var tokens = Phone.OnUi(() => Framework.Services.GlobalConfigService().Data.ListTokens.Select(t => t.ClientId).ToList());
             Assert.Equal(new[] { 1 }, tokens);
             Assert.Equal(1, Phone.OnUi(() => Framework.Services.GlobalConfigService().Data.TokenFavori.ClientId));
+            // Saved too: the settings read again from their file hold only the kept site.
+            var config = Phone.OnUi(() => Framework.Services.GlobalConfigService());
+            Phone.OnUi(() => AsyncHelpers.RunSync(() => config.LoadConfig()));
+            Assert.Equal(new[] { 1 }, config.Data.ListTokens.Select(t => t.ClientId));
         }
 
         [Fact]

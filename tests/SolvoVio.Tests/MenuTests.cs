@@ -108,6 +108,22 @@ namespace SolvoVio.Tests
         }
 
         [Fact]
+        public void ChildMenu_NamesEachMenuOfTheDayByItsType()
+        {
+            SignedIn();
+            Phone.Do("menu");
+            AppDriver.Tap("Changer de site");
+            AppDriver.Tap("Restauration scolaire du Val de Loire");
+            AppDriver.Wait("Menu Léa");
+            AppDriver.Tap("Menu Léa");
+            AppDriver.Wait("==== MenuSelfItemView");
+
+            var screen = ShowDay("lundi", "Goûter de l'après-midi");
+            Assert.Contains("Menu du déjeuner", screen);
+            Assert.Empty(Phone.Errors);
+        }
+
+        [Fact]
         public void Menu_OfASiteWithSeveralSelfZones_FirstListsThemToPickOne()
         {
             AppDriver.Start();

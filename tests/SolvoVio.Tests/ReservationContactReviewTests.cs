@@ -139,6 +139,14 @@ namespace SolvoVio.Tests
             Assert.Equal(31, avis.ThemeSecondaireId);
             Assert.Equal("105", avis.ZoneId);
 
+            // The next review is checked as the first was: without its main theme, nothing is posted.
+            int posted = AppDriver.State.Avis.Count;
+            AppDriver.Tap("content.png");
+            AppDriver.Type("Votre message", "Encore un avis.");
+            AppDriver.Tap("Envoyer");
+            AppDriver.Wait("* Champ obligatoire");
+            Assert.Equal(posted, AppDriver.State.Avis.Count);
+
             AppDriver.Tap(row);
             screen = AppDriver.Wait("En attente de réponse");
             Assert.Contains("La salle est très agréable et calme.", screen);

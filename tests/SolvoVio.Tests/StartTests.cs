@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using Stubs;
 using Xunit;
 
@@ -17,6 +19,19 @@ namespace SolvoVio.Tests
             var screen = AppDriver.Wait("Créer un compte");
             Assert.Contains("ConnexionView", screen);
             Assert.Contains("Me connecter", screen);
+            Assert.Empty(Phone.Errors);
+        }
+
+        [Fact]
+        public void Start_WithASavedSettingsFileThatCannotBeRead_ShowsTheSignInScreen()
+        {
+            AppDriver.Start();
+            AppDriver.Wait("Créer un compte");
+            File.WriteAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Documents", "CONFIG_12F15BDD5BDA4FB79E66FB027AA02786.config"), "{");
+
+            AppDriver.Start(keepSession: true);
+
+            Assert.Contains("ConnexionView", AppDriver.Wait("Créer un compte"));
             Assert.Empty(Phone.Errors);
         }
     }
