@@ -12,4 +12,4 @@ for _ in $(seq 1 100); do
   curl -s -o /dev/null "http://127.0.0.1:$port/" && break
   sleep 0.2
 done
-SOLVOVIO_SERVER_URI="http://127.0.0.1:$port/ws/" dotnet run --no-build --project 006_SolvoVio -- "$@"
+SOLVOVIO_SERVER_URI="http://127.0.0.1:$port/ws/" dotnet run --no-build --project SolvoVio -- "$@"

@@ -1,6 +1,6 @@
 // Stand-in for the web service's database behind V3_00/*.cfc: the state of every site, user,
 // badge account, basket and order, kept in memory and loaded from seed.json (wire names: the
-// JSON names of the app's models in 003_SolvoVioCommon/src/Models wherever a model exists).
+// JSON names of the app's models in SolvoVio.Common/src/Models wherever a model exists).
 using System;
 using System.Collections.Generic;
 using System.Globalization;

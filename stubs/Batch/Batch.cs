@@ -1,4 +1,4 @@
-// Stands in for the Batch push SDK (Com.Batch.Android, the 001_Com binding), whose Android
+// Stands in for the Batch push SDK (Com.Batch.Android, the Com.Batch.Android binding), whose Android
 // library no registry here serves: a push service that records and prints the API key it is
 // started with and the user identifier it is given, and sends nothing.
 using System;
