@@ -322,51 +322,51 @@ namespace SolvoVio.Common.ViewModels
             {
                 this.BeginWork();
                 this.CallAllInitialiazeServices();
-                var remoteResult2 = await this.ClientService.GetRechargementDetailsAsync(this.GlobalConfigService.Data.TokenFavori.TokenVal);
-                if (remoteResult2.Success)
+                var rechargementDetails = await this.ClientService.GetRechargementDetailsAsync(this.GlobalConfigService.Data.TokenFavori.TokenVal);
+                if (rechargementDetails.Success)
                 {
-                    if (remoteResult2.Data != null)
+                    if (rechargementDetails.Data != null)
                     { 
                         this.CanAddRadioBtn = false; 
                         this.ListUserCards.Clear();
                         // Recharging is reachable only when access is available and not disabled.
                         // Both raw flags are also kept for the view.
-                        this.IsRechargementAccessible = remoteResult2.Data.IsRechargementAccessAvailable && !remoteResult2.Data.IsRechargementDisabled;
-                        this.IsRechargementAccessAvailable = remoteResult2.Data.IsRechargementAccessAvailable;
-                        this.IsRechargementDisabled = remoteResult2.Data.IsRechargementDisabled;
-                        this.RechargementDisabledMessageHTML = remoteResult2.Data.RechargementDisabledMessageHTMLCleaned;
+                        this.IsRechargementAccessible = rechargementDetails.Data.IsRechargementAccessAvailable && !rechargementDetails.Data.IsRechargementDisabled;
+                        this.IsRechargementAccessAvailable = rechargementDetails.Data.IsRechargementAccessAvailable;
+                        this.IsRechargementDisabled = rechargementDetails.Data.IsRechargementDisabled;
+                        this.RechargementDisabledMessageHTML = rechargementDetails.Data.RechargementDisabledMessageHTMLCleaned;
                         // The method value is compared without regard to case. "SMS" sends a text,
                         // and "UNKNOWN" hides recharging. A null value would throw and reach the
                         // rethrow below.
-                        this.SMSRechargement = remoteResult2.Data.RechargementMethodLogicValue.Equals("SMS", StringComparison.OrdinalIgnoreCase);
-                        this.CanRechargeBadge = !remoteResult2.Data.RechargementMethodLogicValue.Equals("UNKNOWN", StringComparison.OrdinalIgnoreCase);
-                        this.MinValue = remoteResult2.Data.RechargementMinAmount;
-                        this.MaxValue = remoteResult2.Data.RechargementMaxAmount;
-                        var remoteResult4 = await this.UserService.GetVisionAsync(this.GlobalConfigService.Data.TokenFavori.TokenVal);
+                        this.SMSRechargement = rechargementDetails.Data.RechargementMethodLogicValue.Equals("SMS", StringComparison.OrdinalIgnoreCase);
+                        this.CanRechargeBadge = !rechargementDetails.Data.RechargementMethodLogicValue.Equals("UNKNOWN", StringComparison.OrdinalIgnoreCase);
+                        this.MinValue = rechargementDetails.Data.RechargementMinAmount;
+                        this.MaxValue = rechargementDetails.Data.RechargementMaxAmount;
+                        var remoteResultUser = await this.UserService.GetVisionAsync(this.GlobalConfigService.Data.TokenFavori.TokenVal);
                         // The suggested reload amount falls back to 0 when the user call fails.
-                        this.MontantPrefererValue = remoteResult4.Success && remoteResult4.Data != null ? remoteResult4.Data.UserSuggestedReload : 0;
+                        this.MontantPrefererValue = remoteResultUser.Success && remoteResultUser.Data != null ? remoteResultUser.Data.UserSuggestedReload : 0;
 
                         #region WalletAvailable
-                        this.IsWalletAvailable = remoteResult2.Data.IsWalletAvailable;
+                        this.IsWalletAvailable = rechargementDetails.Data.IsWalletAvailable;
 
                         if (IsWalletAvailable)
                         {
-                            if (remoteResult4.Success && remoteResult4.Data != null && remoteResult4.Data.UserCartes.Count > 0)
+                            if (remoteResultUser.Success && remoteResultUser.Data != null && remoteResultUser.Data.UserCartes.Count > 0)
                             {
                                 // IdForView is the card's position in the list. SelectedCardClick
                                 // matches radio buttons by this index, so it has to be set before
                                 // the view models are built.
-                                for (var i = 0; i < remoteResult4.Data.UserCartes.Count; i++)
+                                for (var i = 0; i < remoteResultUser.Data.UserCartes.Count; i++)
                                 {
-                                    remoteResult4.Data.UserCartes[i].IdForView = i;
+                                    remoteResultUser.Data.UserCartes[i].IdForView = i;
                                 }
-                                this.HasUserCreditCards = remoteResult4.Data.UserCartes.Count > 0;
+                                this.HasUserCreditCards = remoteResultUser.Data.UserCartes.Count > 0;
                                 // This branch only runs when there is at least one card, so
                                 // HasUserCreditCards is true and the default is the first saved
                                 // card rather than a new one.
                                 this.UserUsedNewCard = !HasUserCreditCards;
                                 this.UserSavedCard = false;
-                                this.ListUserCards.AddRange(remoteResult4.Data.UserCartes.Select(n => new UserCarteViewModel().SetUserCarteEncapsulation(n)));
+                                this.ListUserCards.AddRange(remoteResultUser.Data.UserCartes.Select(n => new UserCarteViewModel().SetUserCarteEncapsulation(n)));
                                 this.SelectedUserCard = ListUserCards.FirstOrDefault();
                                 this.CanAddRadioBtn = true;
                             }
@@ -392,7 +392,7 @@ namespace SolvoVio.Common.ViewModels
                 }
                 else
                 {
-                    Framework.Services.InteractionService().Alert(Resources.Error, remoteResult2.ExceptionMessage);
+                    Framework.Services.InteractionService().Alert(Resources.Error, rechargementDetails.ExceptionMessage);
                     this.EndWork();
                 }
             }
@@ -1248,17 +1248,17 @@ namespace SolvoVio.Common.ViewModels
                     this.GlobalConfigService = Framework.Services.GlobalConfigService();
                     if (this.SMSRechargement)
                     {
-                        var remoteResult2 = await badgeService.GetRechargementDetailsAsync(this.GlobalConfigService.Data.TokenFavori.TokenVal);
-                        if (remoteResult2.Success)
+                        var rechargementDetails = await badgeService.GetRechargementDetailsAsync(this.GlobalConfigService.Data.TokenFavori.TokenVal);
+                        if (rechargementDetails.Success)
                         {
-                            if (remoteResult2.Data != null)
+                            if (rechargementDetails.Data != null)
                             {
                                 this.IsWorkingView = false;
                                 IPhoneService phoneService = Framework.Services.Container().Resolve<IPhoneService>();
                                 // "{amount}" in the server template is replaced with Montant
                                 // formatted in the current culture. For example 10.5 can become
                                 // "10,5" under a comma-decimal culture.
-                                phoneService.SendSms(remoteResult2.Data.RechargementSMSNumber, remoteResult2.Data.RechargementSMSMessageTemplate.Replace("{amount}", this.Montant.ToString()));
+                                phoneService.SendSms(rechargementDetails.Data.RechargementSMSNumber, rechargementDetails.Data.RechargementSMSMessageTemplate.Replace("{amount}", this.Montant.ToString()));
                             }
                             else
                             {
@@ -1270,7 +1270,7 @@ namespace SolvoVio.Common.ViewModels
                         else
                         {
                             this.IsWorkingView = false;
-                            Framework.Services.InteractionService().Alert(Resources.Error, remoteResult2.ExceptionMessage);
+                            Framework.Services.InteractionService().Alert(Resources.Error, rechargementDetails.ExceptionMessage);
                         }
                     }
                     else if (this.IsWalletAvailable)

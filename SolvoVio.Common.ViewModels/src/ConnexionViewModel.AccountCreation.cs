@@ -11,9 +11,9 @@ namespace SolvoVio.Common.ViewModels
     public partial class ConnexionViewModel : ConnexionViewModelBase, IConnexionViewModel
     {
         /// <summary>
-        /// M?thode ex?cut?e lorsque l?utilisateur clique sur passer
+        /// Méthode exécutée lorsque l'utilisateur valide l'étape du badge
         /// </summary>
-        private async void OnPassCommand_Executev3()
+        private async void ValidateBadgeAndCreateAccount()
         {
             #region Validation Code Badge
             // When badge details are not required, badge checking is skipped and the flow moves
@@ -61,21 +61,20 @@ namespace SolvoVio.Common.ViewModels
                                     Locale = Locale
 
                                 };
-                                RemoteCallResult<Token> result2 = null;
-                                result2 = await UserService.CreateUserAsync(reqAddUser);
-                                if (result2.Success)
+                                RemoteCallResult<Token> createUserResult = await UserService.CreateUserAsync(reqAddUser);
+                                if (createUserResult.Success)
                                 {
                                     // The new token is added to the stored list and made the
                                     // favourite before the config is saved, so
                                     // InitializeAfterConnect runs against the saved favourite.
-                                    GlobalConfigService.Data.ListTokens.Add(result2.Data);
-                                    GlobalConfigService.Data.TokenFavori = result2.Data;
+                                    GlobalConfigService.Data.ListTokens.Add(createUserResult.Data);
+                                    GlobalConfigService.Data.TokenFavori = createUserResult.Data;
                                     GlobalConfigService.SaveConfig();
                                     await InitializeAfterConnect();
                                 }
                                 else
                                 {
-                                    await Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, result2.ExceptionMessage, 3, AlertType.Plain);
+                                    await Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, createUserResult.ExceptionMessage, 3, AlertType.Plain);
                                 }
                             }
                             else
@@ -251,12 +250,11 @@ namespace SolvoVio.Common.ViewModels
                         Locale = Locale
 
                     };
-                    RemoteCallResult<Token> result2 = null;
-                    result2 = await UserService.CreateUserAsync(reqAddUser);
-                    if (result2.Success)
+                    RemoteCallResult<Token> createUserResult = await UserService.CreateUserAsync(reqAddUser);
+                    if (createUserResult.Success)
                     {
-                        GlobalConfigService.Data.ListTokens.Add(result2.Data);
-                        GlobalConfigService.Data.TokenFavori = result2.Data;
+                        GlobalConfigService.Data.ListTokens.Add(createUserResult.Data);
+                        GlobalConfigService.Data.TokenFavori = createUserResult.Data;
                         // Only this path records TokensDate. The badge path stores its token
                         // without a date.
                         GlobalConfigService.Data.TokensDate = DateTime.Now;
@@ -265,7 +263,7 @@ namespace SolvoVio.Common.ViewModels
                     }
                     else
                     {
-                        await Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, result2.ExceptionMessage, 3, AlertType.Plain);
+                        await Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, createUserResult.ExceptionMessage, 3, AlertType.Plain);
                     }
                 }
 
@@ -283,7 +281,7 @@ namespace SolvoVio.Common.ViewModels
         #region Core
 
         /// <summary>
-        /// M?thode ex?cut?e lorsque l?app d?marre
+        /// Méthode exécutée lorsque l'app démarre
         /// </summary>
         private async Task EnsureContext()
         {

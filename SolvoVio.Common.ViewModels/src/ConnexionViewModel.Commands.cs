@@ -72,7 +72,7 @@ namespace SolvoVio.Common.ViewModels
         /// </summary>
         protected override void OnValidateBadgeCommand_Execute(object p_Parameter)
         {
-            OnPassCommand_Executev3();
+            ValidateBadgeAndCreateAccount();
         }
 
         /// <summary>

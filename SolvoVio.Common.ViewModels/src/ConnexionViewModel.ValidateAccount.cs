@@ -46,8 +46,8 @@ namespace SolvoVio.Common.ViewModels
                             bool RemovedOneClient = GlobalConfigService.Data.IsAddSite;
                             if (GlobalConfigService.Data.IsEditSite)
                             {
-                                var r = await UserService.RemoveClientAsync(SiteToEdit.Token);
-                                if (r.Success)
+                                var removeClientResult = await UserService.RemoveClientAsync(SiteToEdit.Token);
+                                if (removeClientResult.Success)
                                 {
                                     // FirstOrDefault may yield null when the token is not stored
                                     // locally; Remove then finds nothing and the list is left
@@ -76,17 +76,17 @@ namespace SolvoVio.Common.ViewModels
                                     // edit mode this relies on the removed site not being the
                                     // favourite token's own site being unusable; the call is made
                                     // even when the removed token was the favourite.
-                                    var r2 = await UserService.AddClientAsync(CurrentClient.Id, GlobalConfigService.Data.TokenFavori.TokenVal, 0);
-                                    if (r2.Success)
+                                    var addClientResult = await UserService.AddClientAsync(CurrentClient.Id, GlobalConfigService.Data.TokenFavori.TokenVal, 0);
+                                    if (addClientResult.Success)
                                     {
-                                        if (r2.Data != null)
+                                        if (addClientResult.Data != null)
                                         {
                                             // The returned token is stored and saved before the
                                             // children are moved, so the site stays linked even if
                                             // moving children fails.
-                                            GlobalConfigService.Data.ListTokens.Add(r2.Data);
+                                            GlobalConfigService.Data.ListTokens.Add(addClientResult.Data);
                                             GlobalConfigService.SaveConfig();
-                                            await GestionEnfantAddAll(r2.Data, RemovedOneClient);
+                                            await GestionEnfantAddAll(addClientResult.Data, RemovedOneClient);
                                         }
                                         else
                                         {
@@ -95,7 +95,7 @@ namespace SolvoVio.Common.ViewModels
                                     }
                                     else
                                     {
-                                        Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, r2.ExceptionMessage, 3);
+                                        Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, addClientResult.ExceptionMessage, 3);
                                     }
                                 }
                                 else
@@ -123,13 +123,13 @@ namespace SolvoVio.Common.ViewModels
                                 u.Matricule = "";
                                 u.IsOptIn = AcceptedMarketingConditions;
                                 u.Locale = Locale;
-                                var r = await UserService.CreateUserAsync(u);
-                                if (r.Success)
+                                var createUserResult = await UserService.CreateUserAsync(u);
+                                if (createUserResult.Success)
                                 {
-                                    GlobalConfigService.Data.ListTokens.Add(r.Data);
+                                    GlobalConfigService.Data.ListTokens.Add(createUserResult.Data);
                                     // The new account becomes the favourite, and the token date is
                                     // reset so the stored tokens count as fresh from now.
-                                    GlobalConfigService.Data.TokenFavori = r.Data;
+                                    GlobalConfigService.Data.TokenFavori = createUserResult.Data;
                                     GlobalConfigService.Data.TokensDate = DateTime.Now;
                                     // Tokens are saved before children are added, so a failure
                                     // while adding children still leaves the account signed in.
@@ -140,7 +140,7 @@ namespace SolvoVio.Common.ViewModels
                                         // A non-empty result lists the children that could not be
                                         // created; the account itself is kept and only an alert is
                                         // shown.
-                                        var s = await GestionAddEnfantOnValidate(r.Data.TokenVal);
+                                        var s = await GestionAddEnfantOnValidate(createUserResult.Data.TokenVal);
                                         if (s != null && s.Count > 0)
                                         {
                                             Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, SolvoVio.Common.ViewModels.Properties.Resources.ErrorCreateEnfant, 3);
@@ -153,7 +153,7 @@ namespace SolvoVio.Common.ViewModels
                                 }
                                 else
                                 {
-                                    await Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, r.ExceptionMessage, 3);
+                                    await Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, createUserResult.ExceptionMessage, 3);
                                 }
                             }
                             else

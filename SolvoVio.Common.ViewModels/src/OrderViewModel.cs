@@ -179,11 +179,11 @@ namespace SolvoVio.Common.ViewModels
 				}
 				// The replacement order is started only after the old one is killed, because the
 				// server keeps a single live order per zone.
-				StartCommandeRequest startCommandeRequest2 = new StartCommandeRequest();
-				startCommandeRequest2.Token = this.GlobalConfigService.Data.TokenFavori.TokenVal;
-				startCommandeRequest2.ZoneRestaurationId = this.SelectedZr.ZoneRestaurationId;
-				startCommandeRequest2.DateCommande = firstDate.DateFormatWithoutHour;
-				RemoteCallResult restartResult = await this.CommandeService.StartCommandeAsync(startCommandeRequest2);
+				StartCommandeRequest restartRequest = new StartCommandeRequest();
+				restartRequest.Token = this.GlobalConfigService.Data.TokenFavori.TokenVal;
+				restartRequest.ZoneRestaurationId = this.SelectedZr.ZoneRestaurationId;
+				restartRequest.DateCommande = firstDate.DateFormatWithoutHour;
+				RemoteCallResult restartResult = await this.CommandeService.StartCommandeAsync(restartRequest);
 				if (!restartResult.Success)
 				{
 					Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, restartResult.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
@@ -258,11 +258,11 @@ namespace SolvoVio.Common.ViewModels
 						// a failed restart, stops the screen from opening.
 						if (commandeResult.ExceptionType == "CommandeLiveNotFoundException")
 						{
-							StartCommandeRequest startCommandeRequest2 = new StartCommandeRequest();
-							startCommandeRequest2.Token = this.GlobalConfigService.Data.TokenFavori.TokenVal;
-							startCommandeRequest2.ZoneRestaurationId = this.SelectedZr.ZoneRestaurationId;
-							startCommandeRequest2.DateCommande = this.SelectedDate.DateFormatWithoutHour;
-							RemoteCallResult restartResult = await this.CommandeService.StartCommandeAsync(startCommandeRequest2);
+							StartCommandeRequest restartRequest = new StartCommandeRequest();
+							restartRequest.Token = this.GlobalConfigService.Data.TokenFavori.TokenVal;
+							restartRequest.ZoneRestaurationId = this.SelectedZr.ZoneRestaurationId;
+							restartRequest.DateCommande = this.SelectedDate.DateFormatWithoutHour;
+							RemoteCallResult restartResult = await this.CommandeService.StartCommandeAsync(restartRequest);
 							if (!restartResult.Success)
 							{
 								canOpen = false;
@@ -302,11 +302,11 @@ namespace SolvoVio.Common.ViewModels
 						RemoteCallResult killResult = await this.CommandeService.KillCommandeAsync(this.GlobalConfigService.Data.TokenFavori.TokenVal, this.SelectedZr.ZoneRestaurationId);
 						if (killResult.Success)
 						{
-							StartCommandeRequest startCommandeRequest3 = new StartCommandeRequest();
-							startCommandeRequest3.Token = this.GlobalConfigService.Data.TokenFavori.TokenVal;
-							startCommandeRequest3.ZoneRestaurationId = this.SelectedZr.ZoneRestaurationId;
-							startCommandeRequest3.DateCommande = this.SelectedDate.DateFormatWithoutHour;
-							RemoteCallResult newStartResult = await this.CommandeService.StartCommandeAsync(startCommandeRequest3);
+							StartCommandeRequest newStartRequest = new StartCommandeRequest();
+							newStartRequest.Token = this.GlobalConfigService.Data.TokenFavori.TokenVal;
+							newStartRequest.ZoneRestaurationId = this.SelectedZr.ZoneRestaurationId;
+							newStartRequest.DateCommande = this.SelectedDate.DateFormatWithoutHour;
+							RemoteCallResult newStartResult = await this.CommandeService.StartCommandeAsync(newStartRequest);
 							if (!newStartResult.Success)
 							{
 								Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, newStartResult.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
@@ -450,10 +450,10 @@ namespace SolvoVio.Common.ViewModels
 				RemoteCallResult<Commande> commande = await this.CommandeService.GetCommandeAsync(this.GlobalConfigService.Data.TokenFavori.TokenVal, this.SelectedZr.ZoneRestaurationId);
 				if (days.Success)
 				{
-					foreach (Day current in days.Data)
+					foreach (Day day in days.Data)
 					{
 						CultureInfo cultureInfo = new CultureInfo(Resources.CultureInfoCurrentCultureName.Replace("_", "-"));
-						DateTime date = DateTime.ParseExact(current.DateFormat, "dd/MM/yyyy HH:mm", cultureInfo).Date;
+						DateTime date = DateTime.ParseExact(day.DateFormat, "dd/MM/yyyy HH:mm", cultureInfo).Date;
 						string text = string.Empty;
 						if (date == DateTime.Now.Date)
 						{
@@ -461,17 +461,17 @@ namespace SolvoVio.Common.ViewModels
 						}
 						else
 						{
-							text = DateTime.ParseExact(current.DateFormat, "dd/MM/yyyy HH:mm", cultureInfo).ToString("dddd d MMMM", cultureInfo);
+							text = DateTime.ParseExact(day.DateFormat, "dd/MM/yyyy HH:mm", cultureInfo).ToString("dddd d MMMM", cultureInfo);
 						}
 						this.ListDates.Add(new OrderDatesViewModel
 						{
 							DateItemListViewBackGroundColor = "",
 							Date = text,
-							DateFormat = current.DateFormat,
-							DateFormatWithoutHour = DateTime.ParseExact(current.DateFormat, "dd/MM/yyyy HH:mm", cultureInfo).Date.ToString("dd/MM/yyyy"),
+							DateFormat = day.DateFormat,
+							DateFormatWithoutHour = DateTime.ParseExact(day.DateFormat, "dd/MM/yyyy HH:mm", cultureInfo).Date.ToString("dd/MM/yyyy"),
 							IsLimitHour = (text == Resources.ForToday && !string.IsNullOrEmpty(this.SelectedZr.HoraireFermeturePrecommandeFormat)),
 							LimitHour = ((text == Resources.ForToday && !string.IsNullOrEmpty(this.SelectedZr.HoraireFermeturePrecommandeFormat)) ? (DateTime.ParseExact(this.SelectedZr.HoraireFermeturePrecommandeFormat, "dd/MM/yyyy HH:mm", cultureInfo).ToString("HH") + "h" + DateTime.ParseExact(this.SelectedZr.HoraireFermeturePrecommandeFormat, "dd/MM/yyyy HH:mm", cultureInfo).ToString("mm")) : string.Empty),
-							OrderInProgress = (commande.Success && commande.Data != null && DateTime.ParseExact(commande.Data.DateFormat, "dd/MM/yyyy HH:mm", cultureInfo).Date == DateTime.ParseExact(current.DateFormat, "dd/MM/yyyy HH:mm", cultureInfo).Date)
+							OrderInProgress = (commande.Success && commande.Data != null && DateTime.ParseExact(commande.Data.DateFormat, "dd/MM/yyyy HH:mm", cultureInfo).Date == DateTime.ParseExact(day.DateFormat, "dd/MM/yyyy HH:mm", cultureInfo).Date)
 						});
 					}
 				}
@@ -514,11 +514,11 @@ namespace SolvoVio.Common.ViewModels
 							this.NoHistorique = false;
 							CultureInfo culture = new CultureInfo(Resources.CultureInfoCurrentCultureName.Replace("_", "-"));
 							this.ListHistoriqueCommande.Clear();
-							foreach (HistoriqueCommande current in historique.Data)
+							foreach (HistoriqueCommande histoCommande in historique.Data)
 							{
 								// Replaces each DateFormat with its date part, so "dd/MM/yyyy
 								// HH:mm" becomes "dd/MM/yyyy".
-								current.DateFormat = DateTime.ParseExact(current.DateEffectiveFormat, "dd/MM/yyyy HH:mm", culture).Date.ToString("dd/MM/yyyy");
+								histoCommande.DateFormat = DateTime.ParseExact(histoCommande.DateEffectiveFormat, "dd/MM/yyyy HH:mm", culture).Date.ToString("dd/MM/yyyy");
 							}
 							// Sorting newest first before grouping makes GroupBy emit months
 							// newest first, with orders newest first inside each month. The key is
@@ -530,12 +530,12 @@ namespace SolvoVio.Common.ViewModels
 							// ToDictionary cannot hit a duplicate key.
 							Dictionary<string, List<HistoriqueCommande>> byMonth = source.ToDictionary((IGrouping<string, HistoriqueCommande> a) => a.Key, (IGrouping<string, HistoriqueCommande> a) => a.ToList<HistoriqueCommande>());
 							List<HistoriqueCommandeFormatted> list = new List<HistoriqueCommandeFormatted>();
-							foreach (KeyValuePair<string, List<HistoriqueCommande>> current2 in byMonth)
+							foreach (KeyValuePair<string, List<HistoriqueCommande>> monthGroup in byMonth)
 							{
 								list.Add(new HistoriqueCommandeFormatted
 								{
-									Month = current2.Key,
-									ListHistoCommande = current2.Value
+									Month = monthGroup.Key,
+									ListHistoCommande = monthGroup.Value
 								});
 							}
 							Mivetia.Extensions.AddRange<HistoriqueCommandeViewModel>(this.ListHistoriqueCommande, list.Select((HistoriqueCommandeFormatted n) => new HistoriqueCommandeViewModel().SetHistoriqueCommandeEncapsulation(n)));
@@ -631,18 +631,18 @@ namespace SolvoVio.Common.ViewModels
 			{
 				this.BeginWork();
 				this.IsWorkingView = true;
-				foreach (HistoriqueCommandeViewModel current in this.ListHistoriqueCommande)
+				foreach (HistoriqueCommandeViewModel histoMonth in this.ListHistoriqueCommande)
 				{
-					foreach (HistoriqueCommande current2 in current.ListHistoCommande)
+					foreach (HistoriqueCommande histoCommande in histoMonth.ListHistoCommande)
 					{
-						if (current2.Id != idCommande)
+						if (histoCommande.Id != idCommande)
 						{
 							continue;
 						}
-						this.SelectedCommandeInHisto = current2;
+						this.SelectedCommandeInHisto = histoCommande;
 						CultureInfo cultureInfo = new CultureInfo(Resources.CultureInfoCurrentCultureName.Replace("_", "-"));
-						string text = DateTime.ParseExact(current2.DateEffectiveFormat, "dd/MM/yyyy HH:mm", cultureInfo).Date.ToString("d MMMM yyyy");
-						this.SelectedCommandeInHisto.LabelHistoFormatted = string.Format(Resources.DetailCommandLabel, current2.Id, text);
+						string text = DateTime.ParseExact(histoCommande.DateEffectiveFormat, "dd/MM/yyyy HH:mm", cultureInfo).Date.ToString("d MMMM yyyy");
+						this.SelectedCommandeInHisto.LabelHistoFormatted = string.Format(Resources.DetailCommandLabel, histoCommande.Id, text);
 						Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Open("ICommandHistoryDetailView", this);
 						return;
 					}

@@ -116,7 +116,7 @@ namespace SolvoVio.Common.Views
                     lblStatut.SetDynamicResource(Label.FontSizeProperty, "Style36");
             
                     lblStatut.SetBinding<HistoriqueCommande>(Label.TextProperty, vm => vm.StatutLibelleConvive);
-                    var layout1 = new StackLayout
+                    var headerStack = new StackLayout
                     {
                         BackgroundColor = Color.White,
                         VerticalOptions = LayoutOptions.Fill,
@@ -130,8 +130,8 @@ namespace SolvoVio.Common.Views
                         },
 
                     };
-                    grid.Children.Add(layout1, 0, 0);
-                    var layout0 = new StackLayout
+                    grid.Children.Add(headerStack, 0, 0);
+                    var backgroundStack = new StackLayout
                     {
                         VerticalOptions = LayoutOptions.FillAndExpand,
                         BackgroundColor = Color.FromHex("#FFFFFF"),
@@ -139,7 +139,7 @@ namespace SolvoVio.Common.Views
                     // The spacer covers column 0 across rows 2 to 4 (the bottom bound 5 is
                     // exclusive). It paints a white background behind the articles, the pickup
                     // info and the divider.
-                    grid.Children.Add(layout0, 0, 1, 2, 5);
+                    grid.Children.Add(backgroundStack, 0, 1, 2, 5);
                     var lblDate = new Label
                     {
                         TextColor = Color.White,

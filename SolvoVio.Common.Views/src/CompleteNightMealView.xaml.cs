@@ -434,7 +434,7 @@ namespace SolvoVio.Common.Views
             // IsVisibleIconDisponibility.
             topNotifStack.SetBinding(Label.IsVisibleProperty, "IsVisibleIconDisponibility");
 
-            Image img5 = new Image
+            Image exclamationImage = new Image
             {
                 VerticalOptions = LayoutOptions.FillAndExpand,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -442,11 +442,11 @@ namespace SolvoVio.Common.Views
                 HeightRequest = Device.OnPlatform(24, 23, 28)
             };
 
-            img5.SetDynamicResource(StyleProperty, "CONST_EXCLAMATION_IMAGE_STYLE");
+            exclamationImage.SetDynamicResource(StyleProperty, "CONST_EXCLAMATION_IMAGE_STYLE");
 
             StackLayout bottomNotifStack = new StackLayout()
             {
-                Children = { img5 },
+                Children = { exclamationImage },
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.EndAndExpand,
                 Padding = Device.OnPlatform(

@@ -307,19 +307,19 @@ namespace SolvoVio.Common.Views
 			stackLayout.Children.Add(imageGrid);
 			/* END Image block */
 			/* Begin Labels block */
-			var tgr1 = new TapGestureRecognizer();
+			var imageTap = new TapGestureRecognizer();
 			// This binding resolves against the row's item, so each tap carries the id of its own
 			// dish.
-			tgr1.SetBinding(TapGestureRecognizer.CommandParameterProperty, Binding.Create<RecetteViewModel>(vm => vm.IdForRepasSoir));
-			tgr1.Tapped += (object sender, EventArgs e) =>
+			imageTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, Binding.Create<RecetteViewModel>(vm => vm.IdForRepasSoir));
+			imageTap.Tapped += (object sender, EventArgs e) =>
 			{
-				// sender is the grid the recognizer is attached to. Index 0 works only while tgr1
+				// sender is the grid the recognizer is attached to. Index 0 works only while imageTap
 				// stays the first recognizer added to imageGrid. If the id is not a string, `as`
 				// gives null.
 				var param = ((TapGestureRecognizer)((Grid)sender).GestureRecognizers[0]).CommandParameter as string;
 				this.Get<DinnerOrderViewModel>(true).GetInfoRecetteClick(param);
 			};
-			imageGrid.GestureRecognizers.Add(tgr1);
+			imageGrid.GestureRecognizers.Add(imageTap);
 
 			//recept label
 			var labelRecetteName = new CustomTwoLinesLabel
@@ -333,18 +333,18 @@ namespace SolvoVio.Common.Views
 			}.DynamicResource(Label.FontSizeProperty, "Style30").Invoke(recetteLabel =>
 										 {
 											 recetteLabel.SetBinding(Label.TextProperty, "LibelleCommercial");
-											 var tgr2 = new TapGestureRecognizer();
-											 tgr2.SetBinding(TapGestureRecognizer.CommandParameterProperty, Binding.Create<RecetteViewModel>(vm => vm.IdForRepasSoir));
-											 tgr2.Tapped += (object sender, EventArgs e) =>
+											 var labelTap = new TapGestureRecognizer();
+											 labelTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, Binding.Create<RecetteViewModel>(vm => vm.IdForRepasSoir));
+											 labelTap.Tapped += (object sender, EventArgs e) =>
 								  {
 									  // The same rule applies here: the cast needs
-									  // CustomTwoLinesLabel to be a Label, and tgr2 must stay the
+									  // CustomTwoLinesLabel to be a Label, and labelTap must stay the
 									  // label's first recognizer.
 									  var param = ((TapGestureRecognizer)((Label)sender).GestureRecognizers[0]).CommandParameter as string;
 									  this.Get<DinnerOrderViewModel>(true).GetInfoRecetteClick(param);
 								  };
 
-											 recetteLabel.GestureRecognizers.Add(tgr2);
+											 recetteLabel.GestureRecognizers.Add(labelTap);
 										 });
 
 			StackLayout recetteNameLabel = new StackLayout
@@ -609,7 +609,7 @@ namespace SolvoVio.Common.Views
 				SelectionText = Properties.Resources.PICKER_SELECT_QTE,
 				ItemTemplate = new DataTemplate(() =>
 				{
-					var Label1 = new Label
+					var quantityItemLabel = new Label
 					{
 						HorizontalOptions = LayoutOptions.CenterAndExpand,
 						VerticalOptions = LayoutOptions.CenterAndExpand,
@@ -617,7 +617,7 @@ namespace SolvoVio.Common.Views
 					}.DynamicResource(Label.FontSizeProperty, "ADVANCEDPICKER_NUMBERS_FONTSIZE").Invoke(label => label.SetBinding(Label.TextProperty,
 					Binding.Create<SolvoVio.Common.Models.Quantite>(vm => vm.Value)));
 
-					return Label1;
+					return quantityItemLabel;
 				})
 			};
 			// Every item in ListRecetteQuantiteMax must be a Quantite, because the selection

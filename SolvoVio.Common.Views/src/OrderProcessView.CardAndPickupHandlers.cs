@@ -29,46 +29,46 @@ namespace SolvoVio.Common.Views
 					// parsed number also indexes Children; a non-numeric StyleId throws here, but
 					// the finally block still runs with num at -1.
 					num = int.Parse(((StackLayout)sender).StyleId);
-					foreach (View children in PaymentCardStack.Children)
+					foreach (View cardStack in PaymentCardStack.Children)
 					{
-						if (children.StyleId == num.ToString())
+						if (cardStack.StyleId == num.ToString())
 						{
 							((Grid)((StackLayout)PaymentCardStack.Children[num]).Children[0]).Children[0].IsVisible = false;
 							((Grid)((StackLayout)PaymentCardStack.Children[num]).Children[0]).Children[1].IsVisible = true;
 						}
 						else
 						{
-							View item = ((Grid)((StackLayout)children).Children[0]).Children[0];
-							item.IsVisible = true;
-							View item1 = ((Grid)((StackLayout)children).Children[0]).Children[1];
-							item1.IsVisible = false;
+							View untickedImage = ((Grid)((StackLayout)cardStack).Children[0]).Children[0];
+							untickedImage.IsVisible = true;
+							View tickedImage = ((Grid)((StackLayout)cardStack).Children[0]).Children[1];
+							tickedImage.IsVisible = false;
 						}
 					}
 					// Picking a saved card always clears the new-card option.
-					View item2 = ((Grid)AddCardOptionStack.Children[0]).Children[0];
-					item2.IsVisible = true;
-					View children1 = ((Grid)AddCardOptionStack.Children[0]).Children[1];
-					children1.IsVisible = false;
+					View addCardUntickedImage = ((Grid)AddCardOptionStack.Children[0]).Children[0];
+					addCardUntickedImage.IsVisible = true;
+					View addCardTickedImage = ((Grid)AddCardOptionStack.Children[0]).Children[1];
+					addCardTickedImage.IsVisible = false;
 				}
 				else if (((StackLayout)sender).StyleId == "AddCardOptionStack")
 				{
 					// -1 tells SelectedCardClick that the new card is chosen rather than a saved
 					// one.
 					num = -1;
-					View item3 = ((Grid)AddCardOptionStack.Children[0]).Children[0];
-					View children2 = ((Grid)AddCardOptionStack.Children[0]).Children[1];
-					item3.IsVisible = false;
-					children2.IsVisible = true;
+					View addCardUntickedImage = ((Grid)AddCardOptionStack.Children[0]).Children[0];
+					View addCardTickedImage = ((Grid)AddCardOptionStack.Children[0]).Children[1];
+					addCardUntickedImage.IsVisible = false;
+					addCardTickedImage.IsVisible = true;
 					Boolean userUsedNewCard = this.Get<OrderProcessViewModel>(true).OrderCommonVM.UserUsedNewCard;
 					// This flips only the local copy; the view model's UserUsedNewCard keeps its
 					// value.
 					userUsedNewCard = !userUsedNewCard;
-					foreach (View children3 in PaymentCardStack.Children)
+					foreach (View cardStack in PaymentCardStack.Children)
 					{
-						View item4 = ((Grid)((StackLayout)children3).Children[0]).Children[0];
-						item4.IsVisible = true;
-						View children4 = ((Grid)((StackLayout)children3).Children[0]).Children[1];
-						children4.IsVisible = false;
+						View untickedImage = ((Grid)((StackLayout)cardStack).Children[0]).Children[0];
+						untickedImage.IsVisible = true;
+						View tickedImage = ((Grid)((StackLayout)cardStack).Children[0]).Children[1];
+						tickedImage.IsVisible = false;
 					}
 				}
 			}

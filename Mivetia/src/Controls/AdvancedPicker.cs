@@ -433,12 +433,12 @@ namespace Mivetia.Controls
             // example, with width 90 and X 180, offsets 150 to 180 select it.
             for (var l_i = 1; l_i < this.ItemsCount; l_i++)
             {
-                var x1 = ItemsStackLayout.Children[l_i].X;
+                var itemX = ItemsStackLayout.Children[l_i].X;
 
-                if ((e.ScrollX >= (x1 - (l_ItemWidth / 3))) && (e.ScrollX <= x1))
+                if ((e.ScrollX >= (itemX - (l_ItemWidth / 3))) && (e.ScrollX <= itemX))
                 {
-                    this.ActualElementIndex = e.ScrollX == x1 ? l_i
-                        : (x1 - e.ScrollX - l_ItemWidth) > 0 ? l_i - 1 : l_i;
+                    this.ActualElementIndex = e.ScrollX == itemX ? l_i
+                        : (itemX - e.ScrollX - l_ItemWidth) > 0 ? l_i - 1 : l_i;
 
                     this.SetActivePage();
                 }

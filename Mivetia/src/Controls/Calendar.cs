@@ -111,34 +111,34 @@ namespace Mivetia.Controls
             // Dynamic resource, so the header follows the app's theme colour whenever it changes.
             this.CalendarHeader.SetDynamicResource(VisualElement.BackgroundColorProperty, "GerantSecondaryColor");
 
-            var image1 = new Image
+            var prevMonthImage = new Image
             {
                 Source = ImageSource.FromResource(LeftImagePath),
                 HeightRequest = DefaultImageSize,
                 WidthRequest = DefaultImageSize
             };
-            var ti1 = new TapGestureRecognizer();
-            ti1.Tapped += this.prevMonthButton_Clicked;
-            image1.GestureRecognizers.Add(ti1);
+            var prevMonthTap = new TapGestureRecognizer();
+            prevMonthTap.Tapped += this.prevMonthButton_Clicked;
+            prevMonthImage.GestureRecognizers.Add(prevMonthTap);
 
-            var image2 = new Image
+            var nextMonthImage = new Image
             {
                 Source = ImageSource.FromResource(RightImagePath),
                 HeightRequest = DefaultImageSize,
                 WidthRequest = DefaultImageSize
             };
-            var ti2 = new TapGestureRecognizer();
-            ti2.Tapped += this.nextMonthButton_Clicked;
-            image2.GestureRecognizers.Add(ti2);
+            var nextMonthTap = new TapGestureRecognizer();
+            nextMonthTap.Tapped += this.nextMonthButton_Clicked;
+            nextMonthImage.GestureRecognizers.Add(nextMonthTap);
 
             var CalendarHeaderFrame =
                 new StackLayout()
                 {
                     Children =
                     {
-                        image1,
+                        prevMonthImage,
                         this.CalendarHeader,
-                        image2
+                        nextMonthImage
                     },
                     WidthRequest = 350,
                     Spacing = 10,
