@@ -6,9 +6,7 @@ namespace SolvoVio.Common.ViewModels
     using SolvoVio.Common;
 
     /// <summary>
-    /// <BScalaire_263912_>
     /// Base du viewmodel de la Classe AvisItem.
-    /// </BScalaire_263912_>
     /// </summary>
     public abstract class AvisItemViewModelBase : Mivetia.ViewModel
     {

@@ -26,7 +26,7 @@ namespace SolvoVio.Common.ViewModels
         private string _IconZrName = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="IconZrName_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string IconZrName
         {
             get
@@ -85,7 +85,7 @@ namespace SolvoVio.Common.ViewModels
         private string _ZrName = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="ZrName_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string ZrName
         {
             get
@@ -131,7 +131,7 @@ namespace SolvoVio.Common.ViewModels
         private string _ZrId = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="ZrId_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string ZrId
         {
             get
@@ -170,7 +170,7 @@ namespace SolvoVio.Common.ViewModels
         private string _ZrClientLogic = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="ZrClientLogic_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string ZrClientLogic
         {
             get
@@ -212,7 +212,7 @@ namespace SolvoVio.Common.ViewModels
         private bool _HasAffluence = default(bool);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="HasAffluence_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public bool HasAffluence
         {
             get
@@ -258,7 +258,7 @@ namespace SolvoVio.Common.ViewModels
         private string _IconAffluence = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="IconAffluence_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string IconAffluence
         {
             get
@@ -300,7 +300,7 @@ namespace SolvoVio.Common.ViewModels
         private string _TextAffluence = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="TextAffluence_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string TextAffluence
         {
             get
@@ -342,7 +342,7 @@ namespace SolvoVio.Common.ViewModels
         private bool _ShowMenuDetail = default(bool);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="ShowMenuDetail_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public bool ShowMenuDetail
         {
             get
@@ -384,7 +384,7 @@ namespace SolvoVio.Common.ViewModels
         private string _ZoneRestaurationId = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="ZoneRestaurationId_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string ZoneRestaurationId
         {
             get
@@ -426,7 +426,7 @@ namespace SolvoVio.Common.ViewModels
         private string _ZoneRestaurationNom = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="ZoneRestaurationNom_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string ZoneRestaurationNom
         {
             get
@@ -468,7 +468,7 @@ namespace SolvoVio.Common.ViewModels
         private string _OpeningHours = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="OpeningHours_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string OpeningHours
         {
             get
@@ -511,7 +511,7 @@ namespace SolvoVio.Common.ViewModels
         private bool _IsArticificiel = default(bool);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="IsArticificiel_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public bool IsArticificiel
         {
             get
@@ -553,7 +553,7 @@ namespace SolvoVio.Common.ViewModels
         private bool _ShowInfoPicto = default(bool);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="ShowInfoPicto_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public bool ShowInfoPicto
         {
             get
@@ -595,7 +595,7 @@ namespace SolvoVio.Common.ViewModels
         private string _ZRImage = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="ZRImage_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string ZRImage
         {
             get
@@ -637,7 +637,7 @@ namespace SolvoVio.Common.ViewModels
         private string _ZrContactText = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="ZrContactText_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string ZrContactText
         {
             get
@@ -679,7 +679,7 @@ namespace SolvoVio.Common.ViewModels
         private string _GerantImage = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="GerantImage_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string GerantImage
         {
             get
@@ -718,7 +718,7 @@ namespace SolvoVio.Common.ViewModels
         private string _GerantPrenom = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="GerantPrenom_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string GerantPrenom
         {
             get
@@ -757,7 +757,7 @@ namespace SolvoVio.Common.ViewModels
         private string _GerantNom = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="GerantNom_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string GerantNom
         {
             get
@@ -799,7 +799,7 @@ namespace SolvoVio.Common.ViewModels
         private string _GerantMail = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="GerantMail_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string GerantMail
         {
             get
@@ -841,7 +841,7 @@ namespace SolvoVio.Common.ViewModels
         private string _GerantTelephone = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="GerantTelephone_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string GerantTelephone
         {
             get
@@ -880,7 +880,7 @@ namespace SolvoVio.Common.ViewModels
         private string _GerantFonction = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="GerantFonction_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string GerantFonction
         {
             get
@@ -919,7 +919,7 @@ namespace SolvoVio.Common.ViewModels
         private string _GerantMobile = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="GerantMobile_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string GerantMobile
         {
             get
@@ -961,7 +961,7 @@ namespace SolvoVio.Common.ViewModels
         private string _TypeLogicValue = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="TypeLogicValue_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string TypeLogicValue
         {
             get
@@ -1003,7 +1003,7 @@ namespace SolvoVio.Common.ViewModels
         private string _HoraireFermeturePrecommandeFormat = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="HoraireFermeturePrecommandeFormat_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string HoraireFermeturePrecommandeFormat
         {
             get
@@ -1042,7 +1042,7 @@ namespace SolvoVio.Common.ViewModels
         private string _HoraireLimiteAnnulationFormat = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="HoraireLimiteAnnulationFormat_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string HoraireLimiteAnnulationFormat
         {
             get
@@ -1084,7 +1084,7 @@ namespace SolvoVio.Common.ViewModels
         private bool _IsPrecommande = default(bool);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="IsPrecommande_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public bool IsPrecommande
         {
             get
@@ -1126,7 +1126,7 @@ namespace SolvoVio.Common.ViewModels
         private string _ZRItemListViewBackGroundColor = default(string);
         ///<summary>
         /// Gets or sets the value of the property (see <see cref="ZRItemListViewBackGroundColor_PROPERTYNAME"/>)
-        ///</summmary>
+        /// </summary>
         public string ZRItemListViewBackGroundColor
         {
             get

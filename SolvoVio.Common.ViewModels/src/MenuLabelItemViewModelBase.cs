@@ -128,7 +128,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="Id" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method1">
+    /// </summary>
     private void NotifyIdDependencies()
     {
       // Notifications are suppressed until the view model is initialized; any dependent
@@ -174,7 +174,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="Sigle" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method2">
+    /// </summary>
     private void NotifySigleDependencies()
     {
       if (!IsInitialized) return;
@@ -218,7 +218,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="Nom" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method3">
+    /// </summary>
     private void NotifyNomDependencies()
     {
       if (!IsInitialized) return;
@@ -262,7 +262,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="Description" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method4">
+    /// </summary>
     private void NotifyDescriptionDependencies()
     {
       if (!IsInitialized) return;
@@ -306,7 +306,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="ImageURL" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method5">
+    /// </summary>
     private void NotifyImageURLDependencies()
     {
       if (!IsInitialized) return;
@@ -350,7 +350,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="SigleFormatted" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method6">
+    /// </summary>
     private void NotifySigleFormattedDependencies()
     {
       if (!IsInitialized) return;

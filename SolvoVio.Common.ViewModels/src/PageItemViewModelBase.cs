@@ -178,7 +178,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="URL" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method1">
+    /// </summary>
     private void NotifyURLDependencies()
     {
       if (!IsInitialized) return;
@@ -222,7 +222,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="ShortTitle" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method2">
+    /// </summary>
     private void NotifyShortTitleDependencies()
     {
       if (!IsInitialized) return;
@@ -266,7 +266,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="ShortContent" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method3">
+    /// </summary>
     private void NotifyShortContentDependencies()
     {
       if (!IsInitialized) return;
@@ -310,7 +310,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="ContentFormated" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method4">
+    /// </summary>
     private void NotifyContentFormatedDependencies()
     {
       if (!IsInitialized) return;
@@ -356,7 +356,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="IsFromeHome" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method5">
+    /// </summary>
     private void NotifyIsFromeHomeDependencies()
     {
       if (!IsInitialized) return;
@@ -401,7 +401,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="PageId" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method6">
+    /// </summary>
     private void NotifyPageIdDependencies()
     {
       if (!IsInitialized) return;
@@ -445,7 +445,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="PageTitle" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method7">
+    /// </summary>
     private void NotifyPageTitleDependencies()
     {
       if (!IsInitialized) return;
@@ -489,7 +489,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="PageContentHTML" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method8">
+    /// </summary>
     private void NotifyPageContentHTMLDependencies()
     {
       if (!IsInitialized) return;
@@ -533,7 +533,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="PageContentHTMLCleaned" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method9">
+    /// </summary>
     private void NotifyPageContentHTMLCleanedDependencies()
     {
       if (!IsInitialized) return;
@@ -577,7 +577,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="PageImageURL" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method10">
+    /// </summary>
     private void NotifyPageImageURLDependencies()
     {
       if (!IsInitialized) return;
@@ -624,7 +624,7 @@ namespace SolvoVio.Common.ViewModels
     /// <summary>
     /// Method called to notify controller events for tracked dependencies of <see cref="Childs" />.
     /// Controller events for other properties are triggered by the hard coded part of the property.
-    /// </summary id="method11">
+    /// </summary>
     private void NotifyChildsDependencies()
     {
       if (!IsInitialized) return;
