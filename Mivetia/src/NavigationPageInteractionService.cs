@@ -264,7 +264,7 @@ namespace Mivetia
                 // The parent is the page on top of the PageInfo stack, or null when the stack is
                 // empty.
                 var pageInfo = new PageInfo(this, _PageInfoStack.Count == 0 ? null : _PageInfoStack.Peek().Page,
-                    (Page)p_Page, p_Context, p_ReturnAction);
+                    p_Page, p_Context, p_ReturnAction);
 
                 // The PageInfo is pushed before PushAsync. The Pushed handler then finds this page
                 // on top and does not add a second entry.
@@ -277,12 +277,12 @@ namespace Mivetia
 
                 pageInfo.Start();
                 // Hide the back key for Android
-                NavigationPage.SetHasBackButton((Page)p_Page, false);
+                NavigationPage.SetHasBackButton(p_Page, false);
                 // Hide the navigation title for ios
-                NavigationPage.SetHasNavigationBar((Page)p_Page, false);
+                NavigationPage.SetHasNavigationBar(p_Page, false);
                 // The push is not awaited, and the method returns before the navigation animation
                 // ends.
-                var l_Push = _RootNavigationPage.Navigation.PushAsync((Page)p_Page, p_Animation);
+                var l_Push = _RootNavigationPage.Navigation.PushAsync(p_Page, p_Animation);
 
                 // The type name is recorded, so the list follows the types of opened pages rather
                 // than the instances.

@@ -226,15 +226,15 @@ namespace SolvoVio.Common.ViewModels
             // Events fire in a fixed order: id, label, logic value, receivers. Each is followed by
             // its dependency hook, and every property is reported even when its value is
             // unchanged.
-            NotifyPropertyChanged(new Mivetia.AdvancedPropertyChangeEventArgs(CampaignTypeId_PROPERTYNAME, (object)l_OldCampaignTypeIdValue, (object)l_NewCampaignTypeIdValue));
+            NotifyPropertyChanged(new Mivetia.AdvancedPropertyChangeEventArgs(CampaignTypeId_PROPERTYNAME, l_OldCampaignTypeIdValue, l_NewCampaignTypeIdValue));
             NotifyCampaignTypeIdDependencies();
-            NotifyPropertyChanged(new Mivetia.AdvancedPropertyChangeEventArgs(CampaignTypeLabel_PROPERTYNAME, (object)l_OldCampaignTypeLabelValue, (object)l_NewCampaignTypeLabelValue));
+            NotifyPropertyChanged(new Mivetia.AdvancedPropertyChangeEventArgs(CampaignTypeLabel_PROPERTYNAME, l_OldCampaignTypeLabelValue, l_NewCampaignTypeLabelValue));
             NotifyCampaignTypeLabelDependencies();
-            NotifyPropertyChanged(new Mivetia.AdvancedPropertyChangeEventArgs(CampaignTypeLogicValue_PROPERTYNAME, (object)l_OldCampaignTypeLogicValueValue, (object)l_NewCampaignTypeLogicValueValue));
+            NotifyPropertyChanged(new Mivetia.AdvancedPropertyChangeEventArgs(CampaignTypeLogicValue_PROPERTYNAME, l_OldCampaignTypeLogicValueValue, l_NewCampaignTypeLogicValueValue));
             NotifyCampaignTypeLogicValueDependencies();
             // Old and new Receivers are list references. If both records share one list, the event
             // carries the same object twice.
-            NotifyPropertyChanged(new Mivetia.AdvancedPropertyChangeEventArgs(Receivers_PROPERTYNAME, (object)l_OldReceiversValue, (object)l_NewReceiversValue));
+            NotifyPropertyChanged(new Mivetia.AdvancedPropertyChangeEventArgs(Receivers_PROPERTYNAME, l_OldReceiversValue, l_NewReceiversValue));
             NotifyReceiversDependencies();
 
             // The "as" cast yields null for any instance that is not

@@ -4774,12 +4774,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool ShowLoginFormCommand_CanExecute(object p_Parameter)
         {
-            return OnShowLoginFormCommand_CanExecute((object)p_Parameter);
+            return OnShowLoginFormCommand_CanExecute(p_Parameter);
         }
 
         private void ShowLoginFormCommand_Execute(object p_Parameter)
         {
-            OnShowLoginFormCommand_Execute((object)p_Parameter);
+            OnShowLoginFormCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnShowLoginFormCommand_CanExecute(
@@ -4793,12 +4793,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool LoginCommand_CanExecute(object p_Parameter)
         {
-            return OnLoginCommand_CanExecute((object)p_Parameter);
+            return OnLoginCommand_CanExecute(p_Parameter);
         }
 
         private void LoginCommand_Execute(object p_Parameter)
         {
-            OnLoginCommand_Execute((object)p_Parameter);
+            OnLoginCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnLoginCommand_CanExecute(
@@ -4812,12 +4812,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool ForgetPasswordCommand_CanExecute(object p_Parameter)
         {
-            return OnForgetPasswordCommand_CanExecute((object)p_Parameter);
+            return OnForgetPasswordCommand_CanExecute(p_Parameter);
         }
 
         private void ForgetPasswordCommand_Execute(object p_Parameter)
         {
-            OnForgetPasswordCommand_Execute((object)p_Parameter);
+            OnForgetPasswordCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnForgetPasswordCommand_CanExecute(
@@ -4828,12 +4828,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool ResetPasswordCommand_CanExecute(object p_Parameter)
         {
-            return OnResetPasswordCommand_CanExecute((object)p_Parameter);
+            return OnResetPasswordCommand_CanExecute(p_Parameter);
         }
 
         private void ResetPasswordCommand_Execute(object p_Parameter)
         {
-            OnResetPasswordCommand_Execute((object)p_Parameter);
+            OnResetPasswordCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnResetPasswordCommand_CanExecute(
@@ -4846,12 +4846,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool CreateAccountCommand_CanExecute(object p_Parameter)
         {
-            return OnCreateAccountCommand_CanExecute((object)p_Parameter);
+            return OnCreateAccountCommand_CanExecute(p_Parameter);
         }
 
         private void CreateAccountCommand_Execute(object p_Parameter)
         {
-            OnCreateAccountCommand_Execute((object)p_Parameter);
+            OnCreateAccountCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnCreateAccountCommand_CanExecute(
@@ -4864,12 +4864,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool SearchCommand_CanExecute(object p_Parameter)
         {
-            return OnSearchCommand_CanExecute((object)p_Parameter);
+            return OnSearchCommand_CanExecute(p_Parameter);
         }
 
         private void SearchCommand_Execute(object p_Parameter)
         {
-            OnSearchCommand_Execute((object)p_Parameter);
+            OnSearchCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnSearchCommand_CanExecute(
@@ -4882,12 +4882,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool ArroundMeCommand_CanExecute(object p_Parameter)
         {
-            return OnArroundMeCommand_CanExecute((object)p_Parameter);
+            return OnArroundMeCommand_CanExecute(p_Parameter);
         }
 
         private void ArroundMeCommand_Execute(object p_Parameter)
         {
-            OnArroundMeCommand_Execute((object)p_Parameter);
+            OnArroundMeCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnArroundMeCommand_CanExecute(
@@ -4900,12 +4900,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool ItemClientSelectedCommand_CanExecute(object p_Parameter)
         {
-            return OnItemClientSelectedCommand_CanExecute((object)p_Parameter);
+            return OnItemClientSelectedCommand_CanExecute(p_Parameter);
         }
 
         private void ItemClientSelectedCommand_Execute(object p_Parameter)
         {
-            OnItemClientSelectedCommand_Execute((object)p_Parameter);
+            OnItemClientSelectedCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnItemClientSelectedCommand_CanExecute(
@@ -4918,12 +4918,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool AcceptedGlobalConditionsCommand_CanExecute(object p_Parameter)
         {
-            return OnAcceptedGlobalConditionsCommand_CanExecute((object)p_Parameter);
+            return OnAcceptedGlobalConditionsCommand_CanExecute(p_Parameter);
         }
 
         private void AcceptedGlobalConditionsCommand_Execute(object p_Parameter)
         {
-            OnAcceptedGlobalConditionsCommand_Execute((object)p_Parameter);
+            OnAcceptedGlobalConditionsCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnAcceptedGlobalConditionsCommand_CanExecute(
@@ -4936,12 +4936,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool AcceptedMarketingCommand_CanExecute(object p_Parameter)
         {
-            return OnAcceptedMarketingCommand_CanExecute((object)p_Parameter);
+            return OnAcceptedMarketingCommand_CanExecute(p_Parameter);
         }
 
         private void AcceptedMarketingCommand_Execute(object p_Parameter)
         {
-            OnAcceptedMarketingCommand_Execute((object)p_Parameter);
+            OnAcceptedMarketingCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnAcceptedMarketingCommand_CanExecute(
@@ -4954,12 +4954,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool SettingBadgeCommand_CanExecute(object p_Parameter)
         {
-            return OnSettingBadgeCommand_CanExecute((object)p_Parameter);
+            return OnSettingBadgeCommand_CanExecute(p_Parameter);
         }
 
         private void SettingBadgeCommand_Execute(object p_Parameter)
         {
-            OnSettingBadgeCommand_Execute((object)p_Parameter);
+            OnSettingBadgeCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnSettingBadgeCommand_CanExecute(
@@ -4972,12 +4972,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool OpenConditionGeneralCommand_CanExecute(object p_Parameter)
         {
-            return OnOpenConditionGeneralCommand_CanExecute((object)p_Parameter);
+            return OnOpenConditionGeneralCommand_CanExecute(p_Parameter);
         }
 
         private void OpenConditionGeneralCommand_Execute(object p_Parameter)
         {
-            OnOpenConditionGeneralCommand_Execute((object)p_Parameter);
+            OnOpenConditionGeneralCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnOpenConditionGeneralCommand_CanExecute(
@@ -4990,12 +4990,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool AddUserInfosCommand_CanExecute(object p_Parameter)
         {
-            return OnAddUserInfosCommand_CanExecute((object)p_Parameter);
+            return OnAddUserInfosCommand_CanExecute(p_Parameter);
         }
 
         private void AddUserInfosCommand_Execute(object p_Parameter)
         {
-            OnAddUserInfosCommand_Execute((object)p_Parameter);
+            OnAddUserInfosCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnAddUserInfosCommand_CanExecute(
@@ -5009,12 +5009,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool ValidateBadgeCommand_CanExecute(object p_Parameter)
         {
-            return OnValidateBadgeCommand_CanExecute((object)p_Parameter);
+            return OnValidateBadgeCommand_CanExecute(p_Parameter);
         }
 
         private void ValidateBadgeCommand_Execute(object p_Parameter)
         {
-            OnValidateBadgeCommand_Execute((object)p_Parameter);
+            OnValidateBadgeCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnValidateBadgeCommand_CanExecute(
@@ -5027,12 +5027,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool PassStepCommand_CanExecute(object p_Parameter)
         {
-            return OnPassStepCommand_CanExecute((object)p_Parameter);
+            return OnPassStepCommand_CanExecute(p_Parameter);
         }
 
         private void PassStepCommand_Execute(object p_Parameter)
         {
-            OnPassStepCommand_Execute((object)p_Parameter);
+            OnPassStepCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnPassStepCommand_CanExecute(
@@ -5044,12 +5044,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool GestionEnfantAddConfirmCommand_CanExecute(object p_Parameter)
         {
-            return OnGestionEnfantAddConfirmCommand_CanExecute((object)p_Parameter);
+            return OnGestionEnfantAddConfirmCommand_CanExecute(p_Parameter);
         }
 
         private void GestionEnfantAddConfirmCommand_Execute(object p_Parameter)
         {
-            OnGestionEnfantAddConfirmCommand_Execute((object)p_Parameter);
+            OnGestionEnfantAddConfirmCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnGestionEnfantAddConfirmCommand_CanExecute(
@@ -5062,12 +5062,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool GestionEnfantAddCancelCommand_CanExecute(object p_Parameter)
         {
-            return OnGestionEnfantAddCancelCommand_CanExecute((object)p_Parameter);
+            return OnGestionEnfantAddCancelCommand_CanExecute(p_Parameter);
         }
 
         private void GestionEnfantAddCancelCommand_Execute(object p_Parameter)
         {
-            OnGestionEnfantAddCancelCommand_Execute((object)p_Parameter);
+            OnGestionEnfantAddCancelCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnGestionEnfantAddCancelCommand_CanExecute(
@@ -5123,12 +5123,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool GestionEnfantEditCancelCommand_CanExecute(object p_Parameter)
         {
-            return OnGestionEnfantEditCancelCommand_CanExecute((object)p_Parameter);
+            return OnGestionEnfantEditCancelCommand_CanExecute(p_Parameter);
         }
 
         private void GestionEnfantEditCancelCommand_Execute(object p_Parameter)
         {
-            OnGestionEnfantEditCancelCommand_Execute((object)p_Parameter);
+            OnGestionEnfantEditCancelCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnGestionEnfantEditCancelCommand_CanExecute(
@@ -5161,12 +5161,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool ValidateAccountCommand_CanExecute(object p_Parameter)
         {
-            return OnValidateAccountCommand_CanExecute((object)p_Parameter);
+            return OnValidateAccountCommand_CanExecute(p_Parameter);
         }
 
         private void ValidateAccountCommand_Execute(object p_Parameter)
         {
-            OnValidateAccountCommand_Execute((object)p_Parameter);
+            OnValidateAccountCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnValidateAccountCommand_CanExecute(
@@ -5179,12 +5179,12 @@ namespace SolvoVio.Common.ViewModels
 
         private bool SearchGeolocCommand_CanExecute(object p_Parameter)
         {
-            return OnSearchGeolocCommand_CanExecute((object)p_Parameter);
+            return OnSearchGeolocCommand_CanExecute(p_Parameter);
         }
 
         private void SearchGeolocCommand_Execute(object p_Parameter)
         {
-            OnSearchGeolocCommand_Execute((object)p_Parameter);
+            OnSearchGeolocCommand_Execute(p_Parameter);
         }
 
         protected virtual bool OnSearchGeolocCommand_CanExecute(

@@ -78,8 +78,7 @@ namespace SolvoVio.Common.ViewModels
                         this.InfoVM.PrepareVM();
 
 
-                        var isDataFilled = await this.FillListRepasSoirData();
-                        return isDataFilled;
+                        return await this.FillListRepasSoirData();
                     }
                 }
                 else if (!CommandeResult.Success && CommandeResult.ExceptionComesFromNetwork)
@@ -88,8 +87,7 @@ namespace SolvoVio.Common.ViewModels
                 }
                 this.InfoVM = Framework.Services.Container().Resolve<IInfoViewModel>();
                 this.InfoVM.PrepareVM();
-                var isFilled = await this.FillListRepasSoirData();
-                return isFilled;
+                return await this.FillListRepasSoirData();
             }
             catch (Exception)
             {

@@ -437,8 +437,7 @@ namespace SolvoVio.Common.Views
                 // Any parse failure falls back to black instead of throwing out of the converter.
                 try
                 {
-                    var color = Color.FromHex(v.ToString());
-                    return color;
+                    return Color.FromHex(v.ToString());
                 }
                 catch
                 {

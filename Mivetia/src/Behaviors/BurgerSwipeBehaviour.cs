@@ -13,7 +13,7 @@ namespace Mivetia.Behaviors
               // The view slides 480 units to the right over 100 ms, then is removed; the parent
               // must be a Grid.
               await view.TranslateTo (480, 0, 100, Easing.Linear);
-              (view.Parent as Grid).Children.Remove((View)view);
+              (view.Parent as Grid).Children.Remove(view);
             };
 
             view.GestureRecognizers.Add(swipegestureRecognizer);

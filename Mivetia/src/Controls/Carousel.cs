@@ -142,7 +142,7 @@ namespace Mivetia.Controls
 
 		public static readonly BindableProperty TapCommandParameterProperty = BindableProperty.Create<Carousel, object> (p => p.TapCommandParameter, default(object), propertyChanged: (d, o, n) => (d as Carousel).TapCommandParameter_Changed (o, n));
 		public object TapCommandParameter {
-			get { return (object)GetValue (TapCommandParameterProperty); }
+			get { return GetValue (TapCommandParameterProperty); }
 			set { SetValue (TapCommandParameterProperty, value); }
 		}
 		void TapCommandParameter_Changed (object oldvalue, object newvalue)
@@ -152,7 +152,7 @@ namespace Mivetia.Controls
         public static readonly BindableProperty ThemeParameterProperty = BindableProperty.Create<Carousel, object>(p => p.ThemeParameter, default(object), propertyChanged: (d, o, n) => (d as Carousel).ThemeParameter_Changed(o, n));
         public object ThemeParameter
         {
-            get { return (object)GetValue(ThemeParameterProperty); }
+            get { return GetValue(ThemeParameterProperty); }
             set { SetValue(ThemeParameterProperty, value); }
         }
         void ThemeParameter_Changed(object oldvalue, object newvalue)
@@ -168,7 +168,7 @@ namespace Mivetia.Controls
 
 		public static readonly BindableProperty EndTraitementProperty = BindableProperty.Create<Carousel, object> (p => p.EndTraitement, default(object), propertyChanged: (d, o, n) => (d as Carousel).EndTraitement_Changed (o, n));
 		public object EndTraitement {
-			get { return (object)GetValue (EndTraitementProperty); }
+			get { return GetValue (EndTraitementProperty); }
 			set { SetValue (EndTraitementProperty, value); }
 		}
 		void EndTraitement_Changed (object oldvalue, object newvalue)
@@ -497,13 +497,12 @@ namespace Mivetia.Controls
 		    {
 		        for (int i = 0; i < _ItemsSourceListOfView.Count; i++)
 		        {
-		            var x = new Image {WidthRequest = 10};
-		            var g = x;
-		            _BulletLayout.Children.Add(g);
+		            var bullet = new Image {WidthRequest = 10};
+		            _BulletLayout.Children.Add(bullet);
 		            // Each bullet gets its own copy of the loop index so its tap moves to its own
 		            // page.
 		            int l_IndexLambda = i;
-		            g.GestureRecognizers.Add(new TapGestureRecognizer(v => MoveTo(l_IndexLambda)));
+		            bullet.GestureRecognizers.Add(new TapGestureRecognizer(v => MoveTo(l_IndexLambda)));
 		            (_BulletLayout.Children[i] as Image).Source = ImageSource.FromResource("Mivetia.Images.bullet.png");
 		        }
 		    }
