@@ -66,7 +66,7 @@ namespace SolvoVio.Common.ViewModels
                         // are refreshed on a start after 20:00 the same day, and not on a start at
                         // exactly 20:00.
                         TimeSpan _difference = (DateTime.Now) - _globalConfigService.Data.TokensDate;
-                        _isGetTokenFavori = _difference.TotalHours > 12;
+                        _isGetTokenFavori = _difference.TotalHours > Constants.HoursValidToken;
                     }
 
                     if (_isGetTokenFavori)

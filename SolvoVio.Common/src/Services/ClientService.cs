@@ -29,7 +29,7 @@ namespace SolvoVio.Common.Services
             // has five minutes; the other calls pass none and use the remote service's default.
             return Framework.Services.RemoteCallService().Call<Client>(
                 "V3_00/client.cfc",
-                "getVision", new { token = p_Token }, TimeSpan.FromMinutes(60));
+                "getVision", new { token = p_Token }, TimeSpan.FromMinutes(Constants.CacheService));
         }
 
         public Task<RemoteCallResult<List<Company>>> GetCompaniesAsync(int p_ClientId, string p_Locale)

@@ -22,7 +22,7 @@ namespace SolvoVio.Common.Services
                    p_request.ZoneRestaurationId,
                    p_request.FluidityZoneTypeLogicValue,
                    p_request.DiffMinutes
-               },TimeSpan.FromMinutes(5));
+               },TimeSpan.FromMinutes(Constants.CacheServiceFluidite));
         }
     }
 }

@@ -23,7 +23,7 @@ namespace SolvoVio.Common.Services
                     p_request.ListExcludedNewsId,
                     p_request.ListExcludedSondageId,
                     p_request.Delimiter
-                }, TimeSpan.FromMinutes(60));
+                }, TimeSpan.FromMinutes(Constants.CacheService));
 
         }
 

@@ -15,7 +15,7 @@ namespace SolvoVio.Common.Services
         public Task<RemoteCallResult<GetMenusResult>> GetMenusConvivesAsync(GetMenuRequest p_Request)
         {
             return Mivetia.Framework.Services.RemoteCallService().Call<GetMenusResult>("V3_00/menu.cfc", "getMenusConvives",
-                new { p_Request.DateDebut, p_Request.DateFin, p_Request.Token, p_Request.FilterZoneRestaurationId }, TimeSpan.FromMinutes(60));
+                new { p_Request.DateDebut, p_Request.DateFin, p_Request.Token, p_Request.FilterZoneRestaurationId }, TimeSpan.FromMinutes(Constants.CacheService));
         }
     }
 }

@@ -15,7 +15,7 @@ namespace SolvoVio.Common.Services
         public Task<RemoteCallResult<List<News>>> GetCurrentNewsAsync(int p_clientId, string p_Token)
         {
             return Mivetia.Framework.Services.RemoteCallService().Call<List<News>>("V3_00/news.cfc", "getCurrentNews",
-                new { p_clientId, p_Token }, TimeSpan.FromMinutes(60));
+                new { p_clientId, p_Token }, TimeSpan.FromMinutes(Constants.CacheService));
         }
     }
 }

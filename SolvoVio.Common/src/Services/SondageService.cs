@@ -20,7 +20,7 @@ namespace SolvoVio.Common.Services
                     p_request.Token,
                     p_request.ListExcludedSondageId,
                     p_request.Delimiter
-                }, TimeSpan.FromMinutes(60));
+                }, TimeSpan.FromMinutes(Constants.CacheService));
         }       
 
         public Task<RemoteCallResult> SendReponseAsync(SendResponseRequest p_request)
