@@ -89,7 +89,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3, AlertType.None);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.None);
                 return false;
             }
             finally
@@ -130,7 +130,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3, AlertType.None);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.None);
                 return false;
             }
             finally
@@ -181,7 +181,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3, AlertType.None);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.None);
                 return false;
             }
             finally
@@ -230,7 +230,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3, AlertType.None);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.None);
             }
             finally
             {
@@ -247,7 +247,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3, AlertType.None);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.None);
             }
             finally
             {
@@ -278,7 +278,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3, AlertType.None);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.None);
             }
             finally
             {
@@ -357,17 +357,17 @@ namespace SolvoVio.Common.ViewModels
                         await Framework.Services.InteractionService().Alert(
                         Properties.Resources.Information,
                             AlertMessage,
-                            3, AlertType.Info);
+                            MessageDuration.MEDIUM, AlertType.Info);
                     }
                     else
                     {
-                        Framework.Services.InteractionService().Alert(Properties.Resources.Error, response.ExceptionMessage, 3, AlertType.None);
+                        Framework.Services.InteractionService().Alert(Properties.Resources.Error, response.ExceptionMessage, MessageDuration.MEDIUM, AlertType.None);
                     }
                 }
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3, AlertType.None);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.None);
             }
             finally
             {
@@ -396,7 +396,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3, AlertType.None);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.None);
             }
         }
 
@@ -475,14 +475,14 @@ namespace SolvoVio.Common.ViewModels
                 }
                 else
                 {
-                    Framework.Services.InteractionService().Alert(Properties.Resources.Error, response.ExceptionMessage, 3, AlertType.None);
+                    Framework.Services.InteractionService().Alert(Properties.Resources.Error, response.ExceptionMessage, MessageDuration.MEDIUM, AlertType.None);
                     return false;
                 }
 
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3, AlertType.None);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.None);
                 return false;
             }
             finally
@@ -517,7 +517,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3, AlertType.None);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.None);
             }
             finally
             {
@@ -545,12 +545,12 @@ namespace SolvoVio.Common.ViewModels
                 }
                 else
                 {
-                    Framework.Services.InteractionService().Alert(Properties.Resources.Error, response.ExceptionMessage, 3, AlertType.None);
+                    Framework.Services.InteractionService().Alert(Properties.Resources.Error, response.ExceptionMessage, MessageDuration.MEDIUM, AlertType.None);
                 }
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3, AlertType.None);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.None);
             }
             finally
             {
@@ -588,7 +588,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3, AlertType.None);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.None);
                 return false;
             }
             finally
@@ -671,14 +671,14 @@ namespace SolvoVio.Common.ViewModels
                 }
                 else
                 {
-                    Framework.Services.InteractionService().Alert(Properties.Resources.Error, response.ExceptionMessage, 3, AlertType.None);
+                    Framework.Services.InteractionService().Alert(Properties.Resources.Error, response.ExceptionMessage, MessageDuration.MEDIUM, AlertType.None);
                     this.IsAvisHistoryAvailable = false;
                     return false;
                 }
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3, AlertType.None);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.None);
                 return false;
             }
             finally
@@ -712,13 +712,13 @@ namespace SolvoVio.Common.ViewModels
                 }
                 else
                 {
-                    Framework.Services.InteractionService().Alert(Properties.Resources.Error, response.ExceptionMessage, 3, AlertType.None);
+                    Framework.Services.InteractionService().Alert(Properties.Resources.Error, response.ExceptionMessage, MessageDuration.MEDIUM, AlertType.None);
                     return false;
                 }
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3, AlertType.None);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.None);
                 return false;
             }
             finally

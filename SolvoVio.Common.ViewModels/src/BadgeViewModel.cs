@@ -967,7 +967,7 @@ namespace SolvoVio.Common.ViewModels
                                         instanceSBurger.BadgeVM = HomeService.BadgeVM;
                                         instanceSBurger.BadgeBtnText = HomeService.BadgeVM.IsBadgeValide == true ? Resources.RechargeBtn : Resources.RechargeBtnBis;
                                     }
-                                    await Framework.Services.InteractionService().Alert(Resources.Information, Resources.BadgeUpdatedSucces, 3, AlertType.Success);
+                                    await Framework.Services.InteractionService().Alert(Resources.Information, Resources.BadgeUpdatedSucces, MessageDuration.MEDIUM, AlertType.Success);
                                     Framework.Services.InteractionService().Close();
                                 }
                                 else
@@ -1417,7 +1417,7 @@ namespace SolvoVio.Common.ViewModels
                         {
                             this.IsBadgeVerified = true;
                         }
-                        await Framework.Services.InteractionService().Alert(Resources.Information, Resources.BadgeVerified, 3, AlertType.Success);
+                        await Framework.Services.InteractionService().Alert(Resources.Information, Resources.BadgeVerified, MessageDuration.MEDIUM, AlertType.Success);
                         if (this.GlobalConfigService.Data.VerificationBadgeProcess.IsFromRepasSoir)
                         { // validate badge from order repas soir ok
                             var serviceRepasSoir = Framework.Services.Container().Resolve<IDinnerOrderViewModel>();
@@ -1488,7 +1488,7 @@ namespace SolvoVio.Common.ViewModels
                         var instanceOrder = Framework.Services.Container().Resolve<IOrderViewModel>();
                         instanceOrder.IsBadgeAvailable = true;
                         this.IsBadgeValide = true;
-                        await Framework.Services.InteractionService().Alert(Resources.Information, Resources.BadgeValid, 3, AlertType.Success);
+                        await Framework.Services.InteractionService().Alert(Resources.Information, Resources.BadgeValid, MessageDuration.MEDIUM, AlertType.Success);
                         if (this.IsAllRequired)
                         {
                             // With both steps required, validation moves straight on to step 2

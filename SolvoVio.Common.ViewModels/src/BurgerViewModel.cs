@@ -240,7 +240,7 @@ namespace SolvoVio.Common.ViewModels {
                 {
                     this.IsBurgerPresented = false;
                     this.ShowListSites = false;
-                    Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, SolvoVio.Common.ViewModels.Properties.Resources.NotConnected, 3, AlertType.Warning);
+                    Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, SolvoVio.Common.ViewModels.Properties.Resources.NotConnected, MessageDuration.MEDIUM, AlertType.Warning);
                 }
             }
             catch (System.Exception)
@@ -315,7 +315,7 @@ namespace SolvoVio.Common.ViewModels {
             }
             catch (System.Exception ex)
             {
-                Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, ex.Message, 3, AlertType.Warning);
+                Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Warning);
             }
             finally
             {
@@ -346,7 +346,7 @@ namespace SolvoVio.Common.ViewModels {
             }
             catch (System.Exception ex)
             {
-                Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, ex.Message, 3, AlertType.Warning);
+                Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Warning);
             }
             finally
             {
@@ -395,7 +395,7 @@ namespace SolvoVio.Common.ViewModels {
             }
             catch (System.Exception ex)
             {
-                Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, ex.Message, 3, AlertType.Warning);
+                Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Warning);
             }
             finally
             {

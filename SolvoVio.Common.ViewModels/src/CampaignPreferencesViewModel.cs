@@ -80,7 +80,7 @@ namespace SolvoVio.Common.ViewModels
 
                 if (!result.Success)
                 {
-                    Framework.Services.InteractionService().Alert(Resources.Error, result.ExceptionMessage, 3, AlertType.Error);
+                    Framework.Services.InteractionService().Alert(Resources.Error, result.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error);
                     return false;
                 }
 
@@ -125,7 +125,7 @@ namespace SolvoVio.Common.ViewModels
                 var userInfosResult = userInfosDto;
                 if (!userInfosResult.Success)
                 {
-                    Framework.Services.InteractionService().Alert(Resources.Error, userInfosResult.ExceptionMessage, 3, AlertType.Error);
+                    Framework.Services.InteractionService().Alert(Resources.Error, userInfosResult.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error);
                     return false;
                 }
 
@@ -148,7 +148,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(ViewModels.Properties.Resources.Error, e.Message, 3, AlertType.Error);
+                Framework.Services.InteractionService().Alert(ViewModels.Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.Error);
                 return false;
             }
             finally
@@ -227,7 +227,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(ViewModels.Properties.Resources.Error, e.Message, 3, AlertType.Error);
+                Framework.Services.InteractionService().Alert(ViewModels.Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.Error);
 
             }
             finally
@@ -292,7 +292,7 @@ namespace SolvoVio.Common.ViewModels
                 var saveUserCampaignPreferenceResult = await UserService.SaveUserCampaignPreference(this.GlobalConfigService.Data.TokenFavori.TokenVal, campaignType, campaignReceiver, ",");
                 if (!saveUserCampaignPreferenceResult.Success)
                 {
-                    await Framework.Services.InteractionService().Alert(Resources.Error, saveUserCampaignPreferenceResult.ExceptionMessage, 3, AlertType.Error);
+                    await Framework.Services.InteractionService().Alert(Resources.Error, saveUserCampaignPreferenceResult.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error);
                     return false;
                 }
 
@@ -300,7 +300,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(ViewModels.Properties.Resources.Error, e.Message, 3, AlertType.Error);
+                Framework.Services.InteractionService().Alert(ViewModels.Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.Error);
                 return false;
             }
             finally
@@ -343,14 +343,14 @@ namespace SolvoVio.Common.ViewModels
                     }
                     else
                     {
-                        await Framework.Services.InteractionService().Alert(Resources.Error, updateResult.ExceptionMessage, 3, AlertType.Error);
+                        await Framework.Services.InteractionService().Alert(Resources.Error, updateResult.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error);
                     }
                 }
 
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(ViewModels.Properties.Resources.Error, e.Message, 3, AlertType.Error);
+                Framework.Services.InteractionService().Alert(ViewModels.Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.Error);
             }
             finally
             {
@@ -394,7 +394,7 @@ namespace SolvoVio.Common.ViewModels
                     {
                         // The success alert is awaited before closing, so the user sees it before
                         // the screen goes away.
-                        await Framework.Services.InteractionService().Alert(ViewModels.Properties.Resources.Information, ViewModels.Properties.Resources.UpdatePreferencesSuccess, 3, AlertType.Info);
+                        await Framework.Services.InteractionService().Alert(ViewModels.Properties.Resources.Information, ViewModels.Properties.Resources.UpdatePreferencesSuccess, MessageDuration.MEDIUM, AlertType.Info);
                         Framework.Services.InteractionService().Close();
                     }
 
@@ -403,7 +403,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(ViewModels.Properties.Resources.Error, e.Message, 3, AlertType.Error);
+                Framework.Services.InteractionService().Alert(ViewModels.Properties.Resources.Error, e.Message, MessageDuration.MEDIUM, AlertType.Error);
             }
             finally
             {

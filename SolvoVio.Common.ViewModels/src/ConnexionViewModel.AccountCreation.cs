@@ -74,25 +74,25 @@ namespace SolvoVio.Common.ViewModels
                                 }
                                 else
                                 {
-                                    await Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, createUserResult.ExceptionMessage, 3, AlertType.Plain);
+                                    await Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, createUserResult.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Plain);
                                 }
                             }
                             else
                             {
-                                await Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, Resources.BadgeNotValid, 3, AlertType.Plain);
+                                await Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, Resources.BadgeNotValid, MessageDuration.MEDIUM, AlertType.Plain);
 
                             }
                         }
                         else
                         {
-                            await Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, resultBadge.ExceptionMessage, 3, AlertType.Plain);
+                            await Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, resultBadge.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Plain);
 
                         }
                     }
                     catch (Exception ex)
                     {
                         // This alert is not awaited, so EndWork can run before the alert closes.
-                        Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, ex.Message, 3, AlertType.Plain);
+                        Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Plain);
                     }
                     finally
                     {
@@ -217,13 +217,13 @@ namespace SolvoVio.Common.ViewModels
                             {
                                 // A successful call that returns no token is treated as a failure
                                 // to attach the badge to the site.
-                                Framework.Services.InteractionService().Alert(Resources.Error, Resources.ErrorAddBadgeToSite, 3, AlertType.Plain);
+                                Framework.Services.InteractionService().Alert(Resources.Error, Resources.ErrorAddBadgeToSite, MessageDuration.MEDIUM, AlertType.Plain);
                             }
 
                         }
                         else
                         {
-                            Framework.Services.InteractionService().Alert(Resources.Error, newToken.ExceptionMessage, 3, AlertType.Plain);
+                            Framework.Services.InteractionService().Alert(Resources.Error, newToken.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Plain);
                         }
 
                     }
@@ -263,14 +263,14 @@ namespace SolvoVio.Common.ViewModels
                     }
                     else
                     {
-                        await Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, createUserResult.ExceptionMessage, 3, AlertType.Plain);
+                        await Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, createUserResult.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Plain);
                     }
                 }
 
             }
             catch (Exception ex)
             {
-                Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, ex.Message, 3, AlertType.Plain);
+                Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Plain);
             }
             finally
             {
@@ -302,7 +302,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception ex)
             {
-                Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, ex.Message, 3, AlertType.Plain);
+                Mivetia.Extensions.InteractionService(Framework.Services).Alert(Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Plain);
             }
             finally
             {

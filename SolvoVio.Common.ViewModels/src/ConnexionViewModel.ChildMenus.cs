@@ -43,7 +43,7 @@ namespace SolvoVio.Common.ViewModels
                     List<string> resultats = await GestionAddEnfantOnValidate(pToken.TokenVal).ConfigureAwait(true);
                     if (resultats != null && resultats.Count > 0)
                     {
-                        Framework.Services.InteractionService().Alert(Resources.Error, Resources.ErrorCreateEnfant, 3, default(AlertType), "#ffffff", "#000000");
+                        Framework.Services.InteractionService().Alert(Resources.Error, Resources.ErrorCreateEnfant, MessageDuration.MEDIUM, default(AlertType), "#ffffff", "#000000");
                     }
                     if (GestionIsOnUpdateEnfants)
                     {
@@ -112,7 +112,7 @@ namespace SolvoVio.Common.ViewModels
                 {
                     // Any failure during save or reload is shown as an alert; EndWork in the
                     // finally block still runs, balancing BeginWork.
-                    Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, 3, default(AlertType), "#ffffff", "#000000");
+                    Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, MessageDuration.MEDIUM, default(AlertType), "#ffffff", "#000000");
                 }
             }
             finally
@@ -161,7 +161,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception ex)
             {
-                Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, 3, default(AlertType), "#ffffff", "#000000");
+                Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, MessageDuration.MEDIUM, default(AlertType), "#ffffff", "#000000");
                 // Null here is treated by the caller like success, since the exception was already
                 // alerted.
                 return null;
@@ -228,7 +228,7 @@ namespace SolvoVio.Common.ViewModels
                     }
                     else
                     {
-                        Framework.Services.InteractionService().Alert(Resources.Error, usermenuresult.ExceptionMessage, 3, default(AlertType), "#ffffff", "#000000");
+                        Framework.Services.InteractionService().Alert(Resources.Error, usermenuresult.ExceptionMessage, MessageDuration.MEDIUM, default(AlertType), "#ffffff", "#000000");
                     }
                 }
             }

@@ -78,7 +78,7 @@ namespace SolvoVio.Common.ViewModels
                 }
                 else
                 {
-                    this.InteractionService().Alert(Resources.Error, titleResult.ExceptionMessage, 3, AlertType.OK, "#ffffff", "#000000");
+                    this.InteractionService().Alert(Resources.Error, titleResult.ExceptionMessage, MessageDuration.MEDIUM, AlertType.OK, "#ffffff", "#000000");
                 }
                 CurrentSeletedTitleIndex = -1;
                 // The password is cleared on each pass through this step.
@@ -115,7 +115,7 @@ namespace SolvoVio.Common.ViewModels
                             if (ManageAccountVM.CurrentSite.Id == CurrentClient.Id)
                             {
                                 authorizeEdit = false;
-                                this.InteractionService().Alert(Resources.Error, Resources.SelectSameSiteError, 3, AlertType.OK, "#ffffff", "#000000");
+                                this.InteractionService().Alert(Resources.Error, Resources.SelectSameSiteError, MessageDuration.MEDIUM, AlertType.OK, "#ffffff", "#000000");
                             }
                     }
 
@@ -201,7 +201,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception ex)
             {
-                this.InteractionService().Alert(Resources.Error, $"{ex.Message}", 3, AlertType.OK, "#ffffff", "#000000");
+                this.InteractionService().Alert(Resources.Error, $"{ex.Message}", MessageDuration.MEDIUM, AlertType.OK, "#ffffff", "#000000");
             }
             finally
             {
@@ -266,7 +266,7 @@ namespace SolvoVio.Common.ViewModels
             catch (Exception ex)
             {
                 // Deepest() reports the innermost exception's message rather than the wrapper's.
-                this.InteractionService().Alert(Resources.Error, $"{ex.Deepest().Message}", 3, AlertType.OK, "#ffffff", "#000000");
+                this.InteractionService().Alert(Resources.Error, $"{ex.Deepest().Message}", MessageDuration.MEDIUM, AlertType.OK, "#ffffff", "#000000");
             }
             finally
             {

@@ -74,14 +74,14 @@ namespace SolvoVio.Common.ViewModels
                     else
                     {
                         await Extensions.InteractionService(Framework.Services).Alert(Resources.Error,
-                    tokenReq.ExceptionMessage, 3, AlertType.Alert);
+                    tokenReq.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Alert);
                     }
                 }
 
             }
             catch (Exception ex)
             {
-                Extensions.InteractionService(Framework.Services).Alert(Resources.Error, ex.StackTrace, 3, AlertType.Alert);
+                Extensions.InteractionService(Framework.Services).Alert(Resources.Error, ex.StackTrace, MessageDuration.MEDIUM, AlertType.Alert);
             }
             finally
             {
@@ -123,7 +123,7 @@ namespace SolvoVio.Common.ViewModels
 
                 if (result.Success)
                 {
-                    await Extensions.InteractionService(Framework.Services).Alert(Resources.Information, Resources.ResetSucceeded, 3, AlertType.Success);
+                    await Extensions.InteractionService(Framework.Services).Alert(Resources.Information, Resources.ResetSucceeded, MessageDuration.MEDIUM, AlertType.Success);
                     // Navigation back to the sign-in view only after the success alert is
                     // dismissed. The sign-in view is the root under this page, so the page is
                     // closed (opening the sign-in view again would be refused as already shown).
@@ -131,12 +131,12 @@ namespace SolvoVio.Common.ViewModels
                 }
                 else
                 {
-                    Extensions.InteractionService(Framework.Services).Alert(Resources.Error, result.ExceptionMessage, 3, AlertType.Alert);
+                    Extensions.InteractionService(Framework.Services).Alert(Resources.Error, result.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Alert);
                 }
             }
             catch (Exception ex)
             {
-                Extensions.InteractionService(Framework.Services).Alert(Resources.Error, ex.Message, 3, AlertType.Alert);
+                Extensions.InteractionService(Framework.Services).Alert(Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Alert);
             }
             finally
             {
@@ -175,7 +175,7 @@ namespace SolvoVio.Common.ViewModels
                     {
                         if (await CrossPermissions.Current.ShouldShowRequestPermissionRationaleAsync(Plugin.Permissions.Abstractions.Permission.Location))
                         {
-                            await Extensions.InteractionService(Framework.Services).Alert(Resources.Error, Resources.ErrorGeolocator, 3, AlertType.Alert);
+                            await Extensions.InteractionService(Framework.Services).Alert(Resources.Error, Resources.ErrorGeolocator, MessageDuration.MEDIUM, AlertType.Alert);
                         }
                         // Rationale is shown only when the platform asks for it; the request then
                         // runs in either case, and its result replaces the first status.
@@ -197,7 +197,7 @@ namespace SolvoVio.Common.ViewModels
                             if (t.IsFaulted)
                             {
                                 error = true;
-                                Extensions.InteractionService(Framework.Services).Alert(Resources.Error, Resources.ErrorGeolocator, 3, AlertType.Alert);
+                                Extensions.InteractionService(Framework.Services).Alert(Resources.Error, Resources.ErrorGeolocator, MessageDuration.MEDIUM, AlertType.Alert);
                             }
                             else if (t.IsCanceled)
                                 positionStatus = "Canceled";
@@ -214,12 +214,12 @@ namespace SolvoVio.Common.ViewModels
                 {
                     error = true;
                     // Gestion droit manque
-                    Extensions.InteractionService(Framework.Services).Alert(Resources.Error, Resources.ErrorGeolocator, 3, AlertType.Alert);
+                    Extensions.InteractionService(Framework.Services).Alert(Resources.Error, Resources.ErrorGeolocator, MessageDuration.MEDIUM, AlertType.Alert);
                 }
                 catch (Exception ex)
                 {
                     error = true;
-                    Extensions.InteractionService(Framework.Services).Alert(Resources.Error, ex.Message, 3, AlertType.Alert);
+                    Extensions.InteractionService(Framework.Services).Alert(Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Alert);
                 }
 
                 // Zero latitude or longitude is treated as no fix. This is the initial value, and
@@ -257,13 +257,13 @@ namespace SolvoVio.Common.ViewModels
                     else
                     {
                         await Extensions.InteractionService(Framework.Services).Alert(Resources.Required,
-                                        listClients.ExceptionMessage, 3, AlertType.Alert);
+                                        listClients.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Alert);
                     }
                 }
             }
             catch (Exception ex)
             {
-                Extensions.InteractionService(Framework.Services).Alert(Resources.Error, ex.Message, 3, AlertType.Alert);
+                Extensions.InteractionService(Framework.Services).Alert(Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Alert);
             }
             finally
             {

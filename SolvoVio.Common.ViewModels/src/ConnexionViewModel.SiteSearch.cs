@@ -80,7 +80,7 @@ namespace SolvoVio.Common.ViewModels
 			} catch (Exception a) {
 				// The Alert task is not awaited here, unlike in the failure branch of
 				// SearchClient.
-				Extensions.InteractionService(Framework.Services).Alert(Resources.Error, a.Message, 3, AlertType.Error, "#ffffff", "#000000");
+				Extensions.InteractionService(Framework.Services).Alert(Resources.Error, a.Message, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 			}
 		}
 
@@ -128,10 +128,10 @@ namespace SolvoVio.Common.ViewModels
 						this.ShowLabelWhenClientCollectionIsEmpty = false;
 					}
 				} else {
-					await Extensions.InteractionService(Framework.Services).Alert(Resources.Required, result.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
+					await Extensions.InteractionService(Framework.Services).Alert(Resources.Required, result.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 				}
 			} catch (Exception a) {
-				Extensions.InteractionService(Framework.Services).Alert(Resources.Error, a.Message, 3, AlertType.Error, "#ffffff", "#000000");
+				Extensions.InteractionService(Framework.Services).Alert(Resources.Error, a.Message, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 			} finally {
 				// EndWork runs on success, failure and exception, balancing BeginWork.
 				this.EndWork();
@@ -153,10 +153,10 @@ namespace SolvoVio.Common.ViewModels
 						this.ClientCollection.RemoveAt(0);
 					this.ClientCollection.AddRange(result.Data.Select(CreateClientViewModel));
 				} else {
-					await Extensions.InteractionService(Framework.Services).Alert(Resources.Required, result.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
+					await Extensions.InteractionService(Framework.Services).Alert(Resources.Required, result.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 				}
 			} catch (Exception a) {
-				Extensions.InteractionService(Framework.Services).Alert(Resources.Error, a.Message, 3, AlertType.Error, "#ffffff", "#000000");
+				Extensions.InteractionService(Framework.Services).Alert(Resources.Error, a.Message, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 			} finally {
 				this.EndWork();
 			}

@@ -90,17 +90,17 @@ namespace SolvoVio.Common.ViewModels
                                         }
                                         else
                                         {
-                                            Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, SolvoVio.Common.ViewModels.Properties.Resources.ErrorAddBadgeToSite, 3);
+                                            Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, SolvoVio.Common.ViewModels.Properties.Resources.ErrorAddBadgeToSite, MessageDuration.MEDIUM);
                                         }
                                     }
                                     else
                                     {
-                                        Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, addClientResult.ExceptionMessage, 3);
+                                        Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, addClientResult.ExceptionMessage, MessageDuration.MEDIUM);
                                     }
                                 }
                                 else
                                 {
-                                    Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, SolvoVio.Common.ViewModels.Properties.Resources.ErrorMenuChildNotAdded, 3);
+                                    Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, SolvoVio.Common.ViewModels.Properties.Resources.ErrorMenuChildNotAdded, MessageDuration.MEDIUM);
                                 }
                             }
                         }
@@ -143,7 +143,7 @@ namespace SolvoVio.Common.ViewModels
                                         var s = await GestionAddEnfantOnValidate(createUserResult.Data.TokenVal);
                                         if (s != null && s.Count > 0)
                                         {
-                                            Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, SolvoVio.Common.ViewModels.Properties.Resources.ErrorCreateEnfant, 3);
+                                            Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, SolvoVio.Common.ViewModels.Properties.Resources.ErrorCreateEnfant, MessageDuration.MEDIUM);
                                         }
                                     }
                                     
@@ -153,12 +153,12 @@ namespace SolvoVio.Common.ViewModels
                                 }
                                 else
                                 {
-                                    await Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, createUserResult.ExceptionMessage, 3);
+                                    await Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, createUserResult.ExceptionMessage, MessageDuration.MEDIUM);
                                 }
                             }
                             else
                             {
-                                Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, SolvoVio.Common.ViewModels.Properties.Resources.ErrorMenuChildNotAdded, 3);
+                                Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, SolvoVio.Common.ViewModels.Properties.Resources.ErrorMenuChildNotAdded, MessageDuration.MEDIUM);
                             }
                         }                            
                     }
@@ -166,7 +166,7 @@ namespace SolvoVio.Common.ViewModels
                     {
                         // Any exception, including a null site to edit or favourite token, ends as
                         // an alert showing its message.
-                        Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, e.Message, 3);
+                        Mivetia.Extensions.InteractionService(Framework.Services).Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, e.Message, MessageDuration.MEDIUM);
                     }
                     finally
                     {

@@ -292,7 +292,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception ex)
             {
-                Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, 3, AlertType.Default, "#ffffff", "#000000");
+                Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Default, "#ffffff", "#000000");
             }
         }
 

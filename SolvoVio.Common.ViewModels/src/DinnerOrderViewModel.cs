@@ -209,7 +209,7 @@ namespace SolvoVio.Common.ViewModels
                 }
                 else
                 {
-                    Framework.Services.InteractionService().Alert(Resources.Error, CarteResult.ExceptionMessage, 3, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
+                    Framework.Services.InteractionService().Alert(Resources.Error, CarteResult.ExceptionMessage, MessageDuration.MEDIUM, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
                     return false;
                 }
 
@@ -250,7 +250,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception ex)
             {
-                Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, 3, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
+                Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, MessageDuration.MEDIUM, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
             }
             finally
             {
@@ -299,7 +299,7 @@ namespace SolvoVio.Common.ViewModels
                 var result = await this.CommandeService.StartCommandeAsync(StartCommandeRequest);
                 if (!result.Success)
                 {
-                    Framework.Services.InteractionService().Alert(Resources.Error, result.ExceptionMessage, 3, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
+                    Framework.Services.InteractionService().Alert(Resources.Error, result.ExceptionMessage, MessageDuration.MEDIUM, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
                 }
                 else
                 {
@@ -469,14 +469,14 @@ namespace SolvoVio.Common.ViewModels
                 }
                 else
                 {
-                    Framework.Services.InteractionService().Alert(Resources.Error, CarteForCompleteOrderPopUpResult.ExceptionMessage, 3, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
+                    Framework.Services.InteractionService().Alert(Resources.Error, CarteForCompleteOrderPopUpResult.ExceptionMessage, MessageDuration.MEDIUM, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
                     return 0;
                 }
 
             }
             catch (Exception ex)
             {
-                Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, 3, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
+                Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, MessageDuration.MEDIUM, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
                 return 0;
             }
 
@@ -507,7 +507,7 @@ namespace SolvoVio.Common.ViewModels
                 var result = await this.CommandeService.SetArticleQuantiteAsync(this.GlobalConfigService.Data.TokenFavori.TokenVal, this.SelectedZr.ZoneRestaurationId, RepasSoirRecetteId, numberOfOrders);
                 if (!result.Success)
                 {
-                    Framework.Services.InteractionService().Alert(Resources.Error, result.ExceptionMessage, 3, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
+                    Framework.Services.InteractionService().Alert(Resources.Error, result.ExceptionMessage, MessageDuration.MEDIUM, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
                 }
                 else
                 {
@@ -572,7 +572,7 @@ namespace SolvoVio.Common.ViewModels
                 // No dish chosen yet: no day is selected, so there is no main dish either.
                 if (this.SelectedDate == null)
                 {
-                    Framework.Services.InteractionService().Alert(Resources.Error, Resources.ERROR_QUANTITE_PLAT, 3, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
+                    Framework.Services.InteractionService().Alert(Resources.Error, Resources.ERROR_QUANTITE_PLAT, MessageDuration.MEDIUM, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
                     return;
                 }
 
@@ -602,7 +602,7 @@ namespace SolvoVio.Common.ViewModels
                     }
                     if (!this.IsPlat)
                     {
-                        Framework.Services.InteractionService().Alert(Resources.Error, Resources.ERROR_QUANTITE_PLAT, 3, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
+                        Framework.Services.InteractionService().Alert(Resources.Error, Resources.ERROR_QUANTITE_PLAT, MessageDuration.MEDIUM, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
                         return;
                     }
 
@@ -614,11 +614,11 @@ namespace SolvoVio.Common.ViewModels
                     }
                 }
                 else
-                    Framework.Services.InteractionService().Alert(Resources.Error, RepasSoirData.ExceptionMessage, 3, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
+                    Framework.Services.InteractionService().Alert(Resources.Error, RepasSoirData.ExceptionMessage, MessageDuration.MEDIUM, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
             }
             catch (Exception ex)
             {
-                Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, 3, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
+                Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, MessageDuration.MEDIUM, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
             }
             finally
             {
@@ -643,7 +643,7 @@ namespace SolvoVio.Common.ViewModels
                     if (!SetArticleResult.Success)
                     {
 
-                        Framework.Services.InteractionService().Alert(Resources.Error, SetArticleResult.ExceptionMessage, 3, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
+                        Framework.Services.InteractionService().Alert(Resources.Error, SetArticleResult.ExceptionMessage, MessageDuration.MEDIUM, Mivetia.AlertType.AlertOkModel, "#ffffff", "#000000");
                     }
 
                     // Both counters are reset and the menu reloaded even when deleting the order

@@ -151,7 +151,7 @@ namespace SolvoVio.Common.ViewModels
                 {
                     // On a failed call the list is left as it was and false is returned. EndWork
                     // still runs in finally.
-                    Framework.Services.InteractionService().Alert(Resources.Error, result.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
+                    Framework.Services.InteractionService().Alert(Resources.Error, result.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 
                     return false;
                 }
@@ -221,7 +221,7 @@ namespace SolvoVio.Common.ViewModels
                 }
                 else
                 {
-                    Framework.Services.InteractionService().Alert(Resources.Error, result.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
+                    Framework.Services.InteractionService().Alert(Resources.Error, result.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 
                     return false;
                 }
@@ -336,16 +336,16 @@ namespace SolvoVio.Common.ViewModels
 
                         // The success alert reflects the cancel call itself, whatever the outcome
                         // of the refresh.
-                        Framework.Services.InteractionService().Alert(Resources.Information, Resources.CancelCommandSuccess, 3, AlertType.Success, "#ffffff", "#000000");
+                        Framework.Services.InteractionService().Alert(Resources.Information, Resources.CancelCommandSuccess, MessageDuration.MEDIUM, AlertType.Success, "#ffffff", "#000000");
                     }
                     else
                     {
-                        Framework.Services.InteractionService().Alert(Resources.Error, result.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
+                        Framework.Services.InteractionService().Alert(Resources.Error, result.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
                     }
                 }
                 catch (Exception ex)
                 {
-                    Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, 3, AlertType.Error, "#ffffff", "#000000");
+                    Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
                 }
                 finally
                 {
@@ -409,7 +409,7 @@ namespace SolvoVio.Common.ViewModels
                 {
                     IsWorkingView = false;
 
-                    Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, 3, AlertType.Error, "#ffffff", "#000000");
+                    Framework.Services.InteractionService().Alert(Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
                 }
                 finally
                 {

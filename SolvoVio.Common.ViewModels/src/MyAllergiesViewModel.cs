@@ -131,7 +131,7 @@ namespace SolvoVio.Common.ViewModels
                     {
                         // The success alert is awaited before clearing, so the page is not closed
                         // while the confirmation is still showing.
-                        await Framework.Services.InteractionService().Alert(Properties.Resources.Information, Properties.Resources.UpdateAllergeneSuccess, 3, AlertType.Success);
+                        await Framework.Services.InteractionService().Alert(Properties.Resources.Information, Properties.Resources.UpdateAllergeneSuccess, MessageDuration.MEDIUM, AlertType.Success);
 
                         this.ListAllergene.Clear();
 

@@ -100,12 +100,12 @@ namespace SolvoVio.Common.ViewModels
 					// Returns true even when the server sends no days, leaving ListDates empty.
 					return true;
 				}
-				Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, days.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
+				Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, days.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 				return false;
 			}
 			catch (Exception exception)
 			{
-				Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, exception.Message, 3, AlertType.Error, "#ffffff", "#000000");
+				Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, exception.Message, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 				return false;
 			}
 			finally
@@ -157,7 +157,7 @@ namespace SolvoVio.Common.ViewModels
 						RemoteCallResult startResult = await this.CommandeService.StartCommandeAsync(startCommandeRequest);
 						if (!startResult.Success)
 						{
-							Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, startResult.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
+							Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, startResult.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 						}
 					}
 					IOrderProcessViewModel orderProcessViewModel = Mivetia.Extensions.Container(Mivetia.Framework.Services).Resolve<IOrderProcessViewModel>(null, true);
@@ -186,7 +186,7 @@ namespace SolvoVio.Common.ViewModels
 				RemoteCallResult restartResult = await this.CommandeService.StartCommandeAsync(restartRequest);
 				if (!restartResult.Success)
 				{
-					Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, restartResult.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
+					Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, restartResult.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 					return;
 				}
 				IOrderProcessViewModel newOrderProcessViewModel = Mivetia.Extensions.Container(Mivetia.Framework.Services).Resolve<IOrderProcessViewModel>(null, true);
@@ -245,7 +245,7 @@ namespace SolvoVio.Common.ViewModels
 						RemoteCallResult startResult = await this.CommandeService.StartCommandeAsync(startCommandeRequest);
 						if (!startResult.Success)
 						{
-							Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, startResult.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
+							Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, startResult.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 						}
 					}
 					// Re-reads the live order after a possible start. It must exist before the
@@ -266,13 +266,13 @@ namespace SolvoVio.Common.ViewModels
 							if (!restartResult.Success)
 							{
 								canOpen = false;
-								Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, restartResult.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
+								Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, restartResult.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 							}
 						}
 						else
 						{
 							canOpen = false;
-							Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, commandeResult.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
+							Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, commandeResult.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 						}
 					}
 					if (canOpen)
@@ -309,7 +309,7 @@ namespace SolvoVio.Common.ViewModels
 							RemoteCallResult newStartResult = await this.CommandeService.StartCommandeAsync(newStartRequest);
 							if (!newStartResult.Success)
 							{
-								Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, newStartResult.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
+								Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, newStartResult.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 								return;
 							}
 							IOrderProcessViewModel newOrderProcessViewModel = Mivetia.Extensions.Container(Mivetia.Framework.Services).Resolve<IOrderProcessViewModel>(null, true);
@@ -327,7 +327,7 @@ namespace SolvoVio.Common.ViewModels
 							// If the kill fails, the old order stays, the highlight is removed and
 							// the server's message is shown.
 							this.ListDates.Where((OrderDatesViewModel x) => x.Date == this.SelectedDate.Date).FirstOrDefault<OrderDatesViewModel>().DateItemListViewBackGroundColor = "";
-							Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, killResult.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
+							Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, killResult.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 						}
 					}
 					else
@@ -422,7 +422,7 @@ namespace SolvoVio.Common.ViewModels
 			catch (Exception exception)
 			{
 				this.IsWorkingView = false;
-				Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, exception.Message, 3, AlertType.Error, "#ffffff", "#000000");
+				Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, exception.Message, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 			}
 			finally
 			{
@@ -497,11 +497,11 @@ namespace SolvoVio.Common.ViewModels
 				RemoteCallResult cancelResult = await this.CommandeService.CancelCommandeAsync(this.GlobalConfigService.Data.TokenFavori.TokenVal, this.SelectedCommandeInHisto.Id);
 				if (!cancelResult.Success)
 				{
-					Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, cancelResult.ExceptionMessage, 3, AlertType.Error, "#ffffff", "#000000");
+					Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, cancelResult.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 				}
 				else
 				{
-					Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Information, Resources.CancelCommandSuccess, 3, AlertType.Success, "#ffffff", "#000000");
+					Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Information, Resources.CancelCommandSuccess, MessageDuration.MEDIUM, AlertType.Success, "#ffffff", "#000000");
 					// BeginWork runs after the first await, but the finally still calls EndWork
 					// even when the cancel failed.
 					this.BeginWork();
@@ -556,7 +556,7 @@ namespace SolvoVio.Common.ViewModels
 			}
 			catch (Exception exception)
 			{
-				Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, exception.Message, 3, AlertType.Error, "#ffffff", "#000000");
+				Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, exception.Message, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 			}
 			finally
 			{
@@ -606,7 +606,7 @@ namespace SolvoVio.Common.ViewModels
 			catch (Exception exception)
 			{
 				this.IsWorkingView = false;
-				Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, exception.Message, 3, AlertType.Error, "#ffffff", "#000000");
+				Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, exception.Message, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 			}
 			finally
 			{
@@ -651,7 +651,7 @@ namespace SolvoVio.Common.ViewModels
 			catch (Exception exception)
 			{
 				this.IsWorkingView = false;
-				Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, exception.Message, 3, AlertType.Error, "#ffffff", "#000000");
+				Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Resources.Error, exception.Message, MessageDuration.MEDIUM, AlertType.Error, "#ffffff", "#000000");
 			}
 			finally
 			{

@@ -75,7 +75,7 @@ namespace SolvoVio.Common.ViewModels
             catch (Exception ex)
             {
                 Mivetia.Framework.Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, ex.Message,
-                                                3, Mivetia.AlertType.Error,
+                                                MessageDuration.MEDIUM, Mivetia.AlertType.Error,
                                                 "#ffffff", "#000000");
                 return false;
             }
@@ -164,7 +164,7 @@ namespace SolvoVio.Common.ViewModels
                         else
                         {
                             Mivetia.Framework.Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, result.ExceptionMessage,
-                                                                    3, Mivetia.AlertType.Error,
+                                                                    MessageDuration.MEDIUM, Mivetia.AlertType.Error,
                                                                     "#ffffff", "#000000");
                             return false;
                         }
@@ -178,7 +178,7 @@ namespace SolvoVio.Common.ViewModels
             catch (Exception ex)
             {
                 Mivetia.Framework.Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, ex.Message,
-                                            3, Mivetia.AlertType.Error,
+                                            MessageDuration.MEDIUM, Mivetia.AlertType.Error,
                                             "#ffffff", "#000000");
                 return false;
             }
@@ -221,7 +221,7 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     await Mivetia.Framework.Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, result.ExceptionMessage,
-                                                            3, Mivetia.AlertType.Error,
+                                                            MessageDuration.MEDIUM, Mivetia.AlertType.Error,
                                                             "#ffffff", "#000000");
                     return false;
                 }
@@ -229,7 +229,7 @@ namespace SolvoVio.Common.ViewModels
             catch (Exception ex)
             {
                 Mivetia.Framework.Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, ex.Message,
-                                            3, Mivetia.AlertType.Error,
+                                            MessageDuration.MEDIUM, Mivetia.AlertType.Error,
                                             "#ffffff", "#000000");
                 return false;
             }
@@ -256,7 +256,7 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Mivetia.Framework.Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, result.ExceptionMessage,
-                                                            3, Mivetia.AlertType.Error,
+                                                            MessageDuration.MEDIUM, Mivetia.AlertType.Error,
                                                             "#ffffff", "#000000");
                     return false;
                 }
@@ -264,7 +264,7 @@ namespace SolvoVio.Common.ViewModels
             catch (Exception ex)
             {
                 Mivetia.Framework.Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, ex.Message,
-                                            3, Mivetia.AlertType.Error,
+                                            MessageDuration.MEDIUM, Mivetia.AlertType.Error,
                                             "#ffffff", "#000000");
                 return false;
             }
@@ -306,7 +306,7 @@ namespace SolvoVio.Common.ViewModels
             else
             {
                 Mivetia.Framework.Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, SolvoVio.Common.ViewModels.Properties.Resources.ErrorGetAmountMinMax,
-                                                                3, Mivetia.AlertType.Error,
+                                                                MessageDuration.MEDIUM, Mivetia.AlertType.Error,
                                                                 "#ffffff", "#000000");
                 return false;
             }
@@ -363,7 +363,7 @@ namespace SolvoVio.Common.ViewModels
             else
             {
                 Mivetia.Framework.Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, result.ExceptionMessage,
-                                                        3, Mivetia.AlertType.Error,
+                                                        MessageDuration.MEDIUM, Mivetia.AlertType.Error,
                                                         "#ffffff", "#000000");
                 return false;
             }
@@ -376,7 +376,7 @@ namespace SolvoVio.Common.ViewModels
             if (!networkService.IsConnected)
             {
                 Mivetia.Framework.Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, SolvoVio.Common.ViewModels.Properties.Resources.ERROR_NETWORK,
-                                        3, Mivetia.AlertType.Error,
+                                        MessageDuration.MEDIUM, Mivetia.AlertType.Error,
                                         "#ffffff", "#000000");
                 return false;
             }
@@ -429,7 +429,7 @@ namespace SolvoVio.Common.ViewModels
                     if (!amountIsValid)
                     {
                         Mivetia.Framework.Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, string.Format(SolvoVio.Common.ViewModels.Properties.Resources.EntryAmountError, this.minPaymentAvailable.ToString(), this.maxPaymentAvailable.ToString()),
-                                                                3, Mivetia.AlertType.Error,
+                                                                MessageDuration.MEDIUM, Mivetia.AlertType.Error,
                                                                 "#ffffff", "#000000");
                         return ;
                     }
@@ -453,7 +453,7 @@ namespace SolvoVio.Common.ViewModels
                                 await this.LoadHistorique();
 
                                 Mivetia.Framework.Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Information, SolvoVio.Common.ViewModels.Properties.Resources.PaymentAcceptedMessage,
-                                                                    3, Mivetia.AlertType.Info,
+                                                                    MessageDuration.MEDIUM, Mivetia.AlertType.Info,
                                                                     "#ffffff", "#000000");
                             }
                         }
@@ -480,7 +480,7 @@ namespace SolvoVio.Common.ViewModels
             catch (Exception ex)
             {
                 Mivetia.Framework.Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, ex.Message,
-                                                        3, Mivetia.AlertType.Error,
+                                                        MessageDuration.MEDIUM, Mivetia.AlertType.Error,
                                                         "#ffffff", "#000000");
             }
             finally
@@ -514,7 +514,7 @@ namespace SolvoVio.Common.ViewModels
             catch (Exception ex)
             {
                 Mivetia.Framework.Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, ex.Message,
-                                                        3, Mivetia.AlertType.Error,
+                                                        MessageDuration.MEDIUM, Mivetia.AlertType.Error,
                                                         "#ffffff", "#000000");
             }
             finally
@@ -547,7 +547,7 @@ namespace SolvoVio.Common.ViewModels
             catch (Exception ex)
             {
                 Mivetia.Framework.Services.InteractionService().Alert(SolvoVio.Common.ViewModels.Properties.Resources.Error, ex.Message,
-                                                        3, Mivetia.AlertType.Error,
+                                                        MessageDuration.MEDIUM, Mivetia.AlertType.Error,
                                                         "#ffffff", "#000000");
             }
             finally

@@ -197,7 +197,7 @@ namespace SolvoVio.Common.ViewModels
                 catch (Exception ex)
                 {
                     IsWorkingUpdateView = false;
-                    Framework.Services.InteractionService().Alert(Properties.Resources.Error, ex.Message, 3, AlertType.Error);
+                    Framework.Services.InteractionService().Alert(Properties.Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Error);
                 }
                 finally
                 {
@@ -222,7 +222,7 @@ namespace SolvoVio.Common.ViewModels
                     if (Result.Success)
                     {
                         IsWorkingView = false;
-                        await Framework.Services.InteractionService().Alert(Properties.Resources.Information, Properties.Resources.UpdateSocietySuccess, 3, AlertType.Confirm);
+                        await Framework.Services.InteractionService().Alert(Properties.Resources.Information, Properties.Resources.UpdateSocietySuccess, MessageDuration.MEDIUM, AlertType.Confirm);
                         // The update view is closed only on success; on failure it stays open with
                         // the error shown.
                         Framework.Services.InteractionService().Close();
@@ -230,7 +230,7 @@ namespace SolvoVio.Common.ViewModels
                     else
                     {
                         IsWorkingView = false;
-                        Framework.Services.InteractionService().Alert(Properties.Resources.Error, Result.ExceptionMessage, 3, AlertType.Error);
+                        Framework.Services.InteractionService().Alert(Properties.Resources.Error, Result.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error);
                     }
 
 
@@ -238,7 +238,7 @@ namespace SolvoVio.Common.ViewModels
                 catch (Exception ex)
                 {
                     IsWorkingView = false;
-                    Framework.Services.InteractionService().Alert(Properties.Resources.Error, ex.Message, 3, AlertType.Error);
+                    Framework.Services.InteractionService().Alert(Properties.Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Error);
                 }
                 finally
                 {
@@ -393,23 +393,23 @@ namespace SolvoVio.Common.ViewModels
                                 Framework.Services.InteractionService().Close();
                             }
 
-                            Framework.Services.InteractionService().Alert(Properties.Resources.Information, String.Format(Properties.Resources.SuccessDeleteSite, Site.Nom), 3, AlertType.Confirm);
+                            Framework.Services.InteractionService().Alert(Properties.Resources.Information, String.Format(Properties.Resources.SuccessDeleteSite, Site.Nom), MessageDuration.MEDIUM, AlertType.Confirm);
 
                         }
                         else
                         {
-                            Framework.Services.InteractionService().Alert(Properties.Resources.Error, removeSiteResult.ExceptionMessage, 3, AlertType.Error);
+                            Framework.Services.InteractionService().Alert(Properties.Resources.Error, removeSiteResult.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error);
                         }
                     }
                     else
                     {
-                        Framework.Services.InteractionService().Alert(Properties.Resources.Error, Properties.Resources.DeleteSiteErrorMessage, 3, AlertType.Error);
+                        Framework.Services.InteractionService().Alert(Properties.Resources.Error, Properties.Resources.DeleteSiteErrorMessage, MessageDuration.MEDIUM, AlertType.Error);
                     }
 
                 }
                 catch (Exception ex)
                 {
-                    Framework.Services.InteractionService().Alert(Properties.Resources.Error, ex.Message, 3, AlertType.Error);
+                    Framework.Services.InteractionService().Alert(Properties.Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Error);
                 }
                 finally
                 {
@@ -513,7 +513,7 @@ namespace SolvoVio.Common.ViewModels
                         }
                         else
                         {
-                            Framework.Services.InteractionService().Alert(Properties.Resources.Error, result.ExceptionMessage, 3, AlertType.Error);
+                            Framework.Services.InteractionService().Alert(Properties.Resources.Error, result.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Error);
                         }
                     }
                     

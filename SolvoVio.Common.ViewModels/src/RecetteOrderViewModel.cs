@@ -67,7 +67,7 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                            .Alert(Properties.Resources.Error, resGetZR.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resGetZR.ExceptionMessage, MessageDuration.MEDIUM);
                     return false;
                 }
 
@@ -129,7 +129,7 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                            .Alert(Properties.Resources.Error, resRecettesByComposanteRecette.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resRecettesByComposanteRecette.ExceptionMessage, MessageDuration.MEDIUM);
 
                     return false;
                 }
@@ -158,7 +158,7 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                            .Alert(Properties.Resources.Error, resGetComposantesRecettes.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resGetComposantesRecettes.ExceptionMessage, MessageDuration.MEDIUM);
 
                     return false;
                 }
@@ -166,7 +166,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM);
                 success = false;
             }
             finally
@@ -219,7 +219,7 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                            .Alert(Properties.Resources.Error, resGetZR.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resGetZR.ExceptionMessage, MessageDuration.MEDIUM);
                     return false;
                 }
 
@@ -267,14 +267,14 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                            .Alert(Properties.Resources.Error, resFormuleComposante.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resFormuleComposante.ExceptionMessage, MessageDuration.MEDIUM);
                     return false;
                 }
 
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM);
                 success = false;
             }
             finally
@@ -315,7 +315,7 @@ namespace SolvoVio.Common.ViewModels
                         await Framework.Services.InteractionService().Alert(
                                 Properties.Resources.Information,
                                 Properties.Resources.AddFormuleSuccess,
-                                3, AlertType.Success);
+                                MessageDuration.MEDIUM, AlertType.Success);
 
                         var orderProcessVm = Framework.Services.Container()
                         .Resolve<IOrderProcessViewModel>();
@@ -333,7 +333,7 @@ namespace SolvoVio.Common.ViewModels
                     else
                     {
                         Framework.Services.InteractionService()
-                            .Alert(Properties.Resources.Error, resAddFormule.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resAddFormule.ExceptionMessage, MessageDuration.MEDIUM);
                         // On failure the choices are dropped too and two screens are closed,
                         // leaving both this step and the screen before it.
                         this.GlobalConfigService.Data.ListRecetteIdsCaseFormule = new List<string>();
@@ -412,13 +412,13 @@ namespace SolvoVio.Common.ViewModels
                     else
                     {
                         Framework.Services.InteractionService()
-                            .Alert(Properties.Resources.Error, resFormuleComposante.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resFormuleComposante.ExceptionMessage, MessageDuration.MEDIUM);
                     }
                 }
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM);
             }
             finally
             {
@@ -466,7 +466,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM);
             }
             finally
             {
@@ -504,12 +504,12 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                            .Alert(Properties.Resources.Error, resAddRecetteToCart.ExceptionMessage, 3);
+                            .Alert(Properties.Resources.Error, resAddRecetteToCart.ExceptionMessage, MessageDuration.MEDIUM);
                 }
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM);
             }
         }
         #endregion
@@ -566,12 +566,12 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                        .Alert(Properties.Resources.Error, resRecettesByComposanteRecette.ExceptionMessage, 3);
+                        .Alert(Properties.Resources.Error, resRecettesByComposanteRecette.ExceptionMessage, MessageDuration.MEDIUM);
                 }
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM);
             }
             finally
             {
@@ -633,7 +633,7 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Framework.Services.InteractionService()
-                        .Alert(Properties.Resources.Error, resRecettesByComposanteRecette.ExceptionMessage, 3);
+                        .Alert(Properties.Resources.Error, resRecettesByComposanteRecette.ExceptionMessage, MessageDuration.MEDIUM);
                 }
             }
             finally
@@ -672,7 +672,7 @@ namespace SolvoVio.Common.ViewModels
             }
             catch (Exception e)
             {
-                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, 3);
+                Framework.Services.InteractionService().Alert(Properties.Resources.Error, e.Message, MessageDuration.MEDIUM);
             }
             finally
             {

@@ -175,13 +175,13 @@ namespace SolvoVio.Common.ViewModels
                     }
                     else
                     {
-                        Services.InteractionService().Alert(Resources.Error, result.ExceptionMessage, 3, AlertType.Warning);
+                        Services.InteractionService().Alert(Resources.Error, result.ExceptionMessage, MessageDuration.MEDIUM, AlertType.Warning);
                     }
                 }
             }
             catch (Exception ex)
             {
-                Services.InteractionService().Alert(Resources.Error, ex.Message, 3, AlertType.Warning);
+                Services.InteractionService().Alert(Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.Warning);
             }
             finally
             {

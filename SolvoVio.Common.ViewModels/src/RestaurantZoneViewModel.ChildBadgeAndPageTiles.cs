@@ -64,7 +64,7 @@ namespace SolvoVio.Common.ViewModels
                 }
             }
             else
-            { await Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Properties.Resources.Error, s_Result.ExceptionMessage, 3, Mivetia.AlertType.OK, "#ffffff", "#000000"); }
+            { await Mivetia.Extensions.InteractionService(Mivetia.Framework.Services).Alert(Properties.Resources.Error, s_Result.ExceptionMessage, MessageDuration.MEDIUM, Mivetia.AlertType.OK, "#ffffff", "#000000"); }
         }
 
         async Task<bool> GetBadge()

@@ -128,7 +128,7 @@ namespace SolvoVio.Common.ViewModels
 			catch (Exception exc)
 			{
 				IsWorkingView = false;
-				Framework.Services.InteractionService().Alert(Properties.Resources.Error, exc.Message, 3);
+				Framework.Services.InteractionService().Alert(Properties.Resources.Error, exc.Message, MessageDuration.MEDIUM);
 			}
 			finally
 			{
@@ -245,7 +245,7 @@ namespace SolvoVio.Common.ViewModels
 				{
 					// A failed call from either branch shows the service's exception message as an
 					// alert.
-					Framework.Services.InteractionService().Alert(Properties.Resources.Error, zrResultFinal.ExceptionMessage, 3);
+					Framework.Services.InteractionService().Alert(Properties.Resources.Error, zrResultFinal.ExceptionMessage, MessageDuration.MEDIUM);
 				}
 			}
 		}

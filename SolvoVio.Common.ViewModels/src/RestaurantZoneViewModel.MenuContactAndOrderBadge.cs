@@ -159,7 +159,7 @@ namespace SolvoVio.Common.ViewModels
             {
                 // Any failure while building or opening the badge screen becomes a user alert and
                 // is not rethrown to the caller.
-                Mivetia.Framework.Services.InteractionService().Alert(Properties.Resources.Error, ex.Message, 3, AlertType.OK, "#ffffff", "#000000");
+                Mivetia.Framework.Services.InteractionService().Alert(Properties.Resources.Error, ex.Message, MessageDuration.MEDIUM, AlertType.OK, "#ffffff", "#000000");
             }
         }
         /// <summary>
@@ -201,7 +201,7 @@ namespace SolvoVio.Common.ViewModels
                     }
                     else
                     {
-                        Mivetia.Framework.Services.InteractionService().Alert(Properties.Resources.Error, result.ExceptionMessage, 3, AlertType.OK, "#ffffff", "#000000");
+                        Mivetia.Framework.Services.InteractionService().Alert(Properties.Resources.Error, result.ExceptionMessage, MessageDuration.MEDIUM, AlertType.OK, "#ffffff", "#000000");
                     }
                 }
                 else

@@ -114,7 +114,7 @@ namespace SolvoVio.Common.ViewModels
             }
             else
                 Mivetia.Extensions.InteractionService(Framework.Services).Alert(Properties.Resources.Error,
-                        result.ExceptionMessage, 3, AlertType.ALERT, "#ffffff", "#000000");
+                        result.ExceptionMessage, MessageDuration.MEDIUM, AlertType.ALERT, "#ffffff", "#000000");
         }
 
         enum QuestionTypeLogicValue
@@ -166,14 +166,14 @@ namespace SolvoVio.Common.ViewModels
                 else
                 {
                     Mivetia.Extensions.InteractionService(Framework.Services).Alert(Properties.Resources.Error,
-                        result.ExceptionMessage, 3, AlertType.ALERT, "#ffffff", "#000000");
+                        result.ExceptionMessage, MessageDuration.MEDIUM, AlertType.ALERT, "#ffffff", "#000000");
                     IsInWork = false;
                 }
             }
             catch (System.Exception ex) when (ex is System.ArgumentNullException || ex is System.NullReferenceException || ex is System.FormatException || ex is System.OverflowException)
             {
                 Mivetia.Extensions.InteractionService(Framework.Services).Alert(Properties.Resources.Error,
-                    ex.Message, 3, AlertType.ALERT, "#ffffff", "#000000");
+                    ex.Message, MessageDuration.MEDIUM, AlertType.ALERT, "#ffffff", "#000000");
             }
             finally
             {

@@ -58,7 +58,7 @@ namespace SolvoVio.Common.Views
 				}catch(Exception ex){
 					// Any failure while wiring the collection pickers is shown as an alert with
 					// the exception message instead of being thrown out of the event handler.
-					Framework.Services.InteractionService().Alert(Properties.Resources.ERROR, ex.Message, 3, AlertType.Notify, "#ffffff", "#000000");
+					Framework.Services.InteractionService().Alert(Properties.Resources.ERROR, ex.Message, MessageDuration.MEDIUM, AlertType.Notify, "#ffffff", "#000000");
 				}
 			}
 		}

@@ -70,7 +70,7 @@ namespace SolvoVio.Common.Views
                 catch (Exception ex)
                 {
                     // Any setup failure is shown to the user with its message and is not rethrown.
-                    Framework.Services.InteractionService().Alert(Properties.Resources.ERROR, ex.Message, 3, AlertType.SOLVOVIO_VALIDATION);
+                    Framework.Services.InteractionService().Alert(Properties.Resources.ERROR, ex.Message, MessageDuration.MEDIUM, AlertType.SOLVOVIO_VALIDATION);
                 }
             }
         }
