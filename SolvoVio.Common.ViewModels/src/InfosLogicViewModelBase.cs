@@ -862,14 +862,12 @@ namespace SolvoVio.Common.ViewModels
 		/// </summary>
 		private bool SelectedTypeInfoCommand_CanExecute(object p_Parameter)
 		{
-			object loParameter = (object)p_Parameter;
-			return OnSelectedTypeInfoCommand_CanExecute(loParameter);
+			return OnSelectedTypeInfoCommand_CanExecute(p_Parameter);
 		}
 
 		private void SelectedTypeInfoCommand_Execute(object p_Parameter)
 		{
-			object loParameter = (object)p_Parameter;
-			OnSelectedTypeInfoCommand_Execute(loParameter);
+			OnSelectedTypeInfoCommand_Execute(p_Parameter);
 		}
 
 		/// <summary>
@@ -887,14 +885,12 @@ namespace SolvoVio.Common.ViewModels
 
 		private bool ShowNewsDetailsCommand_CanExecute(object p_Parameter)
 		{
-			object loParameter = (object)p_Parameter;
-			return OnShowNewsDetailsCommand_CanExecute(loParameter);
+			return OnShowNewsDetailsCommand_CanExecute(p_Parameter);
 		}
 
 		private void ShowNewsDetailsCommand_Execute(object p_Parameter)
 		{
-			object loParameter = (object)p_Parameter;
-			OnShowNewsDetailsCommand_Execute(loParameter);
+			OnShowNewsDetailsCommand_Execute(p_Parameter);
 		}
 
 		/// <summary>
@@ -912,14 +908,12 @@ namespace SolvoVio.Common.ViewModels
 
 		private bool DetailNewsCommand_CanExecute(object p_Parameter)
 		{
-			object loParameter = (object)p_Parameter;
-			return OnDetailNewsCommand_CanExecute(loParameter);
+			return OnDetailNewsCommand_CanExecute(p_Parameter);
 		}
 
 		private void DetailNewsCommand_Execute(object p_Parameter)
 		{
-			object loParameter = (object)p_Parameter;
-			OnDetailNewsCommand_Execute(loParameter);
+			OnDetailNewsCommand_Execute(p_Parameter);
 		}
 
 		/// <summary>
@@ -937,14 +931,12 @@ namespace SolvoVio.Common.ViewModels
 
 		private bool AddLikeNewsCommand_CanExecute(object p_Parameter)
 		{
-			object loParameter = (object)p_Parameter;
-			return OnAddLikeNewsCommand_CanExecute(loParameter);
+			return OnAddLikeNewsCommand_CanExecute(p_Parameter);
 		}
 
 		private void AddLikeNewsCommand_Execute(object p_Parameter)
 		{
-			object loParameter = (object)p_Parameter;
-			OnAddLikeNewsCommand_Execute(loParameter);
+			OnAddLikeNewsCommand_Execute(p_Parameter);
 		}
 
 		/// <summary>
@@ -962,14 +954,12 @@ namespace SolvoVio.Common.ViewModels
 
 		private bool RemoveLikeNewsCommand_CanExecute(object p_Parameter)
 		{
-			object loParameter = (object)p_Parameter;
-			return OnRemoveLikeNewsCommand_CanExecute(loParameter);
+			return OnRemoveLikeNewsCommand_CanExecute(p_Parameter);
 		}
 
 		private void RemoveLikeNewsCommand_Execute(object p_Parameter)
 		{
-			object loParameter = (object)p_Parameter;
-			OnRemoveLikeNewsCommand_Execute(loParameter);
+			OnRemoveLikeNewsCommand_Execute(p_Parameter);
 		}
 
 		/// <summary>
@@ -987,14 +977,12 @@ namespace SolvoVio.Common.ViewModels
 
 		private bool AddDislikeNewsCommand_CanExecute(object p_Parameter)
 		{
-			object loParameter = (object)p_Parameter;
-			return OnAddDislikeNewsCommand_CanExecute(loParameter);
+			return OnAddDislikeNewsCommand_CanExecute(p_Parameter);
 		}
 
 		private void AddDislikeNewsCommand_Execute(object p_Parameter)
 		{
-			object loParameter = (object)p_Parameter;
-			OnAddDislikeNewsCommand_Execute(loParameter);
+			OnAddDislikeNewsCommand_Execute(p_Parameter);
 		}
 
 		/// <summary>
@@ -1012,14 +1000,12 @@ namespace SolvoVio.Common.ViewModels
 
 		private bool RemoveDislikeNewsCommand_CanExecute(object p_Parameter)
 		{
-			object loParameter = (object)p_Parameter;
-			return OnRemoveDislikeNewsCommand_CanExecute(loParameter);
+			return OnRemoveDislikeNewsCommand_CanExecute(p_Parameter);
 		}
 
 		private void RemoveDislikeNewsCommand_Execute(object p_Parameter)
 		{
-			object loParameter = (object)p_Parameter;
-			OnRemoveDislikeNewsCommand_Execute(loParameter);
+			OnRemoveDislikeNewsCommand_Execute(p_Parameter);
 		}
 
 		/// <summary>

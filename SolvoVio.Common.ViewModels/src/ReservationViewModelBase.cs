@@ -1239,9 +1239,7 @@ namespace SolvoVio.Common.ViewModels
         /// </summary>
         private bool ValidateCommand_CanExecute(object p_Parameter)
         {
-            object t_Parameter = (object)p_Parameter;
-
-            return OnValidateCommand_CanExecute(t_Parameter);
+            return OnValidateCommand_CanExecute(p_Parameter);
         }
         
         /// <summary>
@@ -1250,9 +1248,7 @@ namespace SolvoVio.Common.ViewModels
         /// </summary>
         private void ValidateCommand_Execute(object p_Parameter)
         {
-            object t_Parameter = (object)p_Parameter;
-            
-            OnValidateCommand_Execute(t_Parameter);
+            OnValidateCommand_Execute(p_Parameter);
         }
         /// <summary>
         /// Called when the command could be executed to determine if it could be done.
@@ -1271,9 +1267,7 @@ namespace SolvoVio.Common.ViewModels
         /// </summary>
         private bool ClosePopupCommand_CanExecute(object p_Parameter)
         {
-            object t_Parameter = (object)p_Parameter;
-
-            return OnClosePopupCommand_CanExecute(t_Parameter);
+            return OnClosePopupCommand_CanExecute(p_Parameter);
         }
         
         /// <summary>
@@ -1281,9 +1275,7 @@ namespace SolvoVio.Common.ViewModels
         /// </summary>
         private void ClosePopupCommand_Execute(object p_Parameter)
         {
-            object t_Parameter = (object)p_Parameter;
-            
-            OnClosePopupCommand_Execute(t_Parameter);
+            OnClosePopupCommand_Execute(p_Parameter);
         }
         /// <summary>
         /// Called when the command could be executed to determine if it could be done.

@@ -558,13 +558,11 @@ namespace SolvoVio.Common.ViewModels
 		/// </summary>
 		private bool RechargeBadgeCommand_CanExecute(object p_Parameter)
 		{
-			object parameter = (object)p_Parameter;
-			return this.OnRechargeBadgeCommand_CanExecute(parameter);
+			return this.OnRechargeBadgeCommand_CanExecute(p_Parameter);
 		}
 		private void RechargeBadgeCommand_Execute(object p_Parameter)
 		{
-			object parameter = (object)p_Parameter;
-			this.OnRechargeBadgeCommand_Execute(parameter);
+			this.OnRechargeBadgeCommand_Execute(p_Parameter);
 		}
 
 		/// <summary>
@@ -582,13 +580,11 @@ namespace SolvoVio.Common.ViewModels
 
 		private bool CurrentItemSelectedCommand_CanExecute(object p_Parameter)
 		{
-			object parameter = (object)p_Parameter;
-			return this.OnCurrentItemSelectedCommand_CanExecute(parameter);
+			return this.OnCurrentItemSelectedCommand_CanExecute(p_Parameter);
 		}
 		private void CurrentItemSelectedCommand_Execute(object p_Parameter)
 		{
-			object parameter = (object)p_Parameter;
-			this.OnCurrentItemSelectedCommand_Execute(parameter);
+			this.OnCurrentItemSelectedCommand_Execute(p_Parameter);
 		}
 
 		/// <summary>
