@@ -221,13 +221,6 @@ namespace Mivetia.Controls
                 // than one item exists.
                 int count = (ItemsSource as IEnumerable).Cast<object>().Count();
                 View objView;
-                if (e.OldItems != null && !this.Children.All(x => x is StackLayout))
-                {
-                    // Children laid out by the full Update are not one wrapper per item, so the
-                    // item index does not point at its child: rebuild from the source instead.
-                    Update();
-                    return;
-                }
                 if (e.OldItems != null)
                 {
                     for (int r = 0; r < e.OldItems.Count; r++)
