@@ -310,7 +310,8 @@ namespace Mivetia
         }
         /// <summary>
         /// Creates TInteraction through its public parameterless constructor. The result is cast to
-        /// TResult, so a Close&lt;T&gt; with a mismatched type throws inside the callback.
+        /// TResult, so a Close&lt;T&gt; with a mismatched type throws inside the callback; a null
+        /// result gives default(TResult).
         /// </summary>
         public Task<IInteractionResult<TResult>> Open<TInteraction, TResult>(object p_Context = null)
             where TInteraction : Page
@@ -319,10 +320,10 @@ namespace Mivetia
             {
                 var tcs = new TaskCompletionSource<IInteractionResult<TResult>>();
 
-                // Whoever pops this PageInfo supplies the result. A cancel leaves Result null, so
-                // for a value-type TResult the cast throws.
+                // Whoever pops this PageInfo supplies the result. A cancel leaves Result null, which
+                // gives default(TResult), so a value-type TResult does not throw.
                 _PushPage((Page)Activator.CreateInstance(typeof(TInteraction)), p_Context,
-                    pi => tcs.SetResult(new InteractionResult<TResult>((TResult)pi.Result, pi.IsCanceled)));
+                    pi => tcs.SetResult(new InteractionResult<TResult>(pi.Result == null ? default(TResult) : (TResult)pi.Result, pi.IsCanceled)));
 
                 return tcs.Task;
             }
@@ -357,16 +358,16 @@ namespace Mivetia
         }
 
         /// <summary>
-        /// Pops pages without animation while the loop index stays at or above the argument. For
-        /// example, a stack of 5 pages and an argument of 3 issues three pops (i = 5, 4, 3). Zero
-        /// or a negative value does nothing. These pops do not update OpenedPagesList.
+        /// Pops the given number of pages without animation; for example, an argument of 3 issues
+        /// three pops. Zero or a negative value does nothing. These pops do not update
+        /// OpenedPagesList.
         /// </summary>
         public void Close(int numberOfCloseToPerform = 0)
         {
             try
             {
                 if (numberOfCloseToPerform > 0)
-                    for (int i = _RootNavigationPage.Navigation.NavigationStack.Count; i >= numberOfCloseToPerform; i--)
+                    for (int i = 0; i < numberOfCloseToPerform; i++)
                     {
                         _RootNavigationPage.Navigation.PopAsync(false);
                     }
@@ -432,19 +433,19 @@ namespace Mivetia
             }
         }
         /// <summary>
-        /// Pops every page above the root without animation. Count is read again on each pass while
-        /// the pops run unawaited, so the number of pops depends on how quickly the stack shrinks.
+        /// Pops every page above the root without animation. Count is read once, so each page is
+        /// popped however quickly the unawaited pops shrink the stack.
         /// </summary>
         public void CloseAll()
         {
             try
             {
-                for (int i = 1; i < _RootNavigationPage.Navigation.NavigationStack.Count; i++)
+                for (int i = _RootNavigationPage.Navigation.NavigationStack.Count - 1; i >= 1; i--)
                 {
+                    // The name removed is that of the page at index i, the one this PopAsync call
+                    // pops.
+                    OpenedPagesList.Remove(_RootNavigationPage.Navigation.NavigationStack[i].GetType().Name);
                     _RootNavigationPage.Navigation.PopAsync(false);
-                    // The name removed comes from whatever page is on top after the PopAsync call
-                    // has been made.
-                    OpenedPagesList.Remove(_RootNavigationPage.Navigation.NavigationStack.LastOrDefault().GetType().Name);
                 }
             }
             catch (Exception e)

@@ -9,7 +9,8 @@ using Picker = Mivetia.Controls.Picker;
 namespace SolvoVio.Tests
 {
     /// <summary>
-    /// The Xamarin.Forms half of Mivetia: view-model watchers and the picker built from plain views.
+    /// The Xamarin.Forms half of Mivetia: view-model watchers, the picker built from plain views
+    /// and the navigation of the interaction service.
     /// </summary>
     [Collection("App")]
     public class MivetiaFormsTests
@@ -78,6 +79,32 @@ namespace SolvoVio.Tests
             l_Screen = Phone.Do("tap " + Phone.Number("12h30"));
             Assert.DoesNotContain("12h00", l_Screen);
             Phone.Stop();
+        }
+
+        [Fact]
+        public void Navigation_CloseClosesTheNumberAsked_CloseAllEachPageAboveTheRoot_AndACanceledValueResultCompletes()
+        {
+            AppDriver.Start();
+            AppDriver.SignIn();
+            AppDriver.Tap("Mon compte");
+            AppDriver.Wait("Mes informations personnelles");
+            AppDriver.Tap("Mes informations personnelles");
+            AppDriver.Wait("==== ManageAccountView");
+            AppDriver.Tap("Mes sites");
+            AppDriver.Wait("==== MySitesView");
+            AppDriver.Tap("Ajouter un site");
+            AppDriver.Wait("==== UpdateSiteView");
+            var l_Service = (NavigationPageInteractionService)Framework.Services.InteractionService();
+
+            Phone.OnUi(() => l_Service.Close(1));
+            AppDriver.Wait("==== MySitesView");
+            Phone.OnUi(() => l_Service.CloseAll());
+            AppDriver.Wait("==== HomeView");
+
+            var l_Result = Phone.OnUi(() => l_Service.Open<ContentPage, int>());
+            Phone.OnUi(() => l_Service.Cancel());
+            Assert.True(l_Result.Wait(AppDriver.Timeout));
+            Assert.Equal((true, 0), (l_Result.Result.IsCanceled, l_Result.Result.Result));
         }
     }
 }
