@@ -53,7 +53,7 @@ namespace SolvoVio.Common.ViewModels
         }
         /// <summary>
         /// Runs once unless p_Force is set. Any exception during loading is swallowed, and IsLoaded
-        /// still becomes true, so a failed load is not retried without p_Force.
+        /// then stays false, so a failed load is retried by the next call.
         /// </summary>
         public async Task EnsureHome(bool p_Force = false)
         {
@@ -102,6 +102,7 @@ namespace SolvoVio.Common.ViewModels
 
                     SecondBurgerVM = Framework.Services.Container().Resolve<ISecondBurgerViewModel>();
                     SecondBurgerVM.PrepareSecondBurgerVM();
+                    IsLoaded = true;
                 }
                 catch (Exception) {
                 }
@@ -109,7 +110,6 @@ namespace SolvoVio.Common.ViewModels
             finally
             {
                 EndWork();
-                IsLoaded = true;
                 // The home's properties are plain ones tied to IsInitialized: notifying it again
                 // shows what was just loaded (the other site after a switch).
                 NotifyPropertyChanged(new AdvancedPropertyChangeEventArgs("IsInitialized", true, true));
