@@ -44,8 +44,7 @@ namespace SolvoVio.Common.ViewModels
                 IsVisibleView = true;
             }
 
-            // The view is shown whatever the stored record says, and one image is added.
-            IsVisibleView = true;
+            // The view is shown only on the first showing for the client, with one image added.
             if (IsVisibleView)
             {
                 var l_item = new ItemInfoViewModel
