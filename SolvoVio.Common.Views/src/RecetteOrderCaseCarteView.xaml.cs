@@ -106,11 +106,10 @@ namespace SolvoVio.Common.Views
             {
                 // The type menu built in the constructor is one child of CombinedRepeaterGrid, so
                 // a count above one is taken to mean the recipe repeater is attached as well. A
-                // count change then removes that repeater, and the next change builds a new one.
+                // count change then removes that repeater and builds a new one.
                 if (CombinedRepeaterGrid.Children.Count > 1)
                     CombinedRepeaterGrid.Children.Remove(RecetteOrderMealListItems);
-                else
-                    BuildFormuleRepeater();
+                BuildFormuleRepeater();
             }, nameof(RecetteOrderViewModel.ListRecettesCaseCarteCount));
 
             // Only the category menu is built here. The recipe list is first built when
