@@ -11,10 +11,9 @@ namespace SolvoVio
     public class ImprovedWebViewViewRenderer: WebViewRenderer
     {
         /// <summary>
-        /// The field is static, so every instance shares the most recently attached element and a
-        /// page finish may resize another view.
+        /// Each renderer keeps its own element, so a page finish resizes the view that loaded it.
         /// </summary>
-        static ImprovedWebView _xwebView;
+        ImprovedWebView _xwebView;
         WebView _webView;
         protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.WebView> e)
         {
@@ -28,14 +27,22 @@ namespace SolvoVio
             // changes.
             if (e.OldElement == null)
             {
-                _webView.SetWebViewClient(new ExtendedWebViewClient());
+                _webView.SetWebViewClient(new ExtendedWebViewClient(this));
             }
         }
 
         private class ExtendedWebViewClient : WebViewClient
         {
+            readonly ImprovedWebViewViewRenderer _renderer;
+
+            public ExtendedWebViewClient(ImprovedWebViewViewRenderer renderer)
+            {
+                _renderer = renderer;
+            }
+
             public override async void OnPageFinished(WebView view, string url)
             {
+                var _xwebView = _renderer._xwebView;
                 if (_xwebView != null)
                 {
                     // Polls up to 10 × 100 ms, about one second, for the content height; after
