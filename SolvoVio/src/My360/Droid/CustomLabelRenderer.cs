@@ -11,7 +11,7 @@ using Android.Widget;
 using SolvoVio.My360.Droid;
 using System.ComponentModel;
 
-[assembly: ExportRenderer(typeof(Label), typeof(CustomLabelRenderer))]
+[assembly: ExportRenderer(typeof(Mivetia.Controls.CustomLabel), typeof(CustomLabelRenderer))]
 namespace SolvoVio.My360.Droid
 {
 	public class CustomLabelRenderer : LabelRenderer

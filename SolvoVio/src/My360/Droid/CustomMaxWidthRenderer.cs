@@ -10,7 +10,7 @@ using Android.Widget;
 using SolvoVio.My360.Droid;
 using Mivetia;
 
-[assembly: ExportRenderer(typeof(Label), typeof(CustomMaxWidthRenderer))]
+[assembly: ExportRenderer(typeof(Mivetia.Controls.CustomMaxWidth), typeof(CustomMaxWidthRenderer))]
 namespace SolvoVio.My360.Droid
 {
 	public class CustomMaxWidthRenderer : LabelRenderer

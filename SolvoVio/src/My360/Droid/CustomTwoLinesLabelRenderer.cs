@@ -10,7 +10,7 @@ using Android.Text;
 using Android.Widget;
 using SolvoVio.My360.Droid;
 
-[assembly: ExportRenderer(typeof(Label), typeof(CustomTwoLinesLabelRenderer))]
+[assembly: ExportRenderer(typeof(Mivetia.Controls.CustomTwoLinesLabel), typeof(CustomTwoLinesLabelRenderer))]
 namespace SolvoVio.My360.Droid
 {
     public class CustomTwoLinesLabelRenderer: LabelRenderer
