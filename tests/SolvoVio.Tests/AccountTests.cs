@@ -18,7 +18,7 @@ namespace SolvoVio.Tests
         static User Claire => AppDriver.State.Users.First(u => u.Login == "cmartin");
 
         /// <summary>Claire's account page, from the second menu.</summary>
-        static string OpenAccountPage()
+        internal static string OpenAccountPage()
         {
             AppDriver.Start();
             AppDriver.SignIn();

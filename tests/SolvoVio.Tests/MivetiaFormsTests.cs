@@ -84,12 +84,7 @@ namespace SolvoVio.Tests
         [Fact]
         public void Navigation_CloseClosesTheNumberAsked_CloseAllEachPageAboveTheRoot_AndACanceledValueResultCompletes()
         {
-            AppDriver.Start();
-            AppDriver.SignIn();
-            AppDriver.Tap("Mon compte");
-            AppDriver.Wait("Mes informations personnelles");
-            AppDriver.Tap("Mes informations personnelles");
-            AppDriver.Wait("==== ManageAccountView");
+            AccountTests.OpenAccountPage();
             AppDriver.Tap("Mes sites");
             AppDriver.Wait("==== MySitesView");
             AppDriver.Tap("Ajouter un site");
